@@ -1,0 +1,17 @@
+using GalviRio.NDBHelper.Base.Service;
+using GalviRio.NDBHelper.Base.Vo;
+using GalviRio.NDBHelper.Model;
+namespace GalviRio.NDBHelper.Service
+{
+    ///<summary>
+    ///Service
+    ///</summary>	
+    public interface IFreenetadjcoordprecinfoService : IService<Freenetadjcoordprecinfo,int>
+    {
+        /// <summary>
+        /// Rows are read and removed per job.
+        /// </summary>
+        IVo<object> FindByJobCode(string jobCode);
+        IVo<object> DeleteByJobCode(string jobCode);
+    }
+}

@@ -1,0 +1,16 @@
+using GalviRio.NDBHelper.Base.Service;
+using GalviRio.NDBHelper.Base.Vo;
+using GalviRio.NDBHelper.Model;
+namespace GalviRio.NDBHelper.Service
+{
+    ///<summary>
+    ///Service
+    ///</summary>	
+    public interface IViewJobbaseinfoService : IService<ViewJobbaseinfo,int>
+    {
+        /// <summary>
+        /// Looks up the rows of one job.
+        /// </summary>
+        IVo<object> GetByJobCode(string jobCode);
+    }
+}

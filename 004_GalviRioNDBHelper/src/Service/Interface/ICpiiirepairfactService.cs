@@ -1,0 +1,16 @@
+using GalviRio.NDBHelper.Base.Service;
+using GalviRio.NDBHelper.Base.Vo;
+using GalviRio.NDBHelper.Model;
+namespace GalviRio.NDBHelper.Service.Interface
+{
+    ///<summary>
+    ///Service
+    ///</summary>	
+    public interface ICpiiirepairfactService : IService<Cpiiirepairfact,int>
+    {
+        /// <summary>
+        /// Removes every row of the job.
+        /// </summary>
+        IVo<object> DeleteByJobCode(string jobCode);
+    }
+}
