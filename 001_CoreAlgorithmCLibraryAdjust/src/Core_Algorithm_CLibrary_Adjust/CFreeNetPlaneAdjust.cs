@@ -8,7 +8,12 @@ namespace Core_Algorithm_CLibrary_Adjust
 	/// </summary>
 	[Serializable]
 	[FlagsAttribute]
-    public enum MSideMSEType { MSMLinear, MSMSQRT };
+    public enum MSideMSEType { MSMLinear, MSMSQRT,
+        // The names the business layer uses. 0 is the linear form A+B·D, 1 the root of
+        // A²+(B·D)²; the database stores these two numbers ("0" field measured, "1" weight estimate).
+        MSE_A_BD = MSMLinear, MSE_A_BDPOWER2 = MSMSQRT,
+        MSE_Linear = MSMLinear, M_FieldMeasured = MSMLinear, MSideMSEType_Const = MSMLinear,
+        M_WeightEstimate = MSMSQRT, RayleighType = MSMSQRT, MSE_France = MSMSQRT };
 
 	/// <summary>
 	/// 自由网平差

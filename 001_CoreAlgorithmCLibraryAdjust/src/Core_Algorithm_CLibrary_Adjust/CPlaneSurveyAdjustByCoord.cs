@@ -9,14 +9,20 @@ namespace Core_Algorithm_CLibrary_Adjust
 	/// </summary>
 	[Serializable]
 	[FlagsAttribute]
-    public enum MUnitWeightType { Priori, Posterior };
+    public enum MUnitWeightType { Priori, Posterior,
+        // The names the business layer uses: 0 keeps the a-priori unit weight error, 1 takes the
+        // a-posteriori one; the database stores these two numbers.
+        MV_UNDEFINE = Priori, M_Inspriction = Priori, MUnitWeightType_Unit = Priori, A_B = Priori,
+        MV_DETERMINE = Posterior, M_ErrBelieveNet = Posterior, W_TY = Posterior };
 
 	/// <summary>
 	/// 水准定权类型
 	/// </summary>
 	[Serializable]
 	[FlagsAttribute]
-    public enum LevelWeightType { LWTDistance, LWTStationNumber };
+    public enum LevelWeightType { LWTDistance, LWTStationNumber,
+        // 按距离定权 / 按测站数定权
+        Dist = LWTDistance, Travel = LWTStationNumber };
 
 	/// <summary>
 	/// 概略坐标平面平差
