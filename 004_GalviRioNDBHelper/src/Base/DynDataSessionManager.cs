@@ -20,7 +20,7 @@ namespace GalviRio.NDBHelper.Base {
         public ISessionFactory GetSessionFactory() {
             // Location comes from the calling assembly's CodeBase, so the config file must sit
             // next to that assembly, not the working directory.
-            string path = new Uri(Path.GetDirectoryName(Assembly.GetCallingAssembly().CodeBase)).LocalPath;
+            string path = Path.GetDirectoryName(new Uri(Assembly.GetCallingAssembly().CodeBase).LocalPath);
             return new Configuration().Configure(path + "/MySqldyndata.cfg.xml").BuildSessionFactory();
         }
 

@@ -20,7 +20,7 @@ namespace GalviRio.NDBHelper.Base {
         public ISessionFactory GetSessionFactory() {
             // CodeBase is a file URI; converting through Uri gives a local path the configuration
             // can open.
-            string path = new Uri(Path.GetDirectoryName(Assembly.GetCallingAssembly().CodeBase)).LocalPath;
+            string path = Path.GetDirectoryName(new Uri(Assembly.GetCallingAssembly().CodeBase).LocalPath);
             return new Configuration().Configure(path + "/MySql.cfg.xml").BuildSessionFactory();
         }
 

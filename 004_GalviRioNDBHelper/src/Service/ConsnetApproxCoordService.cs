@@ -39,7 +39,7 @@ namespace GalviRio.NDBHelper.Service {
         /// </summary>
         public IVo<object> AddObjects(List<ConsnetApproxCoord> dataLS)
         {
-            string colName = ColumnsReflection.ConsnetApproxCoordReflection.GetColumnsString();
+            string colName = SqlStatement.ColumnsReflection.ConsnetApproxCoordReflection.GetColumnsString();
             // An empty or null list returns SUCCESS without touching the database.
             if (dataLS == null || dataLS.Count == 0)
             {

@@ -36,7 +36,7 @@ namespace GalviRio.NDBHelper.Service {
         /// </summary>
         public IVo<object> AddObjects(List<ConsnetApproxHeight> dataLS)
         {
-            string colName = ColumnsReflection.NearheightdjresultinfoReflection.GetColumnsString();
+            string colName = SqlStatement.ColumnsReflection.NearheightdjresultinfoReflection.GetColumnsString();
             // An empty or null list is a no-op that reports SUCCESS.
             if (dataLS == null || dataLS.Count == 0)
             {

@@ -23,7 +23,7 @@ namespace GalviRio.NDBHelper.Service {
 			jobCodeList.Add("EvlJobCode");
 			IList<string> jobCodeNames = PropetiesTools.GetObjectPropertiesName(entity,jobCodeList);
 			Pathwayevaluateinfo pathWayEvaluateInfo = Find(entity,jobCodeNames);
-			IVo<object> result = CreateGenericVo(Code.SUCCESS,pathWayEvaluateInfo);
+			IVo<object> result = CreateGenericVo(Code.SUCCESS,(object)pathWayEvaluateInfo);
 			// A returned entity with Id 0 is treated the same as no match, so callers only get
 			// SUCCESS for a stored record.
 			if(pathWayEvaluateInfo == null || pathWayEvaluateInfo.Id==0)

@@ -19,7 +19,7 @@ namespace GalviRio.NDBHelper.Service {
 			jobCodeList.Add("JBJobCode");
 			IList<string> jobCodeNames = PropetiesTools.GetObjectPropertiesName(entity,jobCodeList);
 			ViewJobbaseinfo jobBaseInfo = Find(entity,jobCodeNames);
-			IVo<object> result = CreateGenericVo(Code.SUCCESS,jobBaseInfo);
+			IVo<object> result = CreateGenericVo(Code.SUCCESS,(object)jobBaseInfo);
 			// Only a null result counts as not found; no Id check is made.
 			if(jobBaseInfo == null)
 			{

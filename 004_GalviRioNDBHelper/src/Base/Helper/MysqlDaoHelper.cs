@@ -124,7 +124,7 @@ namespace GalviRio.NDBHelper.Base.Helper
         {
             // The config file is looked for beside the assembly that called this method, which
             // here is this helper's own assembly.
-            string rootDic = new Uri(Path.GetDirectoryName(Assembly.GetCallingAssembly().CodeBase)).LocalPath;
+            string rootDic = Path.GetDirectoryName(new Uri(Assembly.GetCallingAssembly().CodeBase).LocalPath);
             XmlDocument doc = new XmlDocument();
             // Turning off the resolver stops the load from fetching external DTDs or entities.
             doc.XmlResolver = null;
@@ -185,7 +185,7 @@ namespace GalviRio.NDBHelper.Base.Helper
         /// <returns></returns>
         private static string GetDynConnectString()
         {
-            string rootDic = new Uri(Path.GetDirectoryName(Assembly.GetCallingAssembly().CodeBase)).LocalPath;
+            string rootDic = Path.GetDirectoryName(new Uri(Assembly.GetCallingAssembly().CodeBase).LocalPath);
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             // Same layout as MySql.cfg.xml: root element, then its first child, then property

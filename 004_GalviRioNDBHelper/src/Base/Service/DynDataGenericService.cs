@@ -53,8 +53,8 @@ namespace GalviRio.NDBHelper.Base.Service {
                 Data = data
             };
         }
-        public IVo<T> CreateGenericVo(T data) {
-            return new GenericVo<T> {
+        public IVo<TR> CreateGenericVo<TR>(TR data) where TR : T {
+            return new GenericVo<TR> {
                 Data = data
             };
         }
@@ -64,6 +64,12 @@ namespace GalviRio.NDBHelper.Base.Service {
             return result;
         }
 
+        public IVo<object> CreateGenericVo(Code code) {
+            return new GenericVo<object> {
+                Code = code
+            };
+        }
+
         public IVo<object> CreateGenericVo(Code code, object data) {
             return new GenericVo<object> {
                 Code = code,
@@ -71,10 +77,17 @@ namespace GalviRio.NDBHelper.Base.Service {
             };
         }
 
-        public IVo<T> CreateGenericVo(Code code, T data) {
-            return new GenericVo<T> {
+        public IVo<TR> CreateGenericVo<TR>(Code code, TR data) where TR : T {
+            return new GenericVo<TR> {
                 Code = code,
                 Data = data
+            };
+        }
+
+        public IVo<TR> CreateGenericVo<TR>(Code code, object data) {
+            return new GenericVo<TR> {
+                Code = code,
+                Data = (TR)data
             };
         }
 

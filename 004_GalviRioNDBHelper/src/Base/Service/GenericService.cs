@@ -81,9 +81,9 @@ namespace GalviRio.NDBHelper.Base.Service
             return new GenericVo<Object>{ Data = data};
         }
 
-        public IVo<T> CreateGenericVo(T data)
+        public IVo<TR> CreateGenericVo<TR>(TR data) where TR : T
         {
-            return new GenericVo<T> { Data = data };
+            return new GenericVo<TR> { Data = data };
         }
 
         public IVo<T> CreateVo(Code code)
@@ -91,14 +91,24 @@ namespace GalviRio.NDBHelper.Base.Service
             return new GenericVo<T> { Code = code };
         }
 
+        public IVo<Object> CreateGenericVo(Code code)
+        {
+            return new GenericVo<Object> { Code = code };
+        }
+
         public IVo<Object> CreateGenericVo(Code code, Object data)
         {
             return new GenericVo<Object> { Code = code, Data = data };
         }
 
-        public IVo<T> CreateGenericVo(Code code, T data)
+        public IVo<TR> CreateGenericVo<TR>(Code code, TR data) where TR : T
         {
-            return new GenericVo<T> { Code = code, Data = data };
+            return new GenericVo<TR> { Code = code, Data = data };
+        }
+
+        public IVo<TR> CreateGenericVo<TR>(Code code, Object data)
+        {
+            return new GenericVo<TR> { Code = code, Data = (TR)data };
         }
 
         public IVo<T> CreateVo(Code code, T data)

@@ -37,15 +37,19 @@ namespace GalviRio.NDBHelper.Base.Service
 
         IVo<Object> CreateGenericVo(Object data);
 
-        IVo<T> CreateGenericVo(T data);
+        IVo<TR> CreateGenericVo<TR>(TR data) where TR : T;
 
 
 
         IVo<T> CreateVo(Code code);
 
+        IVo<Object> CreateGenericVo(Code code);
+
         IVo<Object> CreateGenericVo(Code code, Object data);
 
-        IVo<T> CreateGenericVo(Code code, T data);
+        IVo<TR> CreateGenericVo<TR>(Code code, TR data) where TR : T;
+
+        IVo<TR> CreateGenericVo<TR>(Code code, Object data);
 
         IVo<T> CreateVo(Code code, T data);
         #endregion

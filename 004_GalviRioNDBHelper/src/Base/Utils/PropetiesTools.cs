@@ -9,7 +9,7 @@ namespace GalviRio.NDBHelper.Base.Utils {
         /// Returns public property names of the object's runtime type, minus any listed in
         /// excludeProperties; a null exclude list keeps all names. obj must not be null.
         /// </summary>
-        public static List<string> GetObjectPropertiesName(object obj,List<string> excludeProperties) {
+        public static List<string> GetObjectPropertiesName(object obj,ICollection<string> excludeProperties) {
             Type t = obj.GetType();
             List<string> List = new List<string>();
             PropertyInfo[] properties = t.GetProperties();

@@ -25,7 +25,7 @@ namespace GalviRio.NDBHelper.Service.Impl
 
             // Find yields a single entity, so KSINo is treated as identifying at most one row.
             Keysectionsinfo item = Find(query, propertyNames);
-            IVo<Object> vo = CreateGenericVo(Code.SUCCESS, item);
+            IVo<Object> vo = CreateGenericVo(Code.SUCCESS, (object)item);
             if (item == null)
             {
                 vo.Code = Code.NOT_FOUND;

@@ -29,7 +29,7 @@ namespace GalviRio.NDBHelper.Service.Impl
             var propertyNameLS = PropetiesTools.GetObjectPropertiesName(entity, columns);
             // Find returns a single record, so only one project per code is expected.
             var pathwayprojectinfo = this.Find(entity, propertyNameLS);
-            IVo<object> iVo = this.CreateGenericVo(Code.SUCCESS, pathwayprojectinfo);
+            IVo<object> iVo = this.CreateGenericVo(Code.SUCCESS, (object)pathwayprojectinfo);
             // A record with Id 0 is treated as not found, as well as null. An unsaved or empty
             // entity therefore counts as missing.
             if (pathwayprojectinfo == null || pathwayprojectinfo.Id == 0)

@@ -27,7 +27,7 @@ namespace GalviRio.NDBHelper.Service.Impl
               columns.Add("RWBRailWayNo");
               var propertyNameLS = PropetiesTools.GetObjectPropertiesName(entity, columns);
               var railwaybaseinfo = this.Find(entity, propertyNameLS);
-              IVo<object> iVo = this.CreateGenericVo(Code.SUCCESS, railwaybaseinfo);
+              IVo<object> iVo = this.CreateGenericVo(Code.SUCCESS, (object)railwaybaseinfo);
               // Unlike the project lookup, only null counts as missing here. A record with Id 0
               // would still be reported as SUCCESS.
               if (railwaybaseinfo == null)

@@ -47,7 +47,7 @@ namespace GalviRio.NDBHelper.Service.Impl
               else
               {
                   // Only the first row is returned, although the message counts every match.
-                  var iVo = this.CreateGenericVo(Code.SUCCESS, settlementpointinfoLS[0]);
+                  var iVo = this.CreateGenericVo(Code.SUCCESS, (object)settlementpointinfoLS[0]);
                   iVo.Msg = "查询数据成果，共查询到" + settlementpointinfoLS.Count + "条数据！";
                   return iVo;
               }
