@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="GalviRio.WebAPI.WebApiApplication" Language="C#" %>
