@@ -2,7 +2,8 @@
 # Starts the web application on 127.0.0.1: the database (db/db.sh), a build of the web project,
 # fastcgi-mono-server4 with the web root 005_GalviRioWebAPIControllers, and nginx in front of it.
 # PORT sets the port (default 8080), FCGI_PORT the FastCGI port behind nginx (default PORT+1).
-# Ctrl-C stops what this script started. Logs and nginx files are in .run/.
+# Ctrl-C stops what this script started. Logs, nginx files and relative settings folders
+# (AdjRltFileDir) are in .run/, the server's working folder.
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT="$(pwd)"
@@ -13,7 +14,20 @@ PORT="${PORT:-8080}"
 FCGI_PORT="${FCGI_PORT:-$((PORT + 1))}"
 export MONO_IOMAP=all
 
+mkdir -p "$RUN"
+db_started=""
+pids=()
+stop() {
+  trap - INT TERM EXIT
+  for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done
+  wait 2>/dev/null || true
+  if [ -n "$db_started" ]; then bash db/db.sh stop; fi
+}
+trap stop EXIT
+trap 'exit 130' INT TERM
+
 if [ -f db/db.sh ]; then
+  (exec 3<>/dev/tcp/127.0.0.1/3306) 2>/dev/null || db_started=1
   bash db/db.sh start
 fi
 
@@ -24,9 +38,10 @@ if [ -f "$BIN/GalviRio.DataProcess.dll" ]; then
   for f in app.config MySql.cfg.xml MySqldyndata.cfg.xml; do
     [ -f "$BIN/$f" ] || { echo "missing $BIN/$f (build output)" >&2; exit 1; }
   done
-  # Folder for adjustment reports: AdjRltFileDir of app.config, made here if missing.
+  # Folder for adjustment reports: AdjRltFileDir of app.config, made here if missing; a relative
+  # path is taken from the server's working folder, .run/.
   adj="$(sed -n 's/.*key="AdjRltFileDir"[^>]*value="\([^"]*\)".*/\1/p' "$BIN/app.config" | tr '\\' /)"
-  case "$adj" in /*) ;; *) adj="$WEB/$adj" ;; esac
+  case "$adj" in /*) ;; *) adj="$RUN/$adj" ;; esac
   mkdir -p "$adj"
   [ -w "$adj" ] || { echo "AdjRltFileDir $adj is not writable" >&2; exit 1; }
 fi
@@ -61,17 +76,8 @@ http {
 }
 EOF
 
-pids=()
-stop() {
-  trap - INT TERM EXIT
-  for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done
-  wait 2>/dev/null || true
-}
-trap stop EXIT
-trap 'exit 130' INT TERM
-
-fastcgi-mono-server4 /applications=/:"$WEB" /socket=tcp:127.0.0.1:"$FCGI_PORT" \
-  /logfile="$RUN/fastcgi.log" /loglevels=Standard > "$RUN/fastcgi.out" 2>&1 &
+(cd "$RUN" && exec fastcgi-mono-server4 /applications=/:"$WEB" /socket=tcp:127.0.0.1:"$FCGI_PORT" \
+  /logfile="$RUN/fastcgi.log" /loglevels=Standard > "$RUN/fastcgi.out" 2>&1) &
 pids+=($!)
 nginx -e "$RUN/nginx-error.log" -p "$RUN" -c "$RUN/nginx.conf" &
 pids+=($!)
