@@ -69,7 +69,7 @@ namespace GalviRio.DataProcess
             String lineCode = (knGpsPoints[0].JDGPSProjectNo as string).Substring(0, 5);
             // A null result is reported as failure without setting m_errorMsg, so callers may see
             // an older message.
-            Coordtransferpara para = this.m_adjDataAccessor.CreateAndSaveCoordTransferParmater(lineCode, spliteId);
+            Coordtransferparamter para = this.m_adjDataAccessor.CreateAndSaveCoordTransferParmater(lineCode, spliteId);
             if (para == null)
             {
                 return false;
@@ -86,7 +86,7 @@ namespace GalviRio.DataProcess
         {
             // The config file is looked up beside the calling assembly, so the result depends on
             // which assembly invokes this method.
-            String configPath = new Uri(Path.GetDirectoryName(Assembly.GetCallingAssembly().CodeBase)).LocalPath + "\\app.config";
+            String configPath = Path.GetDirectoryName(new Uri(Assembly.GetCallingAssembly().CodeBase).LocalPath) + "\\app.config";
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.Load(configPath);

@@ -90,7 +90,7 @@ namespace GalviRio.DataProcess
 
         public GalviRio.NDBHelper.Base.Vo.IVo<object> GetObjectVo()
         {
-            return m_adjcoordprecinfoService.CreateGenericVo();
+            return m_adjcoordprecinfoService.CreateGenericVo(Code.SUCCESS);
         }
 
         #region 自由网

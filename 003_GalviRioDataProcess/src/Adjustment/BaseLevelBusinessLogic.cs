@@ -229,7 +229,7 @@ namespace GalviRio.DataProcess.Adjustment
         protected string GetDLLAppKey()
         {
             //读取数据交换配置文件路径
-            string configPath = new System.Uri(Path.GetDirectoryName(Assembly.GetCallingAssembly().CodeBase)).LocalPath + "\\app.config";
+            string configPath = Path.GetDirectoryName(new System.Uri(Assembly.GetCallingAssembly().CodeBase).LocalPath) + "\\app.config";
             XmlDocument doc = new XmlDocument();
             // With XmlResolver set to null, loading the config resolves no external entities or
             // DTDs.

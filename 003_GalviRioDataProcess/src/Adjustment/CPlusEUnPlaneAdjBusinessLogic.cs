@@ -50,7 +50,7 @@ namespace GalviRio.DataProcess.Adjustment
                 {
                     // Any stored equation or weight code other than the matching enum value,
                     // including null, falls back to MSE_A_BD or MV_UNDEFINE.
-                    iteratorError = Convert.ToDouble(cnAdjRef.ADFIteratorError.Value);//[0.001-0.01]
+                    iteratorError = Convert.ToDouble(cnAdjRef.ADFIteratorError);//[0.001-0.01]
                     if (cnAdjRef.ADFWeigEquation == ((int)MSideMSEType.MSE_A_BDPOWER2).ToString())
                         sideMseType = MSideMSEType.MSE_A_BDPOWER2;
                     else
@@ -83,8 +83,8 @@ namespace GalviRio.DataProcess.Adjustment
             // Otherwise the plain form with 25 is used.
             if (splitInfo != null && splitInfo.Id > 0)
                 return new LSEUnCPlaneAdjustment(initData, sideMseType, unitWeight,
-                    iteratorError, knHeights, 500000.0, splitInfo.SSProjectH.Value,
-                    splitInfo.SSNumber.Value, null);
+                    iteratorError, knHeights, 500000.0, (double)splitInfo.SSProjectH,
+                    splitInfo.SSNumber, null);
             else
                 return new LSEUnCPlaneAdjustment(initData, sideMseType, unitWeight,
                     iteratorError, 25);
@@ -108,7 +108,7 @@ namespace GalviRio.DataProcess.Adjustment
                 Consnetadjustref cnAdjRef = m_adjDataAccessor.SelectConsNetAdjustRef(projectCode);
                 if (cnAdjRef != null)
                 {
-                    iteratorError = Convert.ToDouble(cnAdjRef.ADFIteratorError.Value);//[0.001-0.01]
+                    iteratorError = Convert.ToDouble(cnAdjRef.ADFIteratorError);//[0.001-0.01]
                     if (cnAdjRef.ADFWeigEquation == ((int)MSideMSEType.MSE_A_BDPOWER2).ToString())
                         sideMseType = MSideMSEType.MSE_A_BDPOWER2;
                     else
@@ -442,7 +442,7 @@ namespace GalviRio.DataProcess.Adjustment
                 Freenetadjustref freeNetAdjRef = m_adjDataAccessor.SelectFreenetAdjRef(jobCodes[0]);
                 if (freeNetAdjRef != null)
                 {
-                    iteratorError = Convert.ToDouble(freeNetAdjRef.FARIteratorError.Value);//[0.001-0.01]
+                    iteratorError = Convert.ToDouble(freeNetAdjRef.FARIteratorError);//[0.001-0.01]
                     if (freeNetAdjRef.FARWeigEquation == ((int)MSideMSEType.MSE_A_BDPOWER2).ToString())
                         sideMseType = MSideMSEType.MSE_A_BDPOWER2;
                     else
@@ -465,7 +465,7 @@ namespace GalviRio.DataProcess.Adjustment
                 Consnetadjustref cnAdjRef = m_adjDataAccessor.SelectConsNetAdjustRef(projectCode);
                 if (cnAdjRef != null)
                 {
-                    iteratorError = Convert.ToDouble(cnAdjRef.ADFIteratorError.Value);//[0.001-0.01]
+                    iteratorError = Convert.ToDouble(cnAdjRef.ADFIteratorError);//[0.001-0.01]
                     if (cnAdjRef.ADFWeigEquation == ((int)MSideMSEType.MSE_A_BDPOWER2).ToString())
                         sideMseType = MSideMSEType.MSE_A_BDPOWER2;
                     else
@@ -911,15 +911,15 @@ namespace GalviRio.DataProcess.Adjustment
             m_adjDataAccessor.SetKnownPoints(adjResult.KnownPoints.ToList());
 
             //保存控制网相对精度值
-            m_adjDataAccessor.SaveConsNetDirAndSidePrecValues(adjResult.RelativeAccays, projectCode, recordID, out precision);
-            // Each save reports precision through its out parameter; a value of 1 from any of them
+            m_adjDataAccessor.SaveConsNetDirAndSidePrecValues(adjResult.RelativeAccays, projectCode, recordID, ref precision);
+            // Each save reports precision through its ref parameter; a value of 1 from any of them
             // marks the record's quality as 1, and later saves never reset it.
             if (precision == 1 && record != null)
             {
                 record.ACNQuality = 1;
             }
             //保存CPIII控制网 近临控制点之间方向和边长精度评定结果
-            m_adjDataAccessor.SaveCPIIIConsNerborRelativeAcy(adjResult.NerborRelccays, projectCode, recordID, out precision);
+            m_adjDataAccessor.SaveCPIIIConsNerborRelativeAcy(adjResult.NerborRelccays, projectCode, recordID, ref precision);
             if (precision == 1 && record != null)
             {
                 record.ACNQuality = 1;
@@ -930,19 +930,19 @@ namespace GalviRio.DataProcess.Adjustment
             }
 
             //保存方向值
-            m_adjDataAccessor.SaveConsNetDirValues(adjResult.DirAccays, projectCode, recordID, out precision);
+            m_adjDataAccessor.SaveConsNetDirValues(adjResult.DirAccays, projectCode, recordID, ref precision);
             if (precision == 1 && record != null)
             {
                 record.ACNQuality = 1;
             }
             //保存点位精度评定结果
-            m_adjDataAccessor.SaveConsNetPointAccuracy(adjResult.PointAccays, projectCode, spliteId, recordID, out precision);
+            m_adjDataAccessor.SaveConsNetPointAccuracy(adjResult.PointAccays, projectCode, spliteId, recordID, ref precision);
             if (precision == 1 && record != null)
             {
                 record.ACNQuality = 1;
             }
             //保存边长的精度评定值
-            m_adjDataAccessor.SaveConsNetSideValues(adjResult.SideAccays, projectCode, recordID, out precision);
+            m_adjDataAccessor.SaveConsNetSideValues(adjResult.SideAccays, projectCode, recordID, ref precision);
             if (precision == 1 && record != null)
             {
                 record.ACNQuality = 1;

@@ -244,7 +244,7 @@ namespace GalviRio.DataProcess.Adjustment
             }
 
             //平差
-            LSCPlusLevelAdjustment levelAdjustObj = new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(jobData, null), null, this.Common.LevelWeightType);
+            LSCPlusLevelAdjustment levelAdjustObj = new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(jobData, null), null, Common.LevelWeightType);
             if (!levelAdjustObj.FreeNetAdjust())
             {
                 IVo<Object> ivo2 = m_adjDataAccessor.GetObjectVo();
@@ -276,7 +276,7 @@ namespace GalviRio.DataProcess.Adjustment
             }
 
             //平差
-            LSCPlusLevelAdjustment levelAdjustObj = new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(jobData, null), null, this.Common.LevelWeightType);
+            LSCPlusLevelAdjustment levelAdjustObj = new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(jobData, null), null, Common.LevelWeightType);
             if (!levelAdjustObj.FreeNetAdjust())
             {
                 IVo<Object> adjFreeFailed = m_adjDataAccessor.GetObjectVo();
@@ -462,7 +462,7 @@ namespace GalviRio.DataProcess.Adjustment
                     // The loop report is written with the configured closure limit together with
                     // the line closures, loop closures and opposite-direction differences.
                     String espFileName = this.SaveCloseErrorToFile(m_levelAdj.GetLineClouser(), m_levelAdj.GetLoopClouser(),
-                        this.Common.LevelClosedErrorLimit, lineCode, this.m_levelAdj.GetOppsiteDiffObs(), (int)startDK, (int)endDK);
+                        Common.LevelClosedErrorLimit, lineCode, this.m_levelAdj.GetOppsiteDiffObs(), (int)startDK, (int)endDK);
                     envelopeErr.Code = Code.Success;
                     envelopeErr.Data = this.GetLAdjRltFileConent(lineCode, espFileName + BaseLevelBusinessLogic.AdjLoopFileFormat);
                     envelopeErr.Msg = "闭合环计算成功！";
@@ -594,7 +594,7 @@ namespace GalviRio.DataProcess.Adjustment
                 if (m_levelAdj.CalculateCloseError())
                 {
                     String espFileName = this.SaveCloseErrorToFile(m_levelAdj.GetLineClouser(), m_levelAdj.GetLoopClouser(),
-                        this.Common.LevelClosedErrorLimit, lineCode, this.m_levelAdj.GetOppsiteDiffObs(), (int)startDK, (int)endDK);
+                        Common.LevelClosedErrorLimit, lineCode, this.m_levelAdj.GetOppsiteDiffObs(), (int)startDK, (int)endDK);
 
                     envelopeErr.Code = Code.Success;
                     envelopeErr.Data = this.GetLAdjRltFileConent(lineCode, espFileName + BaseLevelBusinessLogic.AdjLoopFileFormat);
@@ -697,7 +697,7 @@ namespace GalviRio.DataProcess.Adjustment
                 if (m_levelAdj.CalculateCloseError())
                 {
                     String espFileName = this.SaveCloseErrorToFile(m_levelAdj.GetLineClouser(), m_levelAdj.GetLoopClouser(),
-                        this.Common.LevelClosedErrorLimit, lineCode, this.m_levelAdj.GetOppsiteDiffObs(), (int)startDK, (int)endDK);
+                        Common.LevelClosedErrorLimit, lineCode, this.m_levelAdj.GetOppsiteDiffObs(), (int)startDK, (int)endDK);
 
                     envelopeErr.Code = Code.Success;
                     envelopeErr.Data = this.GetLAdjRltFileConent(lineCode, espFileName + BaseLevelBusinessLogic.AdjLoopFileFormat);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Core_Algorithm_CLibrary_Adjust;
-using GalviRio.DataProcess.Common;
 using GalviRio.DataProcess.Model;
 using GalviRio.NDBHelper.Model;
 using GalviRio.NDBHelper.Service;
@@ -429,7 +428,7 @@ namespace GalviRio.DataProcess.Adjustment
             {
                 a1 = results1.ToArray();
             }
-            return new LSCPlusLevelAdjustment(a1, results.ToArray());
+            return new LSCPlusLevelAdjustment(a1, results.ToArray(), Common.LevelWeightType);
         }
 
         /// <summary>
@@ -462,7 +461,7 @@ namespace GalviRio.DataProcess.Adjustment
             }
 
             List<Leveldifferencedata> datas = m_adjDataAccessor.GetLevelDiffDataInfosByPrjNo(startDK, endDK, prjNo, travelType);
-            return new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(null, datas), results.ToArray());//在此已经把数据转换了
+            return new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(null, datas), results.ToArray(), Common.LevelWeightType);//在此已经把数据转换了
         }
 
         /// <summary>
@@ -495,7 +494,7 @@ namespace GalviRio.DataProcess.Adjustment
             decimal searchStartDK = job.JBObsStartDK - 5000.0M;
             decimal searchEndDK = job.JBObsEndDK + 5000.0M;
             List<Staadjhighbaseinfo> highInfos = m_adjDataAccessor.GetStaadjHighBaseInfos((double)searchStartDK, (double)searchEndDK, lineCode, 0);
-            LSCPlusLevelAdjustment triangleAdj = new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(highInfos, null), null);
+            LSCPlusLevelAdjustment triangleAdj = new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(highInfos, null), null, Common.LevelWeightType);
 
             MOppositeLevelDiff[] opposites = triangleAdj.GetOppsiteDiffObs();
             // Null results from the adjustment object are replaced with empty arrays, so the

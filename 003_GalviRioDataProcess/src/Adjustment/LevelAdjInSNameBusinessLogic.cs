@@ -441,7 +441,7 @@ namespace GalviRio.DataProcess.Adjustment
         {
             // app.config is looked up beside the calling assembly's code base, not the running
             // process's config. If the file or the AdjRltFileDir key is missing, this throws.
-            string path = new Uri(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetCallingAssembly().CodeBase)).LocalPath + "\\app.config";
+            string path = System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetCallingAssembly().CodeBase).LocalPath) + "\\app.config";
 
             XmlDocument doc = new XmlDocument();
             doc.Load(path);

@@ -54,7 +54,7 @@ namespace GalviRio.DataProcess.CPIII
             m_logfileName = DateTime.Now.ToString("yyyy-MM-dd");
             // The log directory is resolved next to the calling assembly's code base; the Uri is
             // needed to turn the file: URL into a local path.
-            string rootPath = new System.Uri(Path.GetDirectoryName(Assembly.GetCallingAssembly().CodeBase)).LocalPath;
+            string rootPath = Path.GetDirectoryName(new System.Uri(Assembly.GetCallingAssembly().CodeBase).LocalPath);
             // One log file per day, because the file name is today's date in yyyy-MM-dd form.
             logger.CreateLog(m_logfileName, rootPath + "\\logs", true, ShowFileType.filepath, 10);
         }

@@ -261,7 +261,7 @@ namespace GalviRio.DataProcess.DataAnalysis
                 var error = 0.001;
                 // This path always uses the default weighting, the 0.001 iteration error and 25,
                 // and never reads the construction reference settings used by GetPlaneAdjObject.
-                var tempAdj = new LSEUnCPlaneAdjustment(DataConverter.ConvertStaAdjBaseToMAdjInitDataInfo(baseData, null), sidesMSEType, unitWeightType, error, 25);
+                var tempAdj = new LSEUnCPlaneAdjustment(DataConverter.ConvertStaAdjBaseToMAdjInitDataInfo(baseData, (List<Jobgpsdatainfo>)null), sidesMSEType, unitWeightType, error, 25);
 
                 var isAdjEnable = tempAdj.FreeNetHelmertLSAdjust();
                 if (!isAdjEnable)

@@ -82,7 +82,7 @@ namespace GalviRio.DataProcess.LineCalCulate
                 Gradientinfo curveObj = dataLs[index];
                 VerticalElement ledPointObj = new VerticalElement();
 
-                ledPointObj.GradientDK = curveObj.GA3PerfortationDK;
+                ledPointObj.GradientDK = (double)curveObj.GA3PerfortationDK;
                 // Unlike the radius, this has no empty-value fallback, so the field must hold a
                 // number.
                 ledPointObj.GradientH = Convert.ToDouble(curveObj.GA6GradientBGZ);

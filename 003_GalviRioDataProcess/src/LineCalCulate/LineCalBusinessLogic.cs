@@ -63,7 +63,7 @@ namespace GalviRio.DataProcess.LineCalCulate
             m_logfileName = DateTime.Now.ToString("yyyy-MM-dd");
             // CodeBase is a URI, so it is turned into a local path. Logs go to a "logs" folder
             // beside the assembly.
-            string root = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)).LocalPath;
+            string root = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             logger.CreateLog(m_logfileName, root + "\\logs\\" + m_logfileName + ".log", true, ShowFileType.filepath, 10);
         }
         /// <summary>
@@ -113,7 +113,7 @@ namespace GalviRio.DataProcess.LineCalCulate
             var centerPt = hSlainment.CurveXYAzimuth(chainage);
             if (centerPt == null)
             {
-                var msg = curvedesignjdinfoService.CreateGenericVo(IVo.Code.DATAERROR);
+                var msg = curvedesignjdinfoService.CreateGenericVo(Code.DATAERROR);
                 msg.Msg = "计算失败，里程不在定线范围内";
                 return msg;
             }
@@ -124,7 +124,7 @@ namespace GalviRio.DataProcess.LineCalCulate
 
             var geoCood = PointToGeoCoord(point, spliteInfo[0], type);
 
-            return curvedesignjdinfoService.CreateGenericVo(IVo.Code.SUCCESS, geoCood);
+            return curvedesignjdinfoService.CreateGenericVo(Code.SUCCESS, geoCood);
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace GalviRio.DataProcess.LineCalCulate
             var centerPt = hSlainment.CurveXYAzimuth(chainage);
             if (centerPt == null)
             {
-                var msg = curvedesignjdinfoService.CreateGenericVo(IVo.Code.DATAERROR);
+                var msg = curvedesignjdinfoService.CreateGenericVo(Code.DATAERROR);
                 msg.Msg = "计算失败，里程不在定线范围内";
                 return msg;
             }
@@ -156,7 +156,7 @@ namespace GalviRio.DataProcess.LineCalCulate
             point.PY = centerPt.PY;
             point.PName = "1";
 
-            return curvedesignjdinfoService.CreateGenericVo(IVo.Code.SUCCESS, point);
+            return curvedesignjdinfoService.CreateGenericVo(Code.SUCCESS, point);
         }
 
         public IVo<object> CartesianCoordinateToMileageOffset(string lineCode, double x, double y, int spliteId)
@@ -183,7 +183,7 @@ namespace GalviRio.DataProcess.LineCalCulate
             var centerPt = hSlainment.ComputeShortestDistPoint(pt,ref ptID);
             if (centerPt == null)
             {
-                var msg = curvedesignjdinfoService.CreateGenericVo(IVo.Code.DATAERROR);
+                var msg = curvedesignjdinfoService.CreateGenericVo(Code.DATAERROR);
                 msg.Msg = "计算失败，给定的坐标不在定线范围内";
                 return msg;
             }
@@ -193,7 +193,7 @@ namespace GalviRio.DataProcess.LineCalCulate
             point.Chainage = centerPt.DK;
             pt.PName = "1";
 
-            return curvedesignjdinfoService.CreateGenericVo(IVo.Code.SUCCESS, pt);
+            return curvedesignjdinfoService.CreateGenericVo(Code.SUCCESS, pt);
         }
 
         public IVo<object> GetKeySecGeoCoordInfoByRange(RangeRectangle range, int level, string account)
@@ -280,7 +280,7 @@ namespace GalviRio.DataProcess.LineCalCulate
             }
             catch(Exception ex)
             {
-                var msg = mSplitstripinfoService.CreateGenericVo(IVo.Code.DATAERROR);
+                var msg = mSplitstripinfoService.CreateGenericVo(Code.DATAERROR);
                 msg.Msg = "计算CPIII线路坐标时发生异常： "+ex.Message;
                 return msg;
             }
@@ -337,7 +337,7 @@ namespace GalviRio.DataProcess.LineCalCulate
                 returnData.Add(tmp);
             }
 
-            var result = mLineElementService.CreateGenericVo(IVo.Code.SUCCESS, returnData);
+            var result = mLineElementService.CreateGenericVo(Code.SUCCESS, returnData);
             result.Msg = "CPIII点地理坐标计算完成！！";
             return result;
         }
@@ -358,13 +358,13 @@ namespace GalviRio.DataProcess.LineCalCulate
                 }
                 var items = (List<Alarmpoint>)calResult.Data;
                 CalAlarmPointsGeoCoord(items);
-                return mAlarmPtService.CreateGenericVo(IVo.Code.SUCCESS, null);
+                return mAlarmPtService.CreateGenericVo(Code.SUCCESS, null);
 
             }
             catch(Exception ex)
             {
                 logger.LogError(m_logfileName, "系统错误：" + ex.Message);
-                var msg= mAlarmPtService.CreateGenericVo(IVo.Code.DATAERROR, null);
+                var msg= mAlarmPtService.CreateGenericVo(Code.DATAERROR, null);
                 msg.Msg = "系统错误：" + ex.Message;
                 return msg;
             }
@@ -390,7 +390,7 @@ namespace GalviRio.DataProcess.LineCalCulate
             {
 
                 logger.LogError(m_logfileName, "系统错误：" + ex.Message);
-                var msg = mAlarmPtService.CreateGenericVo(IVo.Code.DATAERROR, null);
+                var msg = mAlarmPtService.CreateGenericVo(Code.DATAERROR, null);
                 msg.Msg = "系统错误：" + ex.Message;
             }
             return result;
@@ -507,13 +507,13 @@ namespace GalviRio.DataProcess.LineCalCulate
                 item.APPL = (decimal)geoCood.Lng;
                 mAlarmPtService.Update(item);
 
-                return mAlarmPtService.CreateGenericVo(IVo.Code.SUCCESS, null);
+                return mAlarmPtService.CreateGenericVo(Code.SUCCESS, null);
 
             }
             catch (Exception ex)
             {
                 logger.LogError(m_logfileName, "系统错误：" + ex.Message);
-                var msg = mAlarmPtService.CreateGenericVo(IVo.Code.DATAERROR, null);
+                var msg = mAlarmPtService.CreateGenericVo(Code.DATAERROR, null);
                 msg.Msg= "系统错误：" + ex.Message;
                 return msg;
             }
@@ -561,12 +561,12 @@ namespace GalviRio.DataProcess.LineCalCulate
                         mKeySecInfoService.Update(item);
                     }
                 }
-                return mKeySecInfoService.CreateGenericVo(IVo.Code.SUCCESS, null);
+                return mKeySecInfoService.CreateGenericVo(Code.SUCCESS, null);
             }
             catch (Exception ex)
             {
                 logger.LogError(m_logfileName, "系统错误：" + ex.Message);
-                var msg = mKeySecInfoService.CreateGenericVo(IVo.Code.DATAERROR, null);
+                var msg = mKeySecInfoService.CreateGenericVo(Code.DATAERROR, null);
                 msg.Msg = "系统错误：" + ex.Message;
                 return msg;
             }
@@ -610,12 +610,12 @@ namespace GalviRio.DataProcess.LineCalCulate
                     item.KSIInspectionDate = DateTime.Now;
                     mKeySecInfoService.Update(item);
                 }
-                return mKeySecInfoService.CreateGenericVo(IVo.Code.SUCCESS, null);
+                return mKeySecInfoService.CreateGenericVo(Code.SUCCESS, null);
             }
             catch (Exception ex)
             {
                 logger.LogError(m_logfileName, "系统错误：" + ex.Message);
-                var msg = mKeySecInfoService.CreateGenericVo(IVo.Code.DATAERROR, null);
+                var msg = mKeySecInfoService.CreateGenericVo(Code.DATAERROR, null);
                 msg.Msg = "系统错误：" + ex.Message;
                 return msg;
             }
@@ -700,11 +700,11 @@ namespace GalviRio.DataProcess.LineCalCulate
             IVo<object> result;
             if (returnData.Count > 0)
             {
-                result = mLineElementService.CreateGenericVo(IVo.Code.SUCCESS, returnData);
+                result = mLineElementService.CreateGenericVo(Code.SUCCESS, returnData);
             }
             else
             {
-                result = mLineElementService.CreateGenericVo(IVo.Code.SUCCESS);
+                result = mLineElementService.CreateGenericVo(Code.SUCCESS);
             }
             result.Msg = "定线信息计算完成！！";
             return result;

@@ -263,4 +263,36 @@ namespace  GalviRio.DataProcess.Model
 
         public string a { get; set; }
     }
+
+    /// <summary>
+    /// 点要素（Feature）
+    /// </summary>
+    public class JsonPoint
+    {
+        public JsonPoint(PointGeometry geometry, Property properties)
+        {
+            this.type = "Feature";
+            this.geometry = geometry;
+            this.properties = properties;
+        }
+        public string type { get; set; }
+        public PointGeometry geometry { get; set; }
+        public Property properties { get; set; }
+    }
+
+    /// <summary>
+    /// 多线要素（Feature）
+    /// </summary>
+    public class JsonMultiLineString
+    {
+        public JsonMultiLineString(MultiLineStringGeometry geometry, Property properties)
+        {
+            this.type = "Feature";
+            this.geometry = geometry;
+            this.properties = properties;
+        }
+        public string type { get; set; }
+        public MultiLineStringGeometry geometry { get; set; }
+        public Property properties { get; set; }
+    }
 }

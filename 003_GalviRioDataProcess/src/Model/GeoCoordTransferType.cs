@@ -34,7 +34,11 @@ namespace GalviRio.DataProcess.Model
        /// <summary>
        /// 火星轉WGS
        /// </summary>
-       GCJToWGS=6
+       GCJToWGS=6,
+       /// <summary>
+       /// 正向轉換（WGS轉火星）
+       /// </summary>
+       FORWARD=WGSToGCJ
    }
 
 }

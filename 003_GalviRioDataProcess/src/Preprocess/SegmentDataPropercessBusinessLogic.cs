@@ -780,7 +780,7 @@ namespace GalviRio.DataProcess.Preprocess
         private string GetDLLAppKey()
         {
             string codeBase = Assembly.GetCallingAssembly().CodeBase;
-            string application_path = new Uri(Path.GetDirectoryName(codeBase)).LocalPath;
+            string application_path = Path.GetDirectoryName(new Uri(codeBase).LocalPath);
             string filePath = application_path + "\\" + "app.config";
 
             XmlDocument doc = new XmlDocument();

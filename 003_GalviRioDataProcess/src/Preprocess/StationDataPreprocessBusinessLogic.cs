@@ -9,10 +9,10 @@ using GalviRio.NDBHelper.Service.Impl;
 using GalviRio.NDBHelper.Base.Vo;
 using GalviRio.NDBHelper.Model;
 using System.Collections;
-using GalviRio.DataProcess.Common;
 
 namespace GalviRio.DataProcess.Preprocess
 {
+    using Common = GalviRio.DataProcess;
     /// <summary>
     /// Preprocesses every station of one job. The job code is held in m_jobCode, so an instance
     /// must not run two jobs at the same time. Errors from the compute classes come back through

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using GalviRio.DataProcess.Common;
 using GalviRio.DataProcess.LinearModel;
 using System.IO;
 

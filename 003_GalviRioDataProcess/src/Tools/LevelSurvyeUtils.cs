@@ -51,10 +51,10 @@ namespace GalviRio.DataProcess.Tools
                 if (oriDatas[i].LODFSPType == 3)
                 {
                     // FS点为暂存点
-                    double bs1 = CorrectValue(oriDatas[i].LODBSFirst.Value, correctValue);
-                    double bs2 = CorrectValue(oriDatas[i].LODBSSecond.Value, correctValue);
-                    double fs1 = CorrectValue(oriDatas[i].LODFSFirst.Value, correctValue);
-                    double fs2 = CorrectValue(oriDatas[i].LODFSSecond.Value, correctValue);
+                    double bs1 = CorrectValue((double)oriDatas[i].LODBSFirst, correctValue);
+                    double bs2 = CorrectValue((double)oriDatas[i].LODBSSecond, correctValue);
+                    double fs1 = CorrectValue((double)oriDatas[i].LODFSFirst, correctValue);
+                    double fs2 = CorrectValue((double)oriDatas[i].LODFSSecond, correctValue);
                     StationNum += 1;
                     diff = diff + (bs1 + bs2 - fs1 - fs2) / 2F;
                     dist = dist + (double)(oriDatas[i].LODFSDisFirst + oriDatas[i].LODFSDisSecond + oriDatas[i].LODBSDisFirst + oriDatas[i].LODBSDisSecond) / 2F;
@@ -62,10 +62,10 @@ namespace GalviRio.DataProcess.Tools
 
                 if (oriDatas[i].LODFSPType != 3)
                 {                      
-                    double bs3 = CorrectValue(oriDatas[i].LODBSFirst.Value, correctValue);
-                    double bs4 = CorrectValue(oriDatas[i].LODBSSecond.Value, correctValue);
-                    double fs3 = CorrectValue(oriDatas[i].LODFSFirst.Value, correctValue);
-                    double fs4 = CorrectValue(oriDatas[i].LODFSSecond.Value, correctValue);
+                    double bs3 = CorrectValue((double)oriDatas[i].LODBSFirst, correctValue);
+                    double bs4 = CorrectValue((double)oriDatas[i].LODBSSecond, correctValue);
+                    double fs3 = CorrectValue((double)oriDatas[i].LODFSFirst, correctValue);
+                    double fs4 = CorrectValue((double)oriDatas[i].LODFSSecond, correctValue);
                     StationNum += 1;
                     diff = diff + (bs3 + bs4 - fs3 - fs4) / 2F;
                     dist = dist + (double)(oriDatas[i].LODFSDisFirst + oriDatas[i].LODFSDisSecond + oriDatas[i].LODBSDisFirst + oriDatas[i].LODBSDisSecond) / 2F;

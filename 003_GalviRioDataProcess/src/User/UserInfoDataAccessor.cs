@@ -36,7 +36,7 @@ namespace GalviRio.DataProcess.User
         /// <returns>封装了数据提取结果</returns>
         public IVo<Object> CreateObjectVo()
         {
-            return m_userServie.CreateGenericVo();
+            return m_userServie.CreateGenericVo(Code.SUCCESS);
         }
     }
 }

@@ -593,8 +593,8 @@ namespace GalviRio.DataProcess.railwayline
                 obsNumInfo += "遍)";
                 // The file name uses the first and last returned rows, so an empty query result
                 // throws here and is reported through the catch below.
-                String fileName = dir + "\\" + obsNumInfo +  projInfo.PBRailWay + CommonFunction.FormatChainage("K", entities[0].SleeperDK)
-                    + "-" + CommonFunction.FormatChainage("K", entities[entities.Count - 1].SleeperDK)+ "轨道检测结果CAD图(" + DateTime.Now.ToString("yyyy-MM-dd") +").txt";//获取对应数据的存放的txt数据信息，采用相对路径信息
+                String fileName = dir + "\\" + obsNumInfo +  projInfo.PBRailWay + CommonFunction.FormatChainage("K", (double)entities[0].SleeperDK)
+                    + "-" + CommonFunction.FormatChainage("K", (double)entities[entities.Count - 1].SleeperDK)+ "轨道检测结果CAD图(" + DateTime.Now.ToString("yyyy-MM-dd") +").txt";//获取对应数据的存放的txt数据信息，采用相对路径信息
                 //将查询到的和临时txt文本对应的完整路径信息
                 String fileName1 = fileName.Substring(0, fileName.LastIndexOf(".")+1) + "dwg";
                 //直接生成线路轨距轨向的对象信息
@@ -1352,8 +1352,8 @@ namespace GalviRio.DataProcess.railwayline
         {
             // Settings are read from app.config beside the calling assembly. If the key is
             // missing, node is null and the next line throws.
-            Uri uri = new Uri(Path.GetDirectoryName(System.Reflection.Assembly.GetCallingAssembly().CodeBase));
-            var configFile = uri.LocalPath + "\\app.config";
+            Uri uri = new Uri(System.Reflection.Assembly.GetCallingAssembly().CodeBase);
+            var configFile = Path.GetDirectoryName(uri.LocalPath) + "\\app.config";
             var doc = new XmlDocument();
             // A null resolver keeps the XML loader from fetching external entities or DTDs.
             doc.XmlResolver = null;
@@ -1369,8 +1369,8 @@ namespace GalviRio.DataProcess.railwayline
         /// <returns></returns>
         public String GetDWGFileDir()
         {
-            Uri uri = new Uri(Path.GetDirectoryName(System.Reflection.Assembly.GetCallingAssembly().CodeBase));
-            var configFile = uri.LocalPath + "\\app.config";
+            Uri uri = new Uri(System.Reflection.Assembly.GetCallingAssembly().CodeBase);
+            var configFile = Path.GetDirectoryName(uri.LocalPath) + "\\app.config";
             var doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.Load(configFile);
@@ -1391,8 +1391,8 @@ namespace GalviRio.DataProcess.railwayline
         /// <returns></returns>
         public String GetCreateDWGAppExeFile()
         {
-            Uri uri = new Uri(Path.GetDirectoryName(System.Reflection.Assembly.GetCallingAssembly().CodeBase));
-            var configFile = uri.LocalPath + "\\app.config";
+            Uri uri = new Uri(System.Reflection.Assembly.GetCallingAssembly().CodeBase);
+            var configFile = Path.GetDirectoryName(uri.LocalPath) + "\\app.config";
             var doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.Load(configFile);

@@ -42,7 +42,7 @@ namespace GalviRio.DataProcess.Adjustment.Plane
                 Directory.CreateDirectory(adjFilePath);
             }
             //获取或生成平面网平差参考记录
-            Cpnadjustrefrecordinfo cpnAdjRef = m_adjDataAccessor.SelectConsNetAdjustRef(projectCode);
+            Consnetadjustref cpnAdjRef = m_adjDataAccessor.SelectConsNetAdjustRef(projectCode);
             // The second-resolution timestamp keeps runs with the same type and range apart; two
             // saves in the same second share a name.
             string fileName = "PAdjRlt_" + adjType.ToString() + "_" + StartDK.ToString() + "_" + endDK.ToString() + "_" + DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -70,7 +70,7 @@ namespace GalviRio.DataProcess.Adjustment.Plane
         protected MAdjInitDataInfo GetMAdjInitDataInfo(double startDK, double endDK, string lineCode, List<int> knPtIds, int travelType, bool isContainLeving)
         {
             m_initAdjData = m_adjDataAccessor.GetAdjustBaseData(startDK, endDK, lineCode, travelType, isContainLeving);
-            List<Staadjlevelbaseinfo> levelKnPts = m_adjDataAccessor.GetAdjustLevelingKnPoints(startDK, endDK, lineCode, travelType);
+            List<MKnHeight> levelKnPts = m_adjDataAccessor.GetAdjustLevelingKnPoints(startDK, endDK, lineCode, travelType);
 
             //获取已知点数据
             List<Jobgpsdatainfo> knPts = m_adjDataAccessor.GetGPSKnownPoints(knPtIds);
@@ -98,7 +98,7 @@ namespace GalviRio.DataProcess.Adjustment.Plane
         protected MAdjInitDataInfo GetMAdjInitDataInfo(double startDK, double endDK, string lineCode, List<Point> knPts, int travelType, bool isContainLeving)
         {
             m_initAdjData = m_adjDataAccessor.GetAdjustBaseData(startDK, endDK, lineCode, travelType, isContainLeving);
-            List<Staadjlevelbaseinfo> levelKnPts = m_adjDataAccessor.GetAdjustLevelingKnPoints(startDK, endDK, lineCode, travelType);
+            List<MKnHeight> levelKnPts = m_adjDataAccessor.GetAdjustLevelingKnPoints(startDK, endDK, lineCode, travelType);
             if (m_initAdjData == null || m_initAdjData.Count == 0)
             {
                 return null;
