@@ -1,29 +1,35 @@
 using CoordinateLibrary;
 using Core_Algorithm_CLibrary_Adjust;
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary
 {
     /// <summary>
-    /// Four-parameter transformation (shift, scale, rotation). No constructor is shown, so
-    /// m_fourParms stays null unless it is set elsewhere, and every getter depends on it being set.
+    /// Four-parameter transformation (shift, scale, rotation), fitted by least squares to the
+    /// common points given in the old and the new system.
     /// </summary>
     public class MCoordFourParamTransfer : IDisposable
     {
-        unsafe private CoordFourParamTransfer* m_fourParms;
+        private CoordFourParamTransfer m_fourParms;
 
         /// <summary>
-        /// Safe to call more than once; the null check skips the release once the pointer is
-        /// cleared.
+        /// oldPoints[i] and newPoints[i] are the same point in the two systems; two points fix
+        /// the parameters, more are fitted by least squares.
         /// </summary>
-        unsafe private void ReleaseData()
+        public MCoordFourParamTransfer(MPoint2D[] oldPoints, MPoint2D[] newPoints)
         {
-            if (m_fourParms != null)
-            {
-                OperationInterface.DestroyCoordfourparmtransfer(m_fourParms);
-                Marshal.FreeHGlobal((IntPtr)m_fourParms);
-            }
+            m_fourParms = OperationInterface.ConstructCoordfourparmtransfer(new CoordFourParamTransfer(),
+                oldPoints.Select(p => p.GetData()).ToList(), newPoints.Select(p => p.GetData()).ToList());
+        }
+
+        /// <summary>
+        /// Safe to call more than once.
+        /// </summary>
+        private void ReleaseData()
+        {
             m_fourParms = null;
         }
 
@@ -31,7 +37,7 @@ namespace Core_Algorithm_CLibrary
         {
             get
             {
-                return m_fourParms->m_deltX;
+                return m_fourParms.m_deltX;
             }
         }
 
@@ -39,7 +45,7 @@ namespace Core_Algorithm_CLibrary
         {
             get
             {
-                return m_fourParms->m_deltY;
+                return m_fourParms.m_deltY;
             }
         }
 
@@ -47,7 +53,7 @@ namespace Core_Algorithm_CLibrary
         {
             get
             {
-                return m_fourParms->m_scale;
+                return m_fourParms.m_scale;
             }
         }
 
@@ -55,7 +61,7 @@ namespace Core_Algorithm_CLibrary
         {
             get
             {
-                return m_fourParms->m_alfa;
+                return m_fourParms.m_alfa;
             }
         }
 
@@ -63,7 +69,7 @@ namespace Core_Algorithm_CLibrary
         {
             get
             {
-                return m_fourParms->m_sigma;
+                return m_fourParms.m_sigma;
             }
         }
 
@@ -71,17 +77,16 @@ namespace Core_Algorithm_CLibrary
         {
             get
             {
-                return m_fourParms->m_pvv;
+                return m_fourParms.m_pvv;
             }
         }
 
         /// <summary>
-        /// The result wraps whatever pointer CoordinateTransfer returns for this transformation and
-        /// the input point.
+        /// The result is a new point with the name of the input point.
         /// </summary>
-        unsafe public MPoint2D TransferCoord( MPoint2D oldPoint)
+        public MPoint2D TransferCoord( MPoint2D oldPoint)
         {
-            Point2D* newCoord = OperationInterface.CoordinateTransfer(m_fourParms, oldPoint.GetData());
+            Point2D newCoord = OperationInterface.CoordinateTransfer(m_fourParms, oldPoint.GetData());
             MPoint2D newPoint = new MPoint2D(newCoord);
             return newPoint;
         }

@@ -2,42 +2,30 @@ using CoordinateLibrary;
 using Core_Algorithm_CLibrary_Adjust;
 using System;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary
 {
     /// <summary>
-    /// Owns a native three-parameter transformation built from a shift and a rotation. Sigma and
-    /// PVV are read back from the native object.
+    /// Three-parameter transformation built from a shift and a rotation (radians). Sigma and PVV
+    /// are read back from the transformation record.
     /// </summary>
     public class MCoordThreeParamTransfer : IDisposable
     {
-        unsafe private CoordThreeParamTransfer* m_threeParms;
+        private CoordThreeParamTransfer m_threeParms;
 
-        unsafe public MCoordThreeParamTransfer(double deltX, double deltY, double alfa)
+        public MCoordThreeParamTransfer(double deltX, double deltY, double alfa)
         {
-            m_threeParms = (CoordThreeParamTransfer*)Marshal.AllocHGlobal(sizeof(CoordThreeParamTransfer)).ToPointer();
-            if (m_threeParms != null)
-            {
-                // The shift values and angle are passed to the native constructor as given; no
-                // units or range checks happen here.
-                m_threeParms = OperationInterface.ConstructCointhreeparmtransfer(m_threeParms ,deltX, deltY, alfa);
-            }
-            else
-            {
-                m_threeParms = null;
-            }
+            // The shift values and angle are stored as given; no units or range checks happen
+            // here.
+            m_threeParms = OperationInterface.ConstructCointhreeparmtransfer(new CoordThreeParamTransfer(), deltX, deltY, alfa);
         }
 
         /// <summary>
-        /// Destroys before freeing; the pointer is nulled so a second Dispose does nothing.
+        /// The reference is nulled so a second Dispose does nothing.
         /// </summary>
-        unsafe private void ReleaseData()
+        private void ReleaseData()
         {
-            if (m_threeParms != null)
-            {
-                OperationInterface.DestroyCointhreeparmtransfer(m_threeParms);
-                Marshal.FreeHGlobal((IntPtr)m_threeParms);
-            }
             m_threeParms = null;
         }
 
@@ -45,7 +33,7 @@ namespace Core_Algorithm_CLibrary
         {
             get
             {
-                return m_threeParms->m_deltX;
+                return m_threeParms.m_deltX;
             }
         }
 
@@ -53,7 +41,7 @@ namespace Core_Algorithm_CLibrary
         {
             get
             {
-                return m_threeParms->m_deltY;
+                return m_threeParms.m_deltY;
             }
         }
 
@@ -62,7 +50,7 @@ namespace Core_Algorithm_CLibrary
         {
             get
             {
-                return m_threeParms->m_alfa;
+                return m_threeParms.m_alfa;
             }
         }
 
@@ -70,7 +58,7 @@ namespace Core_Algorithm_CLibrary
         {
             get 
             {
-                return m_threeParms->m_sigma;
+                return m_threeParms.m_sigma;
             }
         }
 
@@ -78,16 +66,15 @@ namespace Core_Algorithm_CLibrary
         {
             get 
             {
-                return m_threeParms->m_pvv;
+                return m_threeParms.m_pvv;
             }
         }
         /// <summary>
-        /// Wraps the native point pointer returned by the transfer call; this method does not free
-        /// it.
+        /// The result is a new point with the name of the input point.
         /// </summary>
-        unsafe public MPoint2D TransferCoord(MPoint2D oldPoint)
+        public MPoint2D TransferCoord(MPoint2D oldPoint)
         {
-            Point2D* newCoord = OperationInterface.CoordinateTransfer(m_threeParms, oldPoint.GetData());
+            Point2D newCoord = OperationInterface.CoordinateTransfer(m_threeParms, oldPoint.GetData());
             MPoint2D newPoint = new MPoint2D(newCoord);
             return newPoint;
         }

@@ -1,53 +1,34 @@
 using System;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary
 {
 	/// <summary>
-	/// Wraps a native Gauss projection built from an ellipsoid type and a central meridian; the
-	/// managed enum is cast straight to the native enum, so their values must match.
+	/// Wraps a Gauss projection built from an ellipsoid type and a central meridian; the managed
+	/// enum is cast straight to the native enum, whose members are declared in the same order.
 	/// </summary>
 	public class MGaussProjection : IDisposable
 	{
-		private unsafe GeoGaussProjection* m_pmData;
+		private GeoGaussProjection m_pmData;
 
-		public unsafe MGaussProjection(MEllipsoidType type, double centerMeridian)
+		public MGaussProjection(MEllipsoidType type, double centerMeridian)
 		{
-			GeoGaussProjection* ptr = (GeoGaussProjection*)Module1.@new(48u);
-			bool flag = false;
-			GeoGaussProjection* result;
-			try
-			{
-				if (ptr != null)
-				{
-					result = Module1.ajj(ptr, (EllipsoidType)(int)type, centerMeridian);
-					flag = true;
-				}
-				else
-				{
-					result = null;
-					flag = true;
-				}
-			}
-			finally
-			{
-				if (!flag)
-				{
-					Module1.delete(ptr, 48u);
-				}
-			}
-			m_pmData = result;
+			m_pmData = Module1.ajj(new GeoGaussProjection(), (EllipsoidType)(int)type, centerMeridian);
 		}
 
-		private unsafe void ReleaseNative()
+		private void ReleaseNative()
 		{
-			GeoGaussProjection* pmData = m_pmData;
-			if (m_pmData != null)
-			{
-				Module1.ajk(m_pmData);
-				Module1.delete(pmData, 48u);
-			}
 			m_pmData = null;
+		}
+
+		/// <summary>
+		/// Gauss plane x and y (y from the central meridian, without the false easting) in metres
+		/// to latitude and longitude in decimal degrees.
+		/// </summary>
+		public void XYToBL(double x, double y, ref double lat, ref double lng)
+		{
+			Module1.ajm(m_pmData, x, y, ref lat, ref lng);
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

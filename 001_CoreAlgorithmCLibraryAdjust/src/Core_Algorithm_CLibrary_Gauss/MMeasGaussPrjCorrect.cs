@@ -1,64 +1,64 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Linq;
 using Core_Algorithm_CLibrary_Adjust;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Gauss
 {
 	/// <summary>
-	/// Wraps the native Gauss projection correction of station observations.
+	/// Gauss projection corrections of station observations: distances reduced to the projection
+	/// surface, to the ellipsoid and to the Gauss plane, directions to the chord.
 	/// </summary>
 	public class MMeasGaussPrjCorrect : IDisposable
 	{
-		private unsafe MeasGaussPrjCorrect* m_pImpData;
+		private MeasGaussPrjCorrect m_pImpData;
 
-		private unsafe DataTypeConverter* m_dataConverter;
-
-		private unsafe void ReleaseNative()
+		/// <summary>
+		/// obs: the station observations; knH: known (normal) heights; approx: approximate
+		/// coordinates of every observed point; yConst: the Y of the central meridian (false
+		/// easting); avgGeoH: height of the projection surface; abNormally: mean height anomaly;
+		/// avgCurveRadius: mean radius of curvature, metres.
+		/// </summary>
+		public MMeasGaussPrjCorrect(MSurveyStationDataInfo[] obs, MKnHeight[] knH, MPoint2D[] approx, double yConst, double avgGeoH, double abNormally, double avgCurveRadius)
 		{
-			DataTypeConverter* dataConverter = m_dataConverter;
-			if (m_pImpData != null)
-			{
-				Module1.ahw(m_pImpData);
-				Module1.delete(m_pImpData, 144u);
-			}
-			m_pImpData = null;
-			if (dataConverter != null)
-			{
-				DataTypeConverter* ptr = dataConverter;
-				Module1.afb(dataConverter);
-				Module1.delete(ptr, 1u);
-			}
-			m_dataConverter = null;
+			m_pImpData = Module1.ahv(new MeasGaussPrjCorrect(), obs.Select(o => o.GetData()).ToList(), knH.Select(h => h.GetData()).ToList(),
+				approx.Select(p => p.GetData()).ToList(), yConst, avgGeoH, abNormally, avgCurveRadius);
 		}
 
-		public unsafe MSurveyStationDataInfo[] SurveyStaDataInfos
+		private void ReleaseNative()
+		{
+			m_pImpData = null;
+		}
+
+		/// <summary>
+		/// The corrected observations; each wrapper holds the record owned by this object.
+		/// </summary>
+		public MSurveyStationDataInfo[] SurveyStaDataInfos
 		{
 			get
 			{
-				// Offsets 0 and 4 are begin and end of an array of 4-byte station pointers; the
-				// count is their difference shifted right by 2.
-				MSurveyStationDataInfo[] array = new MSurveyStationDataInfo[*(int*)((byte*)m_pImpData + 4) - *(int*)m_pImpData >> 2];
-				int num = 0;
-				if (num < *(int*)((byte*)m_pImpData + 4) - *(int*)m_pImpData >> 2)
+				MSurveyStationDataInfo[] array = new MSurveyStationDataInfo[m_pImpData.surveyStaDataInfos.Count];
+				for (int num = 0; num < m_pImpData.surveyStaDataInfos.Count; num++)
 				{
-					do
-					{
-						SurveyStationDataInfo** ptr = *(SurveyStationDataInfo***)m_pImpData + num;
-						// Each wrapper takes the native pointer still owned by this object, so it
-						// must not be used after Dispose.
-						array[num] = new MSurveyStationDataInfo(*ptr);
-						num++;
-					}
-					while (num < *(int*)((byte*)m_pImpData + 4) - *(int*)m_pImpData >> 2);
+					array[num] = new MSurveyStationDataInfo(m_pImpData.surveyStaDataInfos[num]);
 				}
 				return array;
 			}
 		}
 
+		/// <summary>
+		/// Why the last check or height step failed.
+		/// </summary>
+		public string GetErrorMsg()
+		{
+			return m_pImpData.errorMsg;
+		}
+
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool CheckGaussPrjData()
 		{
-			// Returns false when the native check fails; the other steps do not call this check
+			// Returns false when the check fails; the other steps do not call this check
 			// themselves.
 			return Module1.ahx(m_pImpData);
 		}
@@ -91,7 +91,7 @@ namespace Core_Algorithm_CLibrary_Gauss
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool CalApproHeight()
 		{
-			// Returns the native success flag for approximate heights.
+			// False when a point gets no approximate height; GetErrorMsg names it.
 			return Module1.aia(m_pImpData);
 		}
 

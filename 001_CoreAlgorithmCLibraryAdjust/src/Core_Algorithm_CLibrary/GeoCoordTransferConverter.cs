@@ -1,0 +1,50 @@
+using System;
+using Core_Algorithm_CLibrary_Native;
+
+namespace Core_Algorithm_CLibrary
+{
+	/// <summary>
+	/// Conversions between WGS-84, GCJ-02 and BD-09 latitude and longitude, in decimal degrees.
+	/// Points outside China are left unchanged by the WGS/GCJ conversions.
+	/// </summary>
+	public class GeoCoordTransferConverter
+	{
+		private GeoCoordTransfer m_pData;
+
+		public GeoCoordTransferConverter()
+		{
+			m_pData = Module1.adi(new GeoCoordTransfer());
+		}
+
+		public void WGSToGCJ(double wgsLat, double wgsLng, ref double gcjLat, ref double gcjLng)
+		{
+			Module1.adk(m_pData, wgsLat, wgsLng, ref gcjLat, ref gcjLng);
+		}
+
+		/// <summary>
+		/// One-step inverse, good to a few metres.
+		/// </summary>
+		public void GCJToWGS(double gcjLat, double gcjLng, ref double wgsLat, ref double wgsLng)
+		{
+			Module1.adl(m_pData, gcjLat, gcjLng, ref wgsLat, ref wgsLng);
+		}
+
+		/// <summary>
+		/// Iterated inverse, exact to well below a millimetre.
+		/// </summary>
+		public void GCJToWGSExact(double gcjLat, double gcjLng, ref double wgsLat, ref double wgsLng)
+		{
+			Module1.adm(m_pData, gcjLat, gcjLng, ref wgsLat, ref wgsLng);
+		}
+
+		public void GCJToBaidu(double gcjLat, double gcjLng, ref double bdLat, ref double bdLng)
+		{
+			Module1.adn(m_pData, gcjLat, gcjLng, ref bdLat, ref bdLng);
+		}
+
+		public void BaiduToGCJ(double bdLat, double bdLng, ref double gcjLat, ref double gcjLng)
+		{
+			Module1.ado(m_pData, bdLat, bdLng, ref gcjLat, ref gcjLng);
+		}
+	}
+}
