@@ -28,16 +28,16 @@ namespace GalviRio.DataProcess
         /// <summary>
         /// 边长观测值的精度估值模型
         /// </summary>
-        public static Core.Algorithm.CLibrary.Adjust.MSideMSEType SideMSType = Core.Algorithm.CLibrary.Adjust.MSideMSEType.RayleighType;
+        public static Core_Algorithm_CLibrary_Adjust.MSideMSEType SideMSType = Core_Algorithm_CLibrary_Adjust.MSideMSEType.RayleighType;
 
         /// <summary>
         /// 计算定权中误差的模式
         /// </summary>
-        public static Core.Algorithm.CLibrary.Adjust.MUnitWeightType UnitWeightType = Core.Algorithm.CLibrary.Adjust.MUnitWeightType.W_TY;
+        public static Core_Algorithm_CLibrary_Adjust.MUnitWeightType UnitWeightType = Core_Algorithm_CLibrary_Adjust.MUnitWeightType.W_TY;
         /// <summary>
         /// 水准测段定权方式
         /// </summary>
-        public static Core.Algorithm.CLibrary.Adjust.LevelWeightType LevelWeightType = Core.Algorithm.CLibrary.Adjust.LevelWeightType.Dist;
+        public static Core_Algorithm_CLibrary_Adjust.LevelWeightType LevelWeightType = Core_Algorithm_CLibrary_Adjust.LevelWeightType.Dist;
 
 
         /// <summary>

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
@@ -8,34 +10,31 @@ namespace Core_Algorithm_CLibrary_Adjust
 	public unsafe class MPlaneParameterAccuracy: IDisposable
 	{
         /// <summary>
-        /// Native record owned by this wrapper. Dispose frees it, so the properties below are valid
-        /// only until Dispose is called.
+        /// Record held by this wrapper. Dispose drops it, so the properties below are valid only
+        /// until Dispose is called.
         /// </summary>
-        private PlaneParameterAccuracy* m_pPData;
-		public MPlaneParameterAccuracy(PlaneParameterAccuracy* paramAcy)
+        private PlaneParameterAccuracy m_pPData;
+		public MPlaneParameterAccuracy()
 		{
-            // The wrapper takes ownership of the pointer passed in, so the caller must not free it
-            // separately. If the pointer is null, every property access dereferences null.
+            m_pPData = new PlaneParameterAccuracy();
+		}
+
+		internal MPlaneParameterAccuracy(PlaneParameterAccuracy paramAcy)
+		{
+            // If the record is null, every property access dereferences null.
             m_pPData = paramAcy;
 		}
 
         private void ReleaseData()
         {
-            if (m_pPData != null)
-            {
-                // Frees the 104-byte native record. The size given here must match the native
-                // allocation.
-                Module1.delete(m_pPData, 104u);
-            }
-            // Cleared after freeing so that a second Dispose call does nothing.
+            // Cleared so that a second Dispose call does nothing.
             m_pPData = null;
         }
 
 		#region IDisposable 成员
 		protected virtual void Dispose(bool disposing)
 		{
-			// Native memory is freed only by an explicit Dispose. There is no finalizer, so an
-			// undisposed wrapper keeps the record alive.
+			// The record is dropped only by an explicit Dispose.
 			if (disposing)
 			{
 				ReleaseData();
@@ -54,8 +53,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double PrioUW
 		{
-            get { return (*m_pPData).PrioUW; }
-			set { (*m_pPData).PrioUW = value; }
+            get { return m_pPData.PrioUW; }
+			set { m_pPData.PrioUW = value; }
 		}
 
 		/// <summary>
@@ -63,8 +62,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double PostUW
 		{
-			get { return (*m_pPData).PostUW; }
-			set { (*m_pPData).PostUW = value; }
+			get { return m_pPData.PostUW; }
+			set { m_pPData.PostUW = value; }
 		}
 
 
@@ -73,8 +72,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public int R
 		{
-            get { return (*m_pPData).R; }
-			set { (*m_pPData).R = value; }
+            get { return m_pPData.R; }
+			set { m_pPData.R = value; }
 		}
 
 		/// <summary>
@@ -82,8 +81,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double Ri
 		{
-            get { return (*m_pPData).Ri; }
-			set { (*m_pPData).Ri = value; }
+            get { return m_pPData.Ri; }
+			set { m_pPData.Ri = value; }
 		}
 
 		/// <summary>
@@ -91,8 +90,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double Pvv1
 		{
-            get { return (*m_pPData).Pvv1; }
-			set { (*m_pPData).Pvv1 = value; }
+            get { return m_pPData.Pvv1; }
+			set { m_pPData.Pvv1 = value; }
 		}
 
 		/// <summary>
@@ -100,8 +99,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double Pvv2
 		{
-            get { return (*m_pPData).Pvv2; }
-			set { (*m_pPData).Pvv2 = value; }
+            get { return m_pPData.Pvv2; }
+			set { m_pPData.Pvv2 = value; }
 		}
 
 
@@ -110,8 +109,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public int KnPNum
 		{
-            get { return (*m_pPData).KnPNum; }
-			set { (*m_pPData).KnPNum = value; }
+            get { return m_pPData.KnPNum; }
+			set { m_pPData.KnPNum = value; }
 		}
 
 		/// <summary>
@@ -119,8 +118,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public int UknPNum
 		{
-            get { return (*m_pPData).UknPNum; }
-			set { (*m_pPData).UknPNum = value; }
+            get { return m_pPData.UknPNum; }
+			set { m_pPData.UknPNum = value; }
 		}
 
 		/// <summary>
@@ -128,8 +127,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public int DirNum
 		{
-            get { return (*m_pPData).DirNum; }
-			set { (*m_pPData).DirNum = value; }
+            get { return m_pPData.DirNum; }
+			set { m_pPData.DirNum = value; }
 		}
 
 		/// <summary>
@@ -137,8 +136,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public int SidNum
 		{
-            get { return (*m_pPData).SidNum; }
-			set { (*m_pPData).SidNum = value; }
+            get { return m_pPData.SidNum; }
+			set { m_pPData.SidNum = value; }
 		}
 
 		/// <summary>
@@ -146,8 +145,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public int AziNum
 		{
-            get { return (*m_pPData).AziNum; }
-			set { (*m_pPData).AziNum = value; }
+            get { return m_pPData.AziNum; }
+			set { m_pPData.AziNum = value; }
 		}
 
 		/// <summary>
@@ -155,8 +154,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public int BslNum
 		{
-            get { return (*m_pPData).BslNum; }
-			set { (*m_pPData).BslNum = value; }
+            get { return m_pPData.BslNum; }
+			set { m_pPData.BslNum = value; }
 		}
 
 		/// <summary>
@@ -164,8 +163,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public int StaNum
 		{
-			get { return (*m_pPData).StaNum; }
-			set { (*m_pPData).StaNum = value; }
+			get { return m_pPData.StaNum; }
+			set { m_pPData.StaNum = value; }
 		}
 
 		/// <summary>
@@ -173,8 +172,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double MSErr
 		{
-            get { return (*m_pPData).MSErr; }
-			set { (*m_pPData).MSErr = value; }
+            get { return m_pPData.MSErr; }
+			set { m_pPData.MSErr = value; }
 		}
 
 		/// <summary>
@@ -182,8 +181,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double FixedErr
 		{
-            get { return (*m_pPData).FixedErr; }
-			set { (*m_pPData).FixedErr = value; }
+            get { return m_pPData.FixedErr; }
+			set { m_pPData.FixedErr = value; }
 		}
 
 		/// <summary>
@@ -191,43 +190,43 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double ScaledErr
 		{
-            get { return (*m_pPData).ScaledErr; }
-			set { (*m_pPData).ScaledErr = value; }
+            get { return m_pPData.ScaledErr; }
+			set { m_pPData.ScaledErr = value; }
 		}
 
 		/// <summary>
-		/// Returns the raw pointer without giving up ownership. It stays valid only while this
-		/// wrapper is undisposed.
+		/// Returns the held record.
 		/// </summary>
-		public PlaneParameterAccuracy* GetData()
+		internal PlaneParameterAccuracy GetData()
 		{
             return m_pPData;
 		}
 	};
 
-	public unsafe class MHelmertFreeNetPlaneAdjust: IDisposable
+	public unsafe class MHelmertFreeNetPlaneAdjust: MPlaneAdjustBase, IDisposable
 	{
-        private HelmertFreeNetPlaneAdjust* m_pData;
-        private DataTypeConverter* m_dataConverter;
+        private HelmertFreeNetPlaneAdjust m_pData;
+
+		/// <summary>
+		/// The adjuster keeps the input record and the approximate coordinate records.
+		/// </summary>
+		public MHelmertFreeNetPlaneAdjust(MAdjInitDataInfo initAdjData, MPoint2D[] approxCoords, MSideMSEType sideMSEType,
+			MUnitWeightType unitWeightType, int iterTimes, bool isQuasiStable)
+		{
+			m_pData = new HelmertFreeNetPlaneAdjust(initAdjData.GetData(), approxCoords.Select(p => p.GetData()).ToList(),
+				(int)sideMSEType, (int)unitWeightType, iterTimes, isQuasiStable);
+		}
+
+		internal override ParamPlaneAdjust Adjuster
+		{
+			get { return m_pData; }
+		}
 
         /// <summary>
-        /// The converter is released before the adjustment object. Each one runs its native
-        /// teardown and is then deleted with its allocation size, and each field is nulled so
-        /// repeated Dispose is a no-op.
+        /// The field is nulled so repeated Dispose is a no-op.
         /// </summary>
         private void ReleaseData()
         {
-            if (m_dataConverter != null)
-            {
-                Module1.afb(m_dataConverter);
-                Module1.delete(m_dataConverter, 1u);
-            }
-            m_dataConverter = null;
-            if (m_pData != null)
-            {
-                Module1.ajs(m_pData);
-                Module1.delete(m_pData, 440u);
-            }
             m_pData = null;
         }
 
@@ -253,10 +252,9 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public bool LSAdjust( double iterLim)
 		{
-            // The pointer is passed as HelmertPlaneVarianceEstimation* to the same native routine
-            // that MHelmertPlaneVarianceEstimation.LSAdjust calls. The result is the native
-            // success flag.
-            return Module1.akb((HelmertPlaneVarianceEstimation*)m_pData, iterLim);
+            // The adjuster is passed as HelmertPlaneVarianceEstimation to the same routine that
+            // MHelmertPlaneVarianceEstimation.LSAdjust calls. The result is the success flag.
+            return Module1.akb((HelmertPlaneVarianceEstimation)m_pData, iterLim);
 		}
 
 		/// <summary>
@@ -264,7 +262,7 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double GetDeltaDir()
 		{
-            return (*m_pData).deltaDir;
+            return m_pData.deltaDir;
 		}
 
 		/// <summary>
@@ -272,7 +270,7 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double GetDeltaDis()
 		{
-            return (*m_pData).deltaDis;
+            return m_pData.deltaDis;
 		}
 
 		/// <summary>
@@ -281,7 +279,23 @@ namespace Core_Algorithm_CLibrary_Adjust
 		public int GetIterTimes()
 		{
             // Read after LSAdjust. It reports the count from the most recent run.
-            return (*m_pData).m_nIterTimes;
+            return m_pData.m_nIterTimes;
+		}
+
+		/// <summary>
+		/// Helmert 平差给出的 TS
+		/// </summary>
+		public double[] GetTS()
+		{
+            return m_pData.TS;
+		}
+
+		/// <summary>
+		/// 角度权
+		/// </summary>
+		public double[] GetWcita()
+		{
+            return m_pData.Wcita;
 		}
 	};
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
@@ -18,31 +20,40 @@ namespace Core_Algorithm_CLibrary_Adjust
 	/// <summary>
 	/// 自由网平差
 	/// </summary>
-	public unsafe class MFreeNetPlaneAdjust: IDisposable
+	public unsafe class MFreeNetPlaneAdjust: MPlaneAdjustBase, IDisposable
 	{
-        private FreeNetPlaneAdjust* m_pData;
-        private DataTypeConverter* m_dataConverter;
+        private FreeNetPlaneAdjust m_pData;
+
+		/// <summary>
+		/// The adjuster keeps the input record and the approximate coordinate records.
+		/// </summary>
+		public MFreeNetPlaneAdjust(MAdjInitDataInfo initAdjData, MPoint2D[] approxCoords, MSideMSEType sideMSEType,
+			MUnitWeightType unitWeightType, int iterTimes)
+		{
+			m_pData = new FreeNetPlaneAdjust(initAdjData.GetData(), approxCoords.Select(p => p.GetData()).ToList(),
+				(int)sideMSEType, (int)unitWeightType, iterTimes);
+		}
+
+		internal override ParamPlaneAdjust Adjuster
+		{
+			get { return m_pData; }
+		}
 
         /// <summary>
-        /// The converter is released first, then the adjustment object. Each goes through its
-        /// native teardown before delete with its allocation size, and nulling the fields makes a
-        /// repeated Dispose harmless.
+        /// Nulling the field makes a repeated Dispose harmless.
         /// </summary>
         private void ReleaseData()
         {
-            if (m_dataConverter != null)
-            {
-                Module1.afb(m_dataConverter);
-                Module1.delete(m_dataConverter, 1u);
-            }
-            m_dataConverter = null;
-            if (m_pData != null)
-            {
-                Module1.agm(m_pData);
-                Module1.delete(m_pData, 392u);
-            }
             m_pData = null;
         }
+
+		/// <summary>
+		/// 平差
+		/// </summary>
+		public bool LSAdjust( double iterLim)
+		{
+            return m_pData.LSAdjust(iterLim);
+		}
 
 		#region IDisposable Members
 
@@ -65,24 +76,27 @@ namespace Core_Algorithm_CLibrary_Adjust
 	/// <summary>
 	/// Helmert平差
 	/// </summary>
-	public unsafe class MHelmertPlaneVarianceEstimation: IDisposable
+	public unsafe class MHelmertPlaneVarianceEstimation: MPlaneAdjustBase, IDisposable
     {
-        private HelmertPlaneVarianceEstimation* m_pData;
-        private DataTypeConverter* m_dataConverter;
+        private HelmertPlaneVarianceEstimation m_pData;
+
+		/// <summary>
+		/// The adjuster keeps the input record and the approximate coordinate records.
+		/// </summary>
+		public MHelmertPlaneVarianceEstimation(MAdjInitDataInfo initAdjData, MPoint2D[] approxCoords, MSideMSEType sideMSEType,
+			MUnitWeightType unitWeightType, int iterTimes, bool isQuasiStable)
+		{
+			m_pData = new HelmertPlaneVarianceEstimation(initAdjData.GetData(), approxCoords.Select(p => p.GetData()).ToList(),
+				(int)sideMSEType, (int)unitWeightType, iterTimes, isQuasiStable);
+		}
+
+		internal override ParamPlaneAdjust Adjuster
+		{
+			get { return m_pData; }
+		}
 
         private void ReleaseData()
         {
-            if (m_dataConverter != null)
-            {
-                Module1.afb(m_dataConverter);
-                Module1.delete(m_dataConverter, 1u);
-            }
-            m_dataConverter = null;
-            if (m_pData != null)
-            {
-                Module1.aka(m_pData);
-                Module1.delete(m_pData, 424u);
-            }
             m_pData = null;
         }
 
@@ -91,8 +105,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public bool LSAdjust( double iterLim)
 		{
-            // Returns the native success flag. deltaDir, deltaDis and the iteration count are read
-            // from this same native object after the call.
+            // Returns the success flag. deltaDir, deltaDis and the iteration count are read from
+            // this same adjuster after the call.
             return Module1.akb(m_pData, iterLim);
 		}
 
@@ -101,7 +115,7 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double GetDeltaDir()
 		{
-            return (*m_pData).deltaDir;
+            return m_pData.deltaDir;
 		}
 
 		/// <summary>
@@ -109,7 +123,7 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double GetDeltaDis()
 		{
-            return (*m_pData).deltaDis;
+            return m_pData.deltaDis;
 		}
 
 		/// <summary>
@@ -117,14 +131,29 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public int GetIterTimes()
 		{
-            return (*m_pData).m_nIterTimes;
+            return m_pData.m_nIterTimes;
+		}
+
+		/// <summary>
+		/// Helmert 平差给出的 TS
+		/// </summary>
+		public double[] GetTS()
+		{
+            return m_pData.TS;
+		}
+
+		/// <summary>
+		/// 角度权
+		/// </summary>
+		public double[] GetWcita()
+		{
+            return m_pData.Wcita;
 		}
 
 		#region IDisposable Members
 
 		/// <summary>
-		/// Native memory is freed only by an explicit Dispose. No finalizer exists to catch a
-		/// missed call.
+		/// The adjuster is dropped only by an explicit Dispose.
 		/// </summary>
 		protected virtual void Dispose(bool disposing)
 		{

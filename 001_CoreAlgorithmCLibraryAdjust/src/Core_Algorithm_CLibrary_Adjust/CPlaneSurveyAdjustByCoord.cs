@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
@@ -27,31 +29,40 @@ namespace Core_Algorithm_CLibrary_Adjust
 	/// <summary>
 	/// 概略坐标平面平差
 	/// </summary>
-	public unsafe class MParamPlaneAdjust: IDisposable
+	public unsafe class MParamPlaneAdjust: MPlaneAdjustBase, IDisposable
 	{
-        private ParamPlaneAdjust* m_pData;
-        private DataTypeConverter* m_dataConverter;
+        private ParamPlaneAdjust m_pData;
+
+		/// <summary>
+		/// The adjuster keeps the input record and the approximate coordinate records.
+		/// </summary>
+		public MParamPlaneAdjust(MAdjInitDataInfo initAdjData, MPoint2D[] approxCoords, MSideMSEType sideMSEType,
+			MUnitWeightType unitWeightType, int iterTimes)
+		{
+			m_pData = new ParamPlaneAdjust(initAdjData.GetData(), approxCoords.Select(p => p.GetData()).ToList(),
+				(int)sideMSEType, (int)unitWeightType, iterTimes);
+		}
+
+		internal override ParamPlaneAdjust Adjuster
+		{
+			get { return m_pData; }
+		}
 
         /// <summary>
-        /// The converter is released first, then the adjustment object through its teardown. The
-        /// sizes match the native allocations, and nulling the fields makes a repeated Dispose do
-        /// nothing.
+        /// Nulling the field makes a repeated Dispose do nothing.
         /// </summary>
         private void ReleaseData()
         {
-            if (m_dataConverter != null)
-            {
-                Module1.afb(m_dataConverter);
-                Module1.delete(m_dataConverter, 1u);
-            }
-            m_dataConverter = null;
-            if (m_pData != null)
-            {
-                Module1.awm(m_pData);
-                Module1.delete(m_pData, 368u);
-            }
             m_pData = null;
         }
+
+		/// <summary>
+		/// 平差
+		/// </summary>
+		public bool LSAdjust( double iterLim)
+		{
+            return m_pData.LSAdjust(iterLim);
+		}
 
 		#region IDisposable Members
 

@@ -1,80 +1,59 @@
 using System;
+using System.Linq;
 using CoordinateLibrary;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
     /// <summary>
-    /// Wraps a native adjustment input record passed in by the caller and takes ownership of it:
-    /// Dispose destroys the record and frees it with FreeHGlobal.
+    /// Wraps an adjustment input record, made here or passed in by the caller; Dispose drops it.
     /// </summary>
     public class MAdjInitDataInfo : IDisposable
     {
-        unsafe private AdjustInitDataInfo* m_initAdjData;
-        unsafe private DataTypeConverter* m_dataConverter;
+        private AdjustInitDataInfo m_initAdjData;
 
-        /// <summary>
-        /// The record must come from AllocHGlobal and be constructed, because ReleaseData frees it
-        /// that way. A separate data type converter is allocated here as well.
-        /// </summary>
-        public unsafe MAdjInitDataInfo( AdjustInitDataInfo* initAdjData)
+        public MAdjInitDataInfo()
+        {
+            m_initAdjData = new AdjustInitDataInfo();
+        }
+
+        internal MAdjInitDataInfo( AdjustInitDataInfo initAdjData)
         {
             m_initAdjData = initAdjData;
-            // AllocHGlobal throws on failure rather than returning zero, so the null branch below
-            // is reached only if the constructor call itself returns null.
-            m_dataConverter = (DataTypeConverter*)Marshal.AllocHGlobal(sizeof(DataTypeConverter)).ToPointer();
-            if (m_dataConverter != null)
-            {
-                m_dataConverter = OperationInterface.ConstructDataTypeConverter(m_dataConverter);
-            }
-            else
-            {
-                m_dataConverter = null;
-            }
         }
 
         /// <summary>
-        /// The native destructor runs before the memory is freed; reversing the order would run it
-        /// on freed memory. Fields are nulled so a second Dispose does nothing.
+        /// The field is nulled so a second Dispose does nothing.
         /// </summary>
         unsafe private void ReleaseData()
         {
-            if (m_initAdjData != null)
-            {
-                OperationInterface.DestroyAdjustmentInitData(m_initAdjData);
-                Marshal.FreeHGlobal((IntPtr)m_initAdjData);
-            }
             m_initAdjData = null;
-
-            DataTypeConverter* tmpDataTypeConverter;
-            tmpDataTypeConverter = m_dataConverter;
-            if (tmpDataTypeConverter != null)
-            {
-                OperationInterface.DestroyDataTypeConverter(tmpDataTypeConverter);
-                Marshal.FreeHGlobal((IntPtr)tmpDataTypeConverter);
-            }
-            m_dataConverter = null;
         }
 
         /// <summary>
         /// Returns null rather than an empty array when the list is empty, so callers must check
-        /// for null. Each element wraps the native point that the list stores by pointer.
+        /// for null. Each element wraps the native point that the list stores.
         /// </summary>
         unsafe public MPoint2D[] KnownPoints
         {
             get
             {
-                if (m_initAdjData->knownPoints.Count() == 0)
+                if (m_initAdjData.knownPoints.Count == 0)
                 {
                     return null;
                 }
-                MPoint2D[] allKnPts = new MPoint2D[m_initAdjData->knownPoints.Count()];
+                MPoint2D[] allKnPts = new MPoint2D[m_initAdjData.knownPoints.Count];
                 for (int i = 0; i < allKnPts.Length; i++)
                 {
-                    Point2D** tmpPt = m_initAdjData->knownPoints.At(i);
-                    allKnPts[i] = new MPoint2D(*tmpPt);
+                    Point2D tmpPt = m_initAdjData.knownPoints[i];
+                    allKnPts[i] = new MPoint2D(tmpPt);
                 }
                 return allKnPts;
+            }
+            set
+            {
+                m_initAdjData.knownPoints = value.Select(v => v.GetData()).ToList();
             }
         }
 
@@ -86,17 +65,21 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             get
             {
-                if (m_initAdjData->baseLines.Count() == 0)
+                if (m_initAdjData.baseLines.Count == 0)
                 {
                     return null;
                 }
-                MSurveySideData[] allBaseLines = new MSurveySideData[m_initAdjData->baseLines.Count()];
+                MSurveySideData[] allBaseLines = new MSurveySideData[m_initAdjData.baseLines.Count];
                 for (int i = 0; i < allBaseLines.Length; i++)
                 {
-                    SurveySideData** tmpLine = m_initAdjData->baseLines.At(i);
-                    allBaseLines[i] = new MSurveySideData(*tmpLine);
+                    SurveySideData tmpLine = m_initAdjData.baseLines[i];
+                    allBaseLines[i] = new MSurveySideData(tmpLine);
                 }
                 return allBaseLines;
+            }
+            set
+            {
+                m_initAdjData.baseLines = value.Select(v => v.GetData()).ToList();
             }
         }
 
@@ -108,17 +91,21 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             get
             {
-                if (m_initAdjData->azimuths.Count() == 0)
+                if (m_initAdjData.azimuths.Count == 0)
                 {
                     return null;
                 }
-                MSurveyDirectData[] allAzimuths = new MSurveyDirectData[m_initAdjData->azimuths.Count()];
+                MSurveyDirectData[] allAzimuths = new MSurveyDirectData[m_initAdjData.azimuths.Count];
                 for (int i = 0; i < allAzimuths.Length; i++)
                 {
-                    SurveyDirectData** tmpAzimuth = m_initAdjData->azimuths.At(i);
-                    allAzimuths[i] = new MSurveyDirectData(*tmpAzimuth);
+                    SurveyDirectData tmpAzimuth = m_initAdjData.azimuths[i];
+                    allAzimuths[i] = new MSurveyDirectData(tmpAzimuth);
                 }
                 return allAzimuths;
+            }
+            set
+            {
+                m_initAdjData.azimuths = value.Select(v => v.GetData()).ToList();
             }
         }
 
@@ -130,33 +117,37 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             get
             {
-                if (m_initAdjData->observerValues.Count() == 0)
+                if (m_initAdjData.observerValues.Count == 0)
                 {
                     return null;
                 }
-                MSurveyStationDataInfo[] allObserverValues = new MSurveyStationDataInfo[m_initAdjData->observerValues.Count()];
+                MSurveyStationDataInfo[] allObserverValues = new MSurveyStationDataInfo[m_initAdjData.observerValues.Count];
                 for (int i = 0; i < allObserverValues.Length; i++)
                 {
-                    SurveyStationDataInfo** tmpObserverValue = m_initAdjData->observerValues.At(i);
-                    allObserverValues[i] = new MSurveyStationDataInfo(*tmpObserverValue);
+                    SurveyStationDataInfo tmpObserverValue = m_initAdjData.observerValues[i];
+                    allObserverValues[i] = new MSurveyStationDataInfo(tmpObserverValue);
                 }
                 return allObserverValues;
+            }
+            set
+            {
+                m_initAdjData.observerValues = value.Select(v => v.GetData()).ToList();
             }
         }
 
         /// <summary>
         /// These accessors read and write the native record directly, so they are valid only before
-        /// Dispose; afterwards the pointer is null.
+        /// Dispose; afterwards the record is null.
         /// </summary>
         unsafe public double MSError
         {
             set
             {
-                m_initAdjData->MSError = value;
+                m_initAdjData.MSError = value;
             }
             get
             {
-                return (m_initAdjData->MSError);
+                return (m_initAdjData.MSError);
             }
         }
 
@@ -164,11 +155,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             get
             {
-                return (m_initAdjData->fixedError);
+                return (m_initAdjData.fixedError);
             }
             set
             {
-                m_initAdjData->fixedError = value;
+                m_initAdjData.fixedError = value;
             }
         }
 
@@ -176,26 +167,37 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             get
             {
-                return (m_initAdjData->scaledError);
+                return (m_initAdjData.scaledError);
             }
             set
             {
-                m_initAdjData->scaledError = value;
+                m_initAdjData.scaledError = value;
+            }
+        }
+
+        /// <summary>
+        /// 拟稳点点名
+        /// </summary>
+        public string[] QuasiStablePoint
+        {
+            set
+            {
+                m_initAdjData.quasiStablePoint = value;
             }
         }
 
 
         /// <summary>
-        /// Returns the owned pointer. It stays valid only while this wrapper is not disposed.
+        /// Returns the held record.
         /// </summary>
-        unsafe public AdjustInitDataInfo* GetData()
+        internal AdjustInitDataInfo GetData()
         {
             return m_initAdjData;
         }
 
         #region IDisposable Memebers
         /// <summary>
-        /// There is no finalizer, so native memory is released only when Dispose is called
+        /// There is no finalizer, so the record is dropped only when Dispose is called
         /// explicitly.
         /// </summary>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool dispose)

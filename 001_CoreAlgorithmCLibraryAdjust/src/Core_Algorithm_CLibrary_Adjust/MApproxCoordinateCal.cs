@@ -1,63 +1,27 @@
 using System;
+using System.Linq;
 using CoordinateLibrary;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
     /// <summary>
-    /// Owns a native approximate coordinate calculator built over the input data of an
-    /// MAdjInitDataInfo. That wrapper must stay undisposed while this one is in use.
+    /// Owns an approximate coordinate calculator built over the input record of an
+    /// MAdjInitDataInfo; later changes made through that wrapper are seen by the calculator.
     /// </summary>
     public class MApproxCoordinateCal : IDisposable
     {
-        unsafe private ApproxCoordinateCal* m_pData;
-        unsafe private DataTypeConverter* m_dataConverter;
+        private ApproxCoordinateCal m_pData;
 
         public unsafe MApproxCoordinateCal(MAdjInitDataInfo initAdjData)
         {
-            m_pData = (ApproxCoordinateCal*)Marshal.AllocHGlobal(sizeof(ApproxCoordinateCal)).ToPointer();
-            if (m_pData != null)
-            {
-                // The native object keeps the input pointer, so disposing initAdjData first leaves
-                // this calculator pointing at freed memory.
-                m_pData = OperationInterface.ConstructApproxCoordinateCal(m_pData ,initAdjData.GetData());
-            }
-            else
-            {
-                m_pData = null;
-            }
-            m_dataConverter = (DataTypeConverter*)Marshal.AllocHGlobal(sizeof(DataTypeConverter)).ToPointer();
-            if (m_dataConverter != null)
-            {
-                m_dataConverter = OperationInterface.ConstructDataTypeConverter(m_dataConverter);
-            }
-            else
-            {
-                m_dataConverter = null;
-            }
+            m_pData = new ApproxCoordinateCal(initAdjData.GetData());
         }
 
-        /// <summary>
-        /// Destroys and then frees the calculator and the converter. Nulling both fields makes
-        /// repeated calls harmless.
-        /// </summary>
         unsafe private void ReleaseData()
         {
-            if (m_pData != null)
-            {
-                OperationInterface.DestroyApproxCoordinateCal(m_pData);
-                Marshal.FreeHGlobal((IntPtr)m_pData);
-            }
             m_pData = null;
-
-            DataTypeConverter* tmpDataTypeConverter;
-            tmpDataTypeConverter = m_dataConverter;
-            if (tmpDataTypeConverter != null)
-            {
-                OperationInterface.DestroyDataTypeConverter(tmpDataTypeConverter);
-                Marshal.FreeHGlobal((IntPtr)tmpDataTypeConverter);
-            }
-            m_dataConverter = null;
         }
 
         /// <summary>
@@ -65,19 +29,26 @@ namespace Core_Algorithm_CLibrary_Adjust
         /// </summary>
         unsafe public bool CalApproxCoords()
         {
-            return (OperationInterface.CalApproxCoords(m_pData));
+            return (m_pData.CalApproxCoords());
         }
 
         /// <summary>
-        /// Returns null when the native error code is zero, otherwise the converter's text for that
-        /// code.
+        /// 获取近似坐标; each element wraps the calculator's point record.
+        /// </summary>
+        public MPoint2D[] GetApproxCoords()
+        {
+            return m_pData.approxCoords.Select(p => new MPoint2D(p)).ToArray();
+        }
+
+        /// <summary>
+        /// Returns null when the native error code is zero, otherwise the text for that code.
         /// </summary>
         unsafe public string  GetErrorMsg()
         {
-            CoordinateErrorCode errCode = (CoordinateErrorCode)m_pData->error;
+            CoordinateErrorCode errCode = (CoordinateErrorCode)m_pData.error;
             if (errCode != 0)
             {
-                return OperationInterface.ERROR_CODE_TO_STR(m_dataConverter, errCode);
+                return OperationInterface.ERROR_CODE_TO_STR(errCode);
             }
             else
             {

@@ -1,36 +1,25 @@
 using System;
+using System.Linq;
 using CoordinateLibrary;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
     /// <summary>
-    /// Owns a native CommonCoord record that is constructed in place in memory from AllocHGlobal.
+    /// Owns a CommonCoord record: the common points in the old and the new coordinate system.
     /// </summary>
     public class MCommonCoord : IDisposable
     {
-        unsafe private CommonCoord* m_pData;
+        private CommonCoord m_pData;
 
         public unsafe MCommonCoord()
         {
-            m_pData = (CommonCoord*)Marshal.AllocHGlobal(sizeof(CommonCoord)).ToPointer();
-            if (m_pData != null)
-            {
-                m_pData = OperationInterface.ConstructCommonCoord(m_pData);
-            }
-            else
-            {
-                m_pData = null;
-            }
+            m_pData = new CommonCoord();
         }
 
         unsafe private void ReleaseData() 
         {
-            if (m_pData !=null)
-            {
-                OperationInterface.DestroyCommonCoord(m_pData);
-                Marshal.FreeHGlobal((IntPtr)m_pData);
-            }
             m_pData = null;
         }
 
@@ -41,17 +30,21 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             get
             {
-                CommonCoord* tmpData = m_pData;
-                MPoint2D[] outPoints = new MPoint2D[tmpData->oldPoints.Count()];
+                CommonCoord tmpData = m_pData;
+                MPoint2D[] outPoints = new MPoint2D[tmpData.oldPoints.Count];
                 // Count is read again on every pass, so the array length and the loop bound come
                 // from separate reads of the same list.
-                for (int i = 0; i < (int)(tmpData->oldPoints.Count()); i++)
+                for (int i = 0; i < (int)(tmpData.oldPoints.Count); i++)
                 {
-                    Point2D** tmpPt = m_pData->oldPoints.At(i);
-                    outPoints[i] = new MPoint2D(*tmpPt);
+                    Point2D tmpPt = m_pData.oldPoints[i];
+                    outPoints[i] = new MPoint2D(tmpPt);
                     tmpData = m_pData;
                 }
                 return outPoints;
+            }
+            set
+            {
+                m_pData.oldPoints = value.Select(p => p.GetData()).ToList();
             }
         }
 
@@ -62,15 +55,19 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             get
             {
-                CommonCoord* tmpData = m_pData;
-                MPoint2D[] outPoints = new MPoint2D[tmpData->newPoints.Count()];
-                for (int i = 0; i < (int)(tmpData->newPoints.Count()); i++)
+                CommonCoord tmpData = m_pData;
+                MPoint2D[] outPoints = new MPoint2D[tmpData.newPoints.Count];
+                for (int i = 0; i < (int)(tmpData.newPoints.Count); i++)
                 {
-                    Point2D** tmpPt = tmpData->newPoints.At(i);
-                    outPoints[i] = new MPoint2D(*tmpPt);
+                    Point2D tmpPt = tmpData.newPoints[i];
+                    outPoints[i] = new MPoint2D(tmpPt);
                     tmpData = m_pData;
                 }
                 return outPoints;
+            }
+            set
+            {
+                m_pData.newPoints = value.Select(p => p.GetData()).ToList();
             }
         }
 

@@ -1,57 +1,30 @@
 using System;
 using CoordinateLibrary;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
     /// <summary>
-    /// Takes ownership of the passed direction accuracy record. Dispose destroys it and frees it
-    /// with FreeHGlobal, so the caller must not free it as well.
+    /// Holds the passed direction accuracy record; Dispose drops it.
     /// </summary>
     public class MDirAccuaracy :IDisposable
     {
-        unsafe private DirectAccuaracy* m_pData;
-        unsafe private DataTypeConverter* m_dataConverter;
+        private DirectAccuaracy m_pData;
 
-        /// <summary>
-        /// dirAcy must be allocated with AllocHGlobal and constructed natively, or the release in
-        /// ReleaseData is invalid.
-        /// </summary>
-        public unsafe MDirAccuaracy( DirectAccuaracy*dirAcy)
+        public MDirAccuaracy()
         {
-            m_pData = dirAcy;
-            m_dataConverter = (DataTypeConverter*)Marshal.AllocHGlobal(sizeof(DataTypeConverter)).ToPointer();
-            if (m_dataConverter != null)
-            {
-                m_dataConverter = OperationInterface.ConstructDataTypeConverter(m_dataConverter);
-            }
-            else
-            {
-                m_dataConverter = null;
-            }
+            m_pData = new DirectAccuaracy();
         }
 
-        /// <summary>
-        /// The record is released before the converter. The two are independent, and both are
-        /// nulled afterwards.
-        /// </summary>
+        internal MDirAccuaracy( DirectAccuaracy dirAcy)
+        {
+            m_pData = dirAcy;
+        }
+
         unsafe private void ReleaseData()
         {
-            if (m_pData != null)
-            {
-                OperationInterface.DestroyDirAccuaracy(m_pData);
-                Marshal.FreeHGlobal((IntPtr)m_pData);
-            }
             m_pData = null;
-
-            DataTypeConverter* tmpDataTypeConverter;
-            tmpDataTypeConverter = m_dataConverter;
-            if (tmpDataTypeConverter != null)
-            {
-                OperationInterface.DestroyDataTypeConverter(tmpDataTypeConverter);
-                Marshal.FreeHGlobal((IntPtr)tmpDataTypeConverter);
-            }
-            m_dataConverter = null;
         }
         
         /// <summary>
@@ -62,11 +35,41 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_pData->no = value;
+                m_pData.no = value;
             }
             get
             {
-                return (m_pData->no);
+                return (m_pData.no);
+            }
+        }
+
+        /// <summary>
+        /// 测站点名
+        /// </summary>
+        public string SP
+        {
+            set
+            {
+                m_pData.sp = value;
+            }
+            get
+            {
+                return (m_pData.sp);
+            }
+        }
+
+        /// <summary>
+        /// 照准点名
+        /// </summary>
+        public string EP
+        {
+            set
+            {
+                m_pData.ep = value;
+            }
+            get
+            {
+                return (m_pData.ep);
             }
         }
 
@@ -74,11 +77,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_pData->L = value;
+                m_pData.L = value;
             }
             get
             {
-                return (m_pData->L);
+                return (m_pData.L);
             }
         }
 
@@ -86,11 +89,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_pData->v = value;
+                m_pData.v = value;
             }
             get
             {
-                return (m_pData->v);
+                return (m_pData.v);
             }
         }
 
@@ -98,11 +101,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_pData->rlt = value;
+                m_pData.rlt = value;
             }
             get
             {
-                return (m_pData->rlt);
+                return (m_pData.rlt);
             }
         }
 
@@ -110,11 +113,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_pData->M = value;
+                m_pData.M = value;
             }
             get
             {
-                return (m_pData->M);
+                return (m_pData.M);
             }
         }
 
@@ -122,18 +125,18 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_pData->ri = value;
+                m_pData.ri = value;
             }
             get
             {
-                return (m_pData->ri);
+                return (m_pData.ri);
             }
         }
 
         /// <summary>
-        /// Returns the owned pointer; the caller must not free it.
+        /// Returns the held record.
         /// </summary>
-        unsafe public DirectAccuaracy* GetData() 
+        internal DirectAccuaracy GetData() 
         {
             return m_pData;
         }

@@ -1,48 +1,38 @@
 using System;
 using CoordinateLibrary;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
     public partial class MElevationDifference:IDisposable
     {
-        unsafe private DataTypeConverter* m_dataConverter;
-        unsafe private ElevationDifference* m_outLevelDiff;
-        unsafe private ElevationDifference* m_LevelDiff;
+        private ElevationDifference m_outLevelDiff;
+        private ElevationDifference m_LevelDiff;
 
         /// <summary>
-        /// Keeps the caller's pointer without copying it; m_outLevelDiff starts as null.
+        /// Keeps the caller's record without copying it; m_outLevelDiff starts as null.
         /// </summary>
-        public unsafe MElevationDifference( ElevationDifference* levelDiff)
+        internal MElevationDifference( ElevationDifference levelDiff)
         {
             m_LevelDiff = levelDiff;
 
             m_outLevelDiff = null;
-
-            m_dataConverter = (DataTypeConverter*)Marshal.AllocHGlobal(sizeof(DataTypeConverter)).ToPointer();
-            if (m_dataConverter != null)
-            {
-                m_dataConverter = OperationInterface.ConstructDataTypeConverter(m_dataConverter);
-            }
-            else
-            {
-                m_dataConverter = null;
-            }
         }
 
         /// <summary>
         /// Reads and writes go straight to the native record, so changes are seen by every holder
-        /// of that pointer.
+        /// of that record.
         /// </summary>
         unsafe public double DiffValue
         {
             get
             {
-                return (m_LevelDiff->diffValue);
+                return (m_LevelDiff.diffValue);
             }
             set
             {
-                m_LevelDiff->diffValue = value;
+                m_LevelDiff.diffValue = value;
             }
         }
 
@@ -50,11 +40,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             get
             {
-                return m_LevelDiff->dist;
+                return m_LevelDiff.dist;
             }
             set
             {
-                m_LevelDiff->dist = value;
+                m_LevelDiff.dist = value;
             }
         }
 
@@ -62,11 +52,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             get
             {
-                return m_LevelDiff->staNum;
+                return m_LevelDiff.staNum;
             }
             set
             {
-                m_LevelDiff->staNum = value;
+                m_LevelDiff.staNum = value;
             }
         }
 
@@ -74,13 +64,13 @@ namespace Core_Algorithm_CLibrary_Adjust
         /// A shallow copy: the ID containers are assigned, not cloned, so dest and source share
         /// their contents.
         /// </summary>
-        unsafe private void Copy(ElevationDifference* dest, ElevationDifference* source)
+        unsafe private void Copy(ElevationDifference dest, ElevationDifference source)
         {
-            dest->diffValue = source->diffValue;
-            dest->dist = source->dist;
-            dest->staNum = source->staNum;
-            dest->knownPointIDs = source->knownPointIDs;
-            dest->unknownPointIDs = source->unknownPointIDs;
+            dest.diffValue = source.diffValue;
+            dest.dist = source.dist;
+            dest.staNum = source.staNum;
+            dest.knownPointIDs = source.knownPointIDs;
+            dest.unknownPointIDs = source.unknownPointIDs;
         }
 
         #region IDisposable Memebers

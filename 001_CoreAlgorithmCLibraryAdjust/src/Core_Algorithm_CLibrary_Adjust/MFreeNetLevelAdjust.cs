@@ -1,42 +1,41 @@
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
 	/// <summary>
-	/// Owns a native free-network levelling adjuster and a string converter; both are released only
-	/// through Dispose, since there is no finalizer.
+	/// Owns a free-network levelling adjuster; it is dropped only through Dispose, since there is
+	/// no finalizer.
 	/// </summary>
 	public class MFreeNetLevelAdjust : IDisposable
 	{
-		private unsafe FreeNetLevelAdjust* m_freeNetLAdjust;
+		private FreeNetLevelAdjust m_freeNetLAdjust;
 
-		private unsafe DataTypeConverter* m_dataTypeConverter;
+		/// <summary>
+		/// The adjuster keeps the records of the passed wrappers, not copies of them.
+		/// </summary>
+		public MFreeNetLevelAdjust(MElevationDifference[] levelDiffs, MKnHeight[] knHeights, LevelWeightType weightType)
+		{
+			m_freeNetLAdjust = new FreeNetLevelAdjust(levelDiffs.Select(d => d.GetData()).ToList(), knHeights.Select(h => h.GetData()).ToList(), (int)weightType);
+		}
 
 		private unsafe void ReleaseNative()
 		{
-			FreeNetLevelAdjust* freeNetLAdjust = m_freeNetLAdjust;
+			FreeNetLevelAdjust freeNetLAdjust = m_freeNetLAdjust;
 			if (freeNetLAdjust != null)
 			{
-				Module1.afp(freeNetLAdjust);
-				Module1.delete(freeNetLAdjust, 176u);
 				m_freeNetLAdjust = null;
-			}
-			DataTypeConverter* dataTypeConverter = m_dataTypeConverter;
-			if (dataTypeConverter != null)
-			{
-				Module1.afb(dataTypeConverter);
-				Module1.delete(dataTypeConverter, 1u);
-				m_dataTypeConverter = null;
 			}
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool LeastSquareAdjust()
 		{
-			// The free-network object is passed as the parameter adjuster, so the same native
-			// routine runs on it.
-			return Module1.ave((ParamLevelAdjust*)m_freeNetLAdjust);
+			// The free-network object is passed as the parameter adjuster; ave dispatches to the
+			// free-network adjustment.
+			return Module1.ave((ParamLevelAdjust)m_freeNetLAdjust);
 		}
 
 		public unsafe MLevelParameterAccuracy CalParaAcy()
@@ -46,9 +45,32 @@ namespace Core_Algorithm_CLibrary_Adjust
 
 		public unsafe string GetErrorMsg()
 		{
-			// The error code is the int at byte offset 164 of the native object, turned into text
-			// by the converter.
-			return Module1.afc(m_dataTypeConverter, *(int*)((byte*)m_freeNetLAdjust + 164));
+			// The adjuster's error code, turned into text.
+			return Module1.afc(m_freeNetLAdjust.errorCode);
+		}
+
+		/// <summary>
+		/// 平差后的高程
+		/// </summary>
+		public MKnHeight[] CalApproxHeight()
+		{
+			return m_freeNetLAdjust.CalApproxHeight().Select(h => new MKnHeight(h)).ToArray();
+		}
+
+		/// <summary>
+		/// 点位精度
+		/// </summary>
+		public MLevelPointAccuracy[] CalLevelPointAccuracy()
+		{
+			return m_freeNetLAdjust.CalLevelPointAccuracy().Select(p => new MLevelPointAccuracy(p)).ToArray();
+		}
+
+		/// <summary>
+		/// 高差精度
+		/// </summary>
+		public MLevelDiffAccuracy[] CalLevelDiffAccuracy()
+		{
+			return m_freeNetLAdjust.CalLevelDiffAccuracy().Select(d => new MLevelDiffAccuracy(d)).ToArray();
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

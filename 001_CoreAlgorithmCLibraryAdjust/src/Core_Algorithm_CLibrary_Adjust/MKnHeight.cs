@@ -1,30 +1,20 @@
 using System;
 using CoordinateLibrary;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
     public partial class MKnHeight : IDisposable
     {
-        unsafe private KnownHeightPoint* m_knHeight;
-        unsafe private DataTypeConverter* m_dataTypeConverter;
+        private KnownHeightPoint m_knHeight;
 
         /// <summary>
-        /// Stores the caller's height point pointer; only the converter is allocated here.
+        /// Stores the caller's height point record without copying it.
         /// </summary>
-        public unsafe MKnHeight(KnownHeightPoint* knHeight)
+        internal MKnHeight(KnownHeightPoint knHeight)
         {     
             m_knHeight = knHeight;
-
-            m_dataTypeConverter = (DataTypeConverter*)Marshal.AllocHGlobal(sizeof(DataTypeConverter)).ToPointer();
-            if (m_dataTypeConverter != null)
-            {
-                m_dataTypeConverter = OperationInterface.ConstructDataTypeConverter(m_dataTypeConverter);
-            }
-            else
-            {
-                m_dataTypeConverter = null;
-            }
         }
 
         /// <summary>
@@ -34,18 +24,18 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_knHeight->h = value;
+                m_knHeight.h = value;
             }
             get
             {
-                return (m_knHeight->h);
+                return (m_knHeight.h);
             }
         }
 
         /// <summary>
-        /// Exposes the stored pointer; its lifetime follows the caller's allocation.
+        /// Exposes the stored record.
         /// </summary>
-        unsafe public KnownHeightPoint* GetData()
+        internal KnownHeightPoint GetData()
         {
             return m_knHeight;
         }

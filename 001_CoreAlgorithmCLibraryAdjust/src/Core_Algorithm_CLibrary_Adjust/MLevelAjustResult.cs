@@ -1,62 +1,33 @@
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
 	/// <summary>
-	/// Wraps an adjustment result it takes ownership of: Dispose frees the passed-in native object,
-	/// so the caller must not free it too.
+	/// Wraps a levelling adjustment result, made here or passed in; Dispose drops it.
 	/// </summary>
 	public class MLevelAjustResult : IDisposable
 	{
-		private unsafe LevelAdjustResultInfo* m_pData;
+		private LevelAdjustResultInfo m_pData;
 
-		private unsafe DataTypeConverter* m_dataTypeConverter;
+		public MLevelAjustResult()
+		{
+			m_pData = new LevelAdjustResultInfo();
+		}
 
-		public unsafe MLevelAjustResult(LevelAdjustResultInfo* lAdjRlt)
+		internal MLevelAjustResult(LevelAdjustResultInfo lAdjRlt)
 		{
 			m_pData = lAdjRlt;
-			DataTypeConverter* ptr = (DataTypeConverter*)Module1.@new(1u);
-			bool flag = false;
-			DataTypeConverter* result;
-			try
-			{
-				if (ptr != null)
-				{
-					result = Module1.afa(ptr);
-					flag = true;
-				}
-				else
-				{
-					result = null;
-					flag = true;
-				}
-			}
-			finally
-			{
-				if (!flag)
-				{
-					Module1.delete(ptr, 1u);
-				}
-			}
-			m_dataTypeConverter = result;
 		}
 
 		private unsafe void ReleaseNative()
 		{
-			LevelAdjustResultInfo* pData = m_pData;
+			LevelAdjustResultInfo pData = m_pData;
 			if (pData != null)
 			{
-				Module1.ara(pData);
-				Module1.delete(pData, 56u);
 				m_pData = null;
-			}
-			DataTypeConverter* dataTypeConverter = m_dataTypeConverter;
-			if (dataTypeConverter != null)
-			{
-				Module1.afb(dataTypeConverter);
-				Module1.delete(dataTypeConverter, 1u);
-				m_dataTypeConverter = null;
 			}
 		}
 
@@ -64,21 +35,24 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get
 			{
-				// Offsets 0 and 4 are begin and end of a pointer array; the count is the byte
-				// difference shifted right by 2, so an empty array gives length 0.
-				MLevelDiffAccuracy[] array = new MLevelDiffAccuracy[*(int*)((byte*)m_pData + 4) - *(int*)m_pData >> 2];
+				// An empty list gives an empty array.
+				MLevelDiffAccuracy[] array = new MLevelDiffAccuracy[m_pData.levelDiffAcys.Count];
 				int num = 0;
-				if (num < *(int*)((byte*)m_pData + 4) - *(int*)m_pData >> 2)
+				if (num < m_pData.levelDiffAcys.Count)
 				{
 					do
 					{
-						LevelDiffAccuracy** ptr = *(LevelDiffAccuracy***)m_pData + num;
-						array[num] = new MLevelDiffAccuracy(*ptr);
+						LevelDiffAccuracy ptr = m_pData.levelDiffAcys[num];
+						array[num] = new MLevelDiffAccuracy(ptr);
 						num++;
 					}
-					while (num < *(int*)((byte*)m_pData + 4) - *(int*)m_pData >> 2);
+					while (num < m_pData.levelDiffAcys.Count);
 				}
 				return array;
+			}
+			set
+			{
+				m_pData.levelDiffAcys = value.Select(v => v.GetData()).ToList();
 			}
 		}
 
@@ -86,20 +60,23 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get
 			{
-				// Same begin/end layout at offsets 12 and 16.
-				MKnHeight[] array = new MKnHeight[*(int*)((byte*)m_pData + 16) - *(int*)((byte*)m_pData + 12) >> 2];
+				MKnHeight[] array = new MKnHeight[m_pData.approxHeight.Count];
 				int num = 0;
-				if (num < *(int*)((byte*)m_pData + 16) - *(int*)((byte*)m_pData + 12) >> 2)
+				if (num < m_pData.approxHeight.Count)
 				{
 					do
 					{
-						KnownHeightPoint** ptr = *(KnownHeightPoint***)((byte*)m_pData + 12) + num;
-						array[num] = new MKnHeight(*ptr);
+						KnownHeightPoint ptr = m_pData.approxHeight[num];
+						array[num] = new MKnHeight(ptr);
 						num++;
 					}
-					while (num < *(int*)((byte*)m_pData + 16) - *(int*)((byte*)m_pData + 12) >> 2);
+					while (num < m_pData.approxHeight.Count);
 				}
 				return array;
+			}
+			set
+			{
+				m_pData.approxHeight = value.Select(v => v.GetData()).ToList();
 			}
 		}
 
@@ -107,20 +84,23 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get
 			{
-				// Same begin/end layout at offsets 24 and 28.
-				MKnHeight[] array = new MKnHeight[*(int*)((byte*)m_pData + 28) - *(int*)((byte*)m_pData + 24) >> 2];
+				MKnHeight[] array = new MKnHeight[m_pData.knPtHeight.Count];
 				int num = 0;
-				if (num < *(int*)((byte*)m_pData + 28) - *(int*)((byte*)m_pData + 24) >> 2)
+				if (num < m_pData.knPtHeight.Count)
 				{
 					do
 					{
-						KnownHeightPoint** ptr = *(KnownHeightPoint***)((byte*)m_pData + 24) + num;
-						array[num] = new MKnHeight(*ptr);
+						KnownHeightPoint ptr = m_pData.knPtHeight[num];
+						array[num] = new MKnHeight(ptr);
 						num++;
 					}
-					while (num < *(int*)((byte*)m_pData + 28) - *(int*)((byte*)m_pData + 24) >> 2);
+					while (num < m_pData.knPtHeight.Count);
 				}
 				return array;
+			}
+			set
+			{
+				m_pData.knPtHeight = value.Select(v => v.GetData()).ToList();
 			}
 		}
 
@@ -128,12 +108,12 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(LevelParameterAccuracy**)((byte*)m_pData + 36) = value.GetData();
+				m_pData.levelParamAcy = value.GetData();
 			}
 			get
 			{
-				// A null pointer at offset 36 gives null here rather than a wrapper.
-				LevelParameterAccuracy* ptr = *(LevelParameterAccuracy**)((byte*)m_pData + 36);
+				// No parameter accuracy gives null here rather than a wrapper.
+				LevelParameterAccuracy ptr = m_pData.levelParamAcy;
 				if (ptr == null)
 				{
 					return null;
@@ -146,20 +126,23 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get
 			{
-				// Same begin/end layout at offsets 40 and 44.
-				MLevelPointAccuracy[] array = new MLevelPointAccuracy[*(int*)((byte*)m_pData + 44) - *(int*)((byte*)m_pData + 40) >> 2];
+				MLevelPointAccuracy[] array = new MLevelPointAccuracy[m_pData.levelPointAcys.Count];
 				int num = 0;
-				if (num < *(int*)((byte*)m_pData + 44) - *(int*)((byte*)m_pData + 40) >> 2)
+				if (num < m_pData.levelPointAcys.Count)
 				{
 					do
 					{
-						LevelPointAccuracy** ptr = *(LevelPointAccuracy***)((byte*)m_pData + 40) + num;
-						array[num] = new MLevelPointAccuracy(*ptr);
+						LevelPointAccuracy ptr = m_pData.levelPointAcys[num];
+						array[num] = new MLevelPointAccuracy(ptr);
 						num++;
 					}
-					while (num < *(int*)((byte*)m_pData + 44) - *(int*)((byte*)m_pData + 40) >> 2);
+					while (num < m_pData.levelPointAcys.Count);
 				}
 				return array;
+			}
+			set
+			{
+				m_pData.levelPointAcys = value.Select(v => v.GetData()).ToList();
 			}
 		}
 
@@ -167,19 +150,18 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get
 			{
-				// The adjustment type is the int at byte offset 52.
-				return *(int*)((byte*)m_pData + 52);
+				return m_pData.adjustType;
 			}
 			set
 			{
-				*(int*)((byte*)m_pData + 52) = value;
+				m_pData.adjustType = value;
 			}
 		}
 
 		/// <summary>
-		/// Returns the owned pointer without passing on ownership; it is invalid after Dispose.
+		/// Returns the held record.
 		/// </summary>
-		public unsafe LevelAdjustResultInfo* GetData()
+		internal LevelAdjustResultInfo GetData()
 		{
 			return m_pData;
 		}

@@ -1,86 +1,42 @@
 using System;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
 	/// <summary>
-	/// Wraps one loop or line closure record and takes ownership of the native object passed in.
+	/// Wraps one loop or line closure record.
 	/// </summary>
 	public class MLevelCloseInfo : IDisposable
 	{
-		private unsafe LevelClosedInfo* m_pData;
+		private LevelClosedInfo m_pData;
 
-		private unsafe DataTypeConverter* m_dataTypeConverter;
-
-		public unsafe MLevelCloseInfo(LevelClosedInfo* levelClosedInfo)
+		internal MLevelCloseInfo(LevelClosedInfo levelClosedInfo)
 		{
 			m_pData = levelClosedInfo;
-			DataTypeConverter* ptr = (DataTypeConverter*)Module1.@new(1u);
-			bool flag = false;
-			DataTypeConverter* result;
-			try
-			{
-				if (ptr != null)
-				{
-					result = Module1.afa(ptr);
-					flag = true;
-				}
-				else
-				{
-					result = null;
-					flag = true;
-				}
-			}
-			finally
-			{
-				if (!flag)
-				{
-					Module1.delete(ptr, 1u);
-				}
-			}
-			m_dataTypeConverter = result;
 		}
 
 		private unsafe void ReleaseNative()
 		{
-			LevelClosedInfo* pData = m_pData;
+			LevelClosedInfo pData = m_pData;
 			if (pData != null)
 			{
-				// The first two words bound an array of 24-byte elements, and the first native
-				// cleanup runs only if it holds at least one.
-				if ((*(int*)((byte*)pData + 4) - *(int*)pData) / 24 > 0)
-				{
-					Module1.amf((std.ba*)pData);
-				}
-				LevelClosedInfo* current = m_pData;
-				if (current != null)
-				{
-					Module1.zp((std.ba*)current);
-					Module1.delete(current, 32u);
-				}
 				m_pData = null;
-			}
-			DataTypeConverter* dataTypeConverter = m_dataTypeConverter;
-			if (dataTypeConverter != null)
-			{
-				Module1.afb(dataTypeConverter);
-				Module1.delete(dataTypeConverter, 1u);
-				m_dataTypeConverter = null;
 			}
 		}
 
 		/// <summary>
-		/// Line length is the double at offset 16, and the closure error the double at offset 24.
+		/// Length of the line or loop, and its closure error.
 		/// </summary>
 		public unsafe double LineLength
 		{
 			get
 			{
-				return *(double*)((byte*)m_pData + 16);
+				return m_pData.lineLength;
 			}
 			set
 			{
-				*(double*)((byte*)m_pData + 16) = value;
+				m_pData.lineLength = value;
 			}
 		}
 
@@ -88,15 +44,15 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get
 			{
-				return *(double*)((byte*)m_pData + 24);
+				return m_pData.closedError;
 			}
 			set
 			{
-				*(double*)((byte*)m_pData + 24) = value;
+				m_pData.closedError = value;
 			}
 		}
 
-		public unsafe LevelClosedInfo* GetData()
+		internal LevelClosedInfo GetData()
 		{
 			return m_pData;
 		}

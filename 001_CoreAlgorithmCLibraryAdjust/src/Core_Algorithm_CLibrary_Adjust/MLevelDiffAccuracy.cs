@@ -1,28 +1,19 @@
 using System;
 using CoordinateLibrary;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
     public partial class MLevelDiffAccuracy : IDisposable
     {
-        unsafe private LevelDiffAccuracy* m_levelDiffAcy;
-        unsafe private DataTypeConverter* m_dataTypeConverter;
+        private LevelDiffAccuracy m_levelDiffAcy;
 
         /// <summary>
-        /// Stores the caller's record pointer and allocates its own converter.
+        /// Stores the caller's record without copying it.
         /// </summary>
-        public unsafe MLevelDiffAccuracy(LevelDiffAccuracy* levelDiffAcy)
+        internal MLevelDiffAccuracy(LevelDiffAccuracy levelDiffAcy)
         {
-            m_dataTypeConverter = (DataTypeConverter*)Marshal.AllocHGlobal(sizeof(DataTypeConverter)).ToPointer();
-            if (m_dataTypeConverter != null)
-            {
-                m_dataTypeConverter = OperationInterface.ConstructDataTypeConverter(m_dataTypeConverter);
-            }
-            else
-            {
-                m_dataTypeConverter = null;
-            }
             m_levelDiffAcy = levelDiffAcy;
         }
 
@@ -33,11 +24,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelDiffAcy->l = value;
+                m_levelDiffAcy.l = value;
             }
             get
             {
-                return (m_levelDiffAcy->l);
+                return (m_levelDiffAcy.l);
             }
         }
  
@@ -45,11 +36,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelDiffAcy->v = value;
+                m_levelDiffAcy.v = value;
             }
             get
             {
-                return (m_levelDiffAcy->v);
+                return (m_levelDiffAcy.v);
             }
         }
 
@@ -58,11 +49,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelDiffAcy->rlt = value;
+                m_levelDiffAcy.rlt = value;
             }
             get
             {
-                return (m_levelDiffAcy->rlt);
+                return (m_levelDiffAcy.rlt);
             }
         }
 
@@ -70,11 +61,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelDiffAcy->m = value;
+                m_levelDiffAcy.m = value;
             }
             get
             {
-                return (m_levelDiffAcy->m);
+                return (m_levelDiffAcy.m);
             }
         }
 
@@ -82,11 +73,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelDiffAcy->staNum = value;
+                m_levelDiffAcy.staNum = value;
             }
             get
             {
-                return (m_levelDiffAcy->staNum);
+                return (m_levelDiffAcy.staNum);
             }
         }
 
@@ -94,11 +85,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelDiffAcy->dist = value;
+                m_levelDiffAcy.dist = value;
             }
             get
             {
-                return (m_levelDiffAcy->dist);
+                return (m_levelDiffAcy.dist);
             }
         }
 
@@ -107,18 +98,18 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelDiffAcy->p = value;
+                m_levelDiffAcy.p = value;
             }
             get
             {
-                return (m_levelDiffAcy->p);
+                return (m_levelDiffAcy.p);
             }
         }
 
         /// <summary>
-        /// The caller gets the same pointer this wrapper uses, so no copy is made.
+        /// The caller gets the same record this wrapper uses, so no copy is made.
         /// </summary>
-        unsafe public LevelDiffAccuracy* GetData() 
+        internal LevelDiffAccuracy GetData() 
         {
             return (m_levelDiffAcy);
         }

@@ -1,21 +1,23 @@
 using System;
 using CoordinateLibrary;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
     /// <summary>
-    /// Holds a levelling parameter accuracy record. It has no converter, and ReleaseData frees the
-    /// memory without calling a native destructor.
+    /// Holds a levelling parameter accuracy record; ReleaseData drops it.
     /// </summary>
     public class MLevelParameterAccuracy : IDisposable
     {
-        unsafe private LevelParameterAccuracy* m_levelParaAcy;
+        private LevelParameterAccuracy m_levelParaAcy;
 
-        /// <summary>
-        /// The pointer must come from AllocHGlobal, because Dispose frees it with FreeHGlobal.
-        /// </summary>
-        public unsafe MLevelParameterAccuracy(LevelParameterAccuracy* levelParaAcy)
+        public MLevelParameterAccuracy()
+        {
+            m_levelParaAcy = new LevelParameterAccuracy();
+        }
+
+        internal MLevelParameterAccuracy(LevelParameterAccuracy levelParaAcy)
         {
             m_levelParaAcy = levelParaAcy;
         }
@@ -27,7 +29,6 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             if (m_levelParaAcy != null)
             {
-                Marshal.FreeHGlobal((IntPtr)m_levelParaAcy);
                 m_levelParaAcy = null;
             }
         }
@@ -40,11 +41,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelParaAcy->sigma = value;
+                m_levelParaAcy.sigma = value;
             }
             get
             {
-                return (m_levelParaAcy->sigma);
+                return (m_levelParaAcy.sigma);
             }
         }
         
@@ -52,11 +53,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelParaAcy->r = value;
+                m_levelParaAcy.r = value;
             }
             get
             {
-                return (m_levelParaAcy->r);
+                return (m_levelParaAcy.r);
             }
         }
 
@@ -64,11 +65,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelParaAcy->ri = value;
+                m_levelParaAcy.ri = value;
             }
             get
             {
-                return (m_levelParaAcy->ri);
+                return (m_levelParaAcy.ri);
             }
         }
 
@@ -76,11 +77,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelParaAcy->pvv = value;
+                m_levelParaAcy.pvv = value;
             }
             get
             {
-                return (m_levelParaAcy->pvv);
+                return (m_levelParaAcy.pvv);
             }
         }
 
@@ -88,11 +89,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelParaAcy->knPNum = value;
+                m_levelParaAcy.knPNum = value;
             }
             get
             {
-                return (m_levelParaAcy->knPNum);
+                return (m_levelParaAcy.knPNum);
             }
         }
 
@@ -100,11 +101,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelParaAcy->uknPNum = value;
+                m_levelParaAcy.uknPNum = value;
             }
             get
             {
-                return (m_levelParaAcy->uknPNum);
+                return (m_levelParaAcy.uknPNum);
             }
         }
 
@@ -112,11 +113,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelParaAcy->luNumber = value;
+                m_levelParaAcy.luNumber = value;
             }
             get
             {
-                return (m_levelParaAcy->luNumber);
+                return (m_levelParaAcy.luNumber);
             }
         }
 
@@ -124,18 +125,18 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelParaAcy->sumDist = value;
+                m_levelParaAcy.sumDist = value;
             }
             get
             {
-                return (m_levelParaAcy->sumDist);
+                return (m_levelParaAcy.sumDist);
             }
         }
 
         /// <summary>
-        /// The pointer is invalid once this wrapper has been disposed.
+        /// The record is no longer held once this wrapper has been disposed.
         /// </summary>
-        unsafe public LevelParameterAccuracy* GetData()
+        internal LevelParameterAccuracy GetData()
         {
             return m_levelParaAcy;
         }

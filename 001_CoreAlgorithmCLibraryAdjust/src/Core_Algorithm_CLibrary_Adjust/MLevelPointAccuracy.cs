@@ -1,29 +1,16 @@
 using System;
 using CoordinateLibrary;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
     public partial class MLevelPointAccuracy : IDisposable
     {
-        unsafe private LevelPointAccuracy* m_levelPointAcy;
-        unsafe private DataTypeConverter* m_dataConverter;
+        private LevelPointAccuracy m_levelPointAcy;
 
-        /// <summary>
-        /// The converter is allocated before the record pointer is stored; the order has no effect
-        /// because the two are independent.
-        /// </summary>
-        public unsafe MLevelPointAccuracy( LevelPointAccuracy* lpointAcy)
+        internal MLevelPointAccuracy( LevelPointAccuracy lpointAcy)
         {
-            m_dataConverter = (DataTypeConverter*)Marshal.AllocHGlobal(sizeof(DataTypeConverter)).ToPointer();
-            if (m_dataConverter != null)
-            {
-                m_dataConverter = OperationInterface.ConstructDataTypeConverter(m_dataConverter);
-            }
-            else
-            {
-                m_dataConverter = null;
-            }
             m_levelPointAcy = lpointAcy;
         }
 
@@ -34,11 +21,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelPointAcy->h = value;
+                m_levelPointAcy.h = value;
             }
             get
             {
-                return (m_levelPointAcy->h);
+                return (m_levelPointAcy.h);
             }
         }
 
@@ -46,18 +33,18 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             set
             {
-                m_levelPointAcy->mh = value;
+                m_levelPointAcy.mh = value;
             }
             get
             {
-                return (m_levelPointAcy->mh);
+                return (m_levelPointAcy.mh);
             }
         }
 
         /// <summary>
-        /// Returns the wrapped pointer without transferring ownership.
+        /// Returns the wrapped record.
         /// </summary>
-        unsafe public LevelPointAccuracy* GetData()
+        internal LevelPointAccuracy GetData()
         {
             return m_levelPointAcy;
         }

@@ -1,57 +1,30 @@
 using System;
 using CoordinateLibrary;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
     /// <summary>
-    /// Wraps an opposite elevation difference record and destroys it natively on Dispose, passing
-    /// the flag 1.
+    /// Wraps an opposite elevation difference record and drops it on Dispose.
     /// </summary>
     public class MOppositeLevelDiff : IDisposable
     {
-        unsafe private DataTypeConverter* m_dataConverter;
-        unsafe private OppositeElevationDifference* m_outLevelDiff;
-        unsafe private OppositeElevationDifference* m_oppositeLevelDiff;
+        private OppositeElevationDifference m_outLevelDiff;
+        private OppositeElevationDifference m_oppositeLevelDiff;
 
-        public unsafe MOppositeLevelDiff(OppositeElevationDifference* levelDiff)
+        internal MOppositeLevelDiff(OppositeElevationDifference levelDiff)
         {
             m_oppositeLevelDiff = levelDiff;
 
             m_outLevelDiff = null;
-
-            m_dataConverter = (DataTypeConverter*)Marshal.AllocHGlobal(sizeof(DataTypeConverter)).ToPointer();
-            if (m_dataConverter != null)
-            {
-                m_dataConverter = OperationInterface.ConstructDataTypeConverter(m_dataConverter);
-            }
-            else
-            {
-                m_dataConverter = null;
-            }
         }
 
         unsafe private void ReleaseData()
         {
-            DataTypeConverter* tmpDataTypeConverter;
-            tmpDataTypeConverter = m_dataConverter;
-            if (tmpDataTypeConverter != null)
-            {
-                OperationInterface.DestroyDataTypeConverter(tmpDataTypeConverter);
-                Marshal.FreeHGlobal((IntPtr)tmpDataTypeConverter);
-            }
-            m_dataConverter = null;
-
-            // The record is destroyed but never passed to FreeHGlobal, unlike the other wrappers
-            // in this set.
-            if (m_oppositeLevelDiff != null)
-            {
-                OperationInterface.DestroyOppositeElevationDifference(m_oppositeLevelDiff, 1);
-            }
             m_oppositeLevelDiff = null;
 
-            // Also destroys m_outLevelDiff. Nothing shown assigns it, so that step runs only if it
-            // is set elsewhere.
+            // Also drops m_outLevelDiff. Nothing assigns it, so that step does nothing.
             ClearData();
         }
 
@@ -60,11 +33,11 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             get
             {
-                return (m_oppositeLevelDiff->diffValue);
+                return (m_oppositeLevelDiff.diffValue);
             }
             set
             {
-                m_oppositeLevelDiff->diffValue = value;
+                m_oppositeLevelDiff.diffValue = value;
             }
         }
 
@@ -72,29 +45,50 @@ namespace Core_Algorithm_CLibrary_Adjust
         {
             get
             {
-                return (m_oppositeLevelDiff->dist);
+                return (m_oppositeLevelDiff.dist);
             }
             set
             {
-                m_oppositeLevelDiff->dist = value;
+                m_oppositeLevelDiff.dist = value;
             }
         }
 
         /// <summary>
-        /// Each element wraps a native difference stored in the list. Those wrappers become invalid
-        /// once this object is disposed.
+        /// 起点名
+        /// </summary>
+        public string SP
+        {
+            get
+            {
+                return (m_oppositeLevelDiff.sp);
+            }
+        }
+
+        /// <summary>
+        /// 终点名
+        /// </summary>
+        public string EP
+        {
+            get
+            {
+                return (m_oppositeLevelDiff.ep);
+            }
+        }
+
+        /// <summary>
+        /// Each element wraps a native difference stored in the list.
         /// </summary>
         unsafe public MElevationDifference[] OppositeLevelDiffs
         {
             get
             {
-                OppositeElevationDifference* tmpOppositeDiff;
+                OppositeElevationDifference tmpOppositeDiff;
                 tmpOppositeDiff = m_oppositeLevelDiff;
-                MElevationDifference[] outLeveldiffs = new MElevationDifference[tmpOppositeDiff->levelDiffs.Count()];
-                for (int i = 0; i < (int)tmpOppositeDiff->levelDiffs.Count(); i++)
+                MElevationDifference[] outLeveldiffs = new MElevationDifference[tmpOppositeDiff.levelDiffs.Count];
+                for (int i = 0; i < (int)tmpOppositeDiff.levelDiffs.Count; i++)
                 {
-                    ElevationDifference** tmpLevelDiffs = tmpOppositeDiff->levelDiffs.At(i);
-                    outLeveldiffs[i] = new MElevationDifference(*tmpLevelDiffs);
+                    ElevationDifference tmpLevelDiffs = tmpOppositeDiff.levelDiffs[i];
+                    outLeveldiffs[i] = new MElevationDifference(tmpLevelDiffs);
                     tmpOppositeDiff = m_oppositeLevelDiff;
                 }
                 return outLeveldiffs;
@@ -105,20 +99,24 @@ namespace Core_Algorithm_CLibrary_Adjust
         /// Assigns levelDiffs and the ID containers by value, so dest shares the native contents
         /// with source.
         /// </summary>
-        unsafe private void Copy(OppositeElevationDifference* dest, OppositeElevationDifference* source)
+        unsafe private void Copy(OppositeElevationDifference dest, OppositeElevationDifference source)
         {
-            dest->diffValue = source->diffValue;
-            dest->dist = source->dist;
-            dest->levelDiffs = source->levelDiffs;
-            dest->knownPointIDs = source->knownPointIDs;
-            dest->unknownPointIDs = source->unknownPointIDs;
+            dest.diffValue = source.diffValue;
+            dest.dist = source.dist;
+            dest.levelDiffs = source.levelDiffs;
+            dest.knownPointIDs = source.knownPointIDs;
+            dest.unknownPointIDs = source.unknownPointIDs;
+        }
+
+        internal OppositeElevationDifference GetData()
+        {
+            return m_oppositeLevelDiff;
         }
 
         unsafe private void ClearData()
         {
             if (m_outLevelDiff != null)
             {
-                OperationInterface.DestroyOppositeElevationDifference(m_outLevelDiff, 1);
                 m_outLevelDiff = null;
             }
         }

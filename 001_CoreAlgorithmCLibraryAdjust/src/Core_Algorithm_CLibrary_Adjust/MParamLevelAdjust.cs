@@ -1,37 +1,36 @@
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
 	/// <summary>
-	/// Wraps a native fixed-point levelling adjuster; the constructor allocates nothing, so both
-	/// pointers stay null.
+	/// Wraps a fixed-point levelling adjuster; the parameterless constructor makes none, so the
+	/// adjuster field stays null.
 	/// </summary>
 	public class MParamLevelAdjust : IDisposable
 	{
-		private unsafe ParamLevelAdjust* m_paramLAdjust;
-
-		private unsafe DataTypeConverter* m_dataTypeConverter;
+		private ParamLevelAdjust m_paramLAdjust;
 
 		public MParamLevelAdjust()
 		{
 		}
 
+		/// <summary>
+		/// The adjuster keeps the records of the passed wrappers, not copies of them.
+		/// </summary>
+		public MParamLevelAdjust(MElevationDifference[] levelDiffs, MKnHeight[] knHeights, LevelWeightType weightType)
+		{
+			m_paramLAdjust = new ParamLevelAdjust(levelDiffs.Select(d => d.GetData()).ToList(), knHeights.Select(h => h.GetData()).ToList(), (int)weightType);
+		}
+
 		private unsafe void ReleaseNative()
 		{
-			ParamLevelAdjust* paramLAdjust = m_paramLAdjust;
+			ParamLevelAdjust paramLAdjust = m_paramLAdjust;
 			if (paramLAdjust != null)
 			{
-				Module1.avd(paramLAdjust);
-				Module1.delete(paramLAdjust, 168u);
 				m_paramLAdjust = null;
-			}
-			DataTypeConverter* dataTypeConverter = m_dataTypeConverter;
-			if (dataTypeConverter != null)
-			{
-				Module1.afb(dataTypeConverter);
-				Module1.delete(dataTypeConverter, 1u);
-				m_dataTypeConverter = null;
 			}
 		}
 
@@ -48,8 +47,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 
 		public unsafe string GetErrorMsg()
 		{
-			// The error code is the int at byte offset 164, mapped to text by the converter.
-			return Module1.afc(m_dataTypeConverter, *(int*)((byte*)m_paramLAdjust + 164));
+			// The adjuster's error code, mapped to text.
+			return Module1.afc(m_paramLAdjust.errorCode);
 		}
 
 		public unsafe void CalMd()
@@ -58,12 +57,67 @@ namespace Core_Algorithm_CLibrary_Adjust
 		}
 
 		/// <summary>
-		/// Returns the double at offset 120 as read; it is the value CalMd stores only if CalMd was
-		/// run first.
+		/// Returns the value CalMd stores, so CalMd must run first.
 		/// </summary>
 		public unsafe double GetMd()
 		{
-			return *(double*)((byte*)m_paramLAdjust + 120);
+			return m_paramLAdjust.md;
+		}
+
+		/// <summary>
+		/// 平差后的高程
+		/// </summary>
+		public MKnHeight[] CalApproxHeight()
+		{
+			return m_paramLAdjust.CalApproxHeight().Select(h => new MKnHeight(h)).ToArray();
+		}
+
+		/// <summary>
+		/// 点位精度
+		/// </summary>
+		public MLevelPointAccuracy[] CalLevelPointAccuracy()
+		{
+			return m_paramLAdjust.CalLevelPointAccuracy().Select(p => new MLevelPointAccuracy(p)).ToArray();
+		}
+
+		/// <summary>
+		/// 高差精度
+		/// </summary>
+		public MLevelDiffAccuracy[] CalLevelDiffAccuracy()
+		{
+			return m_paramLAdjust.CalLevelDiffAccuracy().Select(d => new MLevelDiffAccuracy(d)).ToArray();
+		}
+
+		/// <summary>
+		/// 附合路线闭合差
+		/// </summary>
+		public MLevelCloseInfo[] LineClosure()
+		{
+			return m_paramLAdjust.LineClosure().Select(c => new MLevelCloseInfo(c)).ToArray();
+		}
+
+		/// <summary>
+		/// 闭合环闭合差
+		/// </summary>
+		public MLevelCloseInfo[] LoopClosure()
+		{
+			return m_paramLAdjust.LoopClosure().Select(c => new MLevelCloseInfo(c)).ToArray();
+		}
+
+		/// <summary>
+		/// 按测段合并的高差观测值
+		/// </summary>
+		public MElevationDifference[] GetLevelDiffObs()
+		{
+			return m_paramLAdjust.GetLevelDiffObs().Select(d => new MElevationDifference(d)).ToArray();
+		}
+
+		/// <summary>
+		/// 对向观测高差; CalMd must run first.
+		/// </summary>
+		public MOppositeLevelDiff[] GetOppsiteDiffObs()
+		{
+			return m_paramLAdjust.GetOppsiteDiffObs().Select(d => new MOppositeLevelDiff(d)).ToArray();
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

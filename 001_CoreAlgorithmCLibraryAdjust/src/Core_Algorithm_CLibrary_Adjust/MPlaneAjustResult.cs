@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
@@ -8,24 +10,20 @@ namespace Core_Algorithm_CLibrary_Adjust
 	public unsafe class MPlaneAjustResult: IDisposable
 	{
         /// <summary>
-        /// Native result owned by this wrapper. ReleaseData runs its teardown and then deletes the
-        /// 120-byte block.
+        /// Result record held by this wrapper; ReleaseData drops it.
         /// </summary>
-        private PlaneAdjustResultInformation* m_pData;
+        private PlaneAdjustResultInformation m_pData;
 
-        /// <summary>
-        /// Takes ownership of pAdjRlt, which is freed when this wrapper is disposed.
-        /// </summary>
-        public MPlaneAjustResult(PlaneAdjustResultInformation* pAdjRlt)
+        public MPlaneAjustResult()
+        {
+            m_pData = new PlaneAdjustResultInformation();
+        }
+
+        internal MPlaneAjustResult(PlaneAdjustResultInformation pAdjRlt)
         {
             m_pData = pAdjRlt;
         }
         private void ReleaseData(){
-          if (m_pData != null)
-          {
-            Module1.asy(m_pData);
-            Module1.delete(m_pData, 120u);
-          }
           m_pData = null;
         }
 		/// <summary>
@@ -35,17 +33,20 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get 
 			{
-                // Every access builds a new array, and an empty native vector gives an empty
-                // array. Each element wraps a pointer into the native vector, so it is valid only
-                // while this result is undisposed and the vector is unchanged.
-                var nLen = (*m_pData).vecAprCoord.size();
+                // Every access builds a new array, and an empty list gives an empty array. Each
+                // element wraps the record held in the list.
+                var nLen = m_pData.vecAprCoord.Count;
                 MPoint2D[] vecAprCoord = new MPoint2D[nLen];
                 for (int i=0; i<nLen; ++i)
                 {
-                  Point2D* pPoint = (*m_pData).vecAprCoord.at(i);
+                  Point2D pPoint = m_pData.vecAprCoord[i];
                   vecAprCoord[i] = new MPoint2D(pPoint);
                 }
                 return vecAprCoord;
+			}
+			set
+			{
+				m_pData.vecAprCoord = value.Select(v => v.GetData()).ToList();
 			}
 		}
 
@@ -56,14 +57,18 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get
 			{
-                var nLen = (*m_pData).vecKnown.size();
+                var nLen = m_pData.vecKnown.Count;
                 MPoint2D[] vecAprCoord = new MPoint2D[nLen];
                 for (int i=0; i<nLen; ++i)
                 {
-                  Point2D* pPoint = (*m_pData).vecKnown.at(i);
+                  Point2D pPoint = m_pData.vecKnown[i];
                   vecAprCoord[i] = new MPoint2D(pPoint);
                 }
                 return vecAprCoord;
+			}
+			set
+			{
+				m_pData.vecKnown = value.Select(v => v.GetData()).ToList();
 			}
 		}
 
@@ -74,15 +79,19 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get 
 			{
-                var nLen = (*m_pData).vecDir.size();
+                var nLen = m_pData.vecDir.Count;
                 MDirAccuaracy[] vecDirAcys = new MDirAccuaracy[nLen];
                 for (int i=0; i<nLen; ++i)
                 {
-                  DirectAccuaracy* pDA = (*m_pData).vecDir.at(i);
+                  DirectAccuaracy pDA = m_pData.vecDir[i];
                   vecDirAcys[i] = new MDirAccuaracy(pDA);
                 }
                 return vecDirAcys;
             }
+			set
+			{
+				m_pData.vecDir = value.Select(v => v.GetData()).ToList();
+			}
 		}
 
 		/// <summary>
@@ -92,14 +101,18 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get
 			{
-                var nLen = (*m_pData).vecSside.size();
+                var nLen = m_pData.vecSside.Count;
                 MSideAccuracy[] vecSideAcys = new MSideAccuracy[nLen];
                 for (int i=0; i<nLen; ++i)
                 {
-                  SideAccuracy* pSA = (*m_pData).vecSside.at(i);
+                  SideAccuracy pSA = m_pData.vecSside[i];
                   vecSideAcys[i] = new MSideAccuracy(pSA);
                 }
                 return vecSideAcys;
+			}
+			set
+			{
+				m_pData.vecSside = value.Select(v => v.GetData()).ToList();
 			}
 		}
 
@@ -110,15 +123,19 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get
             {
-                var nLen=(*m_pData).vecPoint.size();
+                var nLen=m_pData.vecPoint.Count;
                 MPointAccuracy[] vecPointAcys = new MPointAccuracy[nLen];
                 for (int i=0; i<nLen; ++i)
                 {
-                  PointAccuracy* pPA = (*m_pData).vecPoint.at(i);
+                  PointAccuracy pPA = m_pData.vecPoint[i];
                   vecPointAcys[i] = new MPointAccuracy(pPA);
                 }
                 return vecPointAcys;
              }
+			set
+			{
+				m_pData.vecPoint = value.Select(v => v.GetData()).ToList();
+			}
 		}
 
 		/// <summary>
@@ -128,15 +145,19 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get
 			{
-                var nLen = (*m_pData).vecRelative.size();
+                var nLen = m_pData.vecRelative.Count;
                 MRelativeAccuracy[] vecRelativeAcys = new MRelativeAccuracy[nLen];
                 for (int i=0; i<nLen; ++i)
                 {
-                  RelativeAccuracy* pRA = (*m_pData).vecRelative.at(i);
+                  RelativeAccuracy pRA = m_pData.vecRelative[i];
                   vecRelativeAcys[i] = new MRelativeAccuracy(pRA);
                 }
                 return vecRelativeAcys;
             }
+			set
+			{
+				m_pData.vecRelative = value.Select(v => v.GetData()).ToList();
+			}
 		}
 
 		/// <summary>
@@ -146,15 +167,19 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			get
 			{
-                var nLen = (*m_pData).vecNRelative.size();
+                var nLen = m_pData.vecNRelative.Count;
                 MRelativeAccuracy[] vecNRelativeAcys = new MRelativeAccuracy[nLen];
                 for (int i=0; i<nLen; ++i)
                 {
-                  RelativeAccuracy* pRA = (*m_pData).vecNRelative.at(i);
+                  RelativeAccuracy pRA = m_pData.vecNRelative[i];
                   vecNRelativeAcys[i] = new MRelativeAccuracy(pRA);
                 }
                 return vecNRelativeAcys;
              }
+			set
+			{
+				m_pData.vecNRelative = value.Select(v => v.GetData()).ToList();
+			}
 		}
 
 		/// <summary>
@@ -162,13 +187,10 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
         public MPlaneParameterAccuracy ParamAcy
 		{
-			// Each get makes a new wrapper over the same native record. Disposing that wrapper
-			// deletes the record this result still points to.
-			get { return new MPlaneParameterAccuracy((*m_pData).ParamAcy); }
-			// Stores only the other wrapper's pointer. The previous record is not freed here, and
-			// disposing value later frees the stored one. A null value throws
-			// NullReferenceException.
-			set { (*m_pData).ParamAcy = value.GetData(); }
+			// Each get makes a new wrapper over the same record.
+			get { return new MPlaneParameterAccuracy(m_pData.ParamAcy); }
+			// Stores the other wrapper's record. A null value throws NullReferenceException.
+			set { m_pData.ParamAcy = value.GetData(); }
 		}
 
 		/// <summary>
@@ -176,8 +198,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double DeltaDir
 		{
-			get { return (*m_pData).deltaDir ; }
-			set { (*m_pData).deltaDir = value; }
+			get { return m_pData.deltaDir ; }
+			set { m_pData.deltaDir = value; }
 		}
 
 		/// <summary>
@@ -185,8 +207,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public double DeltaDis
 		{
-			get { return (*m_pData).deltaDis; }
-			set {  (*m_pData).deltaDis = value;}
+			get { return m_pData.deltaDis; }
+			set {  m_pData.deltaDis = value;}
 		}
 
 		/// <summary>
@@ -194,8 +216,8 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public int Itertimes
 		{
-			get { return (*m_pData).m_nIterTimes; }
-			set { (*m_pData).m_nIterTimes = value; }
+			get { return m_pData.m_nIterTimes; }
+			set { m_pData.m_nIterTimes = value; }
 		}
 
 		/// <summary>
@@ -203,15 +225,31 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public int AdjustType
 		{
-			get { return (*m_pData).adjustType; }
+			get { return m_pData.adjustType; }
 
-			set { (*m_pData).adjustType = value; }
+			set { m_pData.adjustType = value; }
 		}
 
 		/// <summary>
-		/// Raw pointer for the native save routines. Ownership stays with this wrapper.
+		/// Helmert 平差给出的 TS
 		/// </summary>
-		public PlaneAdjustResultInformation* GetData()
+		public double[] TS
+		{
+			set { m_pData.TS = value; }
+		}
+
+		/// <summary>
+		/// 角度权
+		/// </summary>
+		public double[] Wcita
+		{
+			set { m_pData.Wcita = value; }
+		}
+
+		/// <summary>
+		/// The record for the save routines. Ownership stays with this wrapper.
+		/// </summary>
+		internal PlaneAdjustResultInformation GetData()
 		{
 			return m_pData; 
 		}

@@ -1,60 +1,34 @@
 using System;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
 	public partial class MPointAccuracy : IDisposable
 	{
 		/// <summary>
-		/// The wrapped record is taken from the caller; this wrapper reads and writes it in place
-		/// by fixed byte offsets.
+		/// The wrapped record is taken from the caller; this wrapper reads and writes it in place.
 		/// </summary>
-		private unsafe PointAccuracy* m_pData;
+		private PointAccuracy m_pData;
 
-		private unsafe DataTypeConverter* m_dataConverter;
-
-		public unsafe MPointAccuracy(PointAccuracy* pointAcy)
+		internal MPointAccuracy(PointAccuracy pointAcy)
 		{
 			m_pData = pointAcy;
-			DataTypeConverter* ptr = (DataTypeConverter*)Module1.@new(1u);
-			bool flag = false;
-			DataTypeConverter* result;
-			try
-			{
-				if (ptr != null)
-				{
-					result = Module1.afa(ptr);
-					flag = true;
-				}
-				else
-				{
-					result = null;
-					flag = true;
-				}
-			}
-			finally
-			{
-				if (!flag)
-				{
-					Module1.delete(ptr, 1u);
-				}
-			}
-			m_dataConverter = result;
 		}
 
 		/// <summary>
-		/// NO is the int at offset 0; X, Y and the values after them are doubles at offsets 32 to
-		/// 88 in 8-byte steps.
+		/// NO is the point number; X, Y and the values after them are the adjusted coordinates and
+		/// their errors.
 		/// </summary>
 		public unsafe int NO
 		{
 			set
 			{
-				*(int*)m_pData = value;
+				m_pData.no = value;
 			}
 			get
 			{
-				return *(int*)m_pData;
+				return m_pData.no;
 			}
 		}
 
@@ -62,11 +36,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 32) = value;
+				m_pData.x = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 32);
+				return m_pData.x;
 			}
 		}
 
@@ -74,11 +48,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 40) = value;
+				m_pData.y = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 40);
+				return m_pData.y;
 			}
 		}
 
@@ -86,11 +60,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 48) = value;
+				m_pData.mx = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 48);
+				return m_pData.mx;
 			}
 		}
 
@@ -98,11 +72,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 56) = value;
+				m_pData.my = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 56);
+				return m_pData.my;
 			}
 		}
 
@@ -110,11 +84,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 64) = value;
+				m_pData.mp = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 64);
+				return m_pData.mp;
 			}
 		}
 
@@ -122,11 +96,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 72) = value;
+				m_pData.e = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 72);
+				return m_pData.e;
 			}
 		}
 
@@ -134,11 +108,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 80) = value;
+				m_pData.f = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 80);
+				return m_pData.f;
 			}
 		}
 
@@ -146,15 +120,15 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 88) = value;
+				m_pData.t = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 88);
+				return m_pData.t;
 			}
 		}
 
-		public unsafe PointAccuracy* GetData()
+		internal PointAccuracy GetData()
 		{
 			return m_pData;
 		}

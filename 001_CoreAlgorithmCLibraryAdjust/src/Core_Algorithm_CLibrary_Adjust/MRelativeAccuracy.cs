@@ -1,92 +1,86 @@
 using System;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
 	/// <summary>
-	/// Takes ownership of the passed-in relative accuracy record and releases it on Dispose through
-	/// a single native call.
+	/// Holds the passed-in relative accuracy record and drops it on Dispose.
 	/// </summary>
 	public class MRelativeAccuracy : IDisposable
 	{
-		private unsafe RelativeAccuracy* m_pData;
+		private RelativeAccuracy m_pData;
 
-		private unsafe DataTypeConverter* m_dataConverter;
+		public MRelativeAccuracy()
+		{
+			m_pData = new RelativeAccuracy();
+		}
 
-		public unsafe MRelativeAccuracy(RelativeAccuracy* relAcy)
+		internal MRelativeAccuracy(RelativeAccuracy relAcy)
 		{
 			m_pData = relAcy;
-			DataTypeConverter* ptr = (DataTypeConverter*)Module1.@new(1u);
-			bool flag = false;
-			DataTypeConverter* result;
-			try
-			{
-				if (ptr != null)
-				{
-					result = Module1.afa(ptr);
-					flag = true;
-				}
-				else
-				{
-					result = null;
-					flag = true;
-				}
-			}
-			finally
-			{
-				if (!flag)
-				{
-					Module1.delete(ptr, 1u);
-				}
-			}
-			m_dataConverter = result;
 		}
 
 		private unsafe void ReleaseNative()
 		{
-			DataTypeConverter* dataConverter = m_dataConverter;
-			RelativeAccuracy* pData = m_pData;
-			if (pData != null)
-			{
-				// One native call with the flag 1 does the cleanup, with no separate delete of the
-				// block.
-				Module1.aur(pData, 1u);
-			}
 			m_pData = null;
-			if (dataConverter != null)
-			{
-				DataTypeConverter* ptr = dataConverter;
-				Module1.afb(dataConverter);
-				Module1.delete(ptr, 1u);
-			}
-			m_dataConverter = null;
 		}
 
 		public unsafe int NO
 		{
 			set
 			{
-				*(int*)m_pData = value;
+				m_pData.no = value;
 			}
 			get
 			{
-				return *(int*)m_pData;
+				return m_pData.no;
 			}
 		}
 
 		/// <summary>
-		/// A, MA, S, MS and M are doubles at offsets 56 to 88 in 8-byte steps; SDivMS is an int at
-		/// 96, then E, F and T are doubles at 104, 112 and 120.
+		/// 起点名
+		/// </summary>
+		public string SP
+		{
+			set
+			{
+				m_pData.sp = value;
+			}
+			get
+			{
+				return m_pData.sp;
+			}
+		}
+
+		/// <summary>
+		/// 终点名
+		/// </summary>
+		public string EP
+		{
+			set
+			{
+				m_pData.ep = value;
+			}
+			get
+			{
+				return m_pData.ep;
+			}
+		}
+
+		/// <summary>
+		/// A, MA, S, MS and M: azimuth, its error, distance, its error and the relative point
+		/// error; SDivMS is an int, then E, F and T give the relative error ellipse.
 		/// </summary>
 		public unsafe double A
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 56) = value;
+				m_pData.a = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 56);
+				return m_pData.a;
 			}
 		}
 
@@ -94,11 +88,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 64) = value;
+				m_pData.ma = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 64);
+				return m_pData.ma;
 			}
 		}
 
@@ -106,11 +100,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 72) = value;
+				m_pData.s = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 72);
+				return m_pData.s;
 			}
 		}
 
@@ -118,11 +112,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 80) = value;
+				m_pData.ms = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 80);
+				return m_pData.ms;
 			}
 		}
 
@@ -130,11 +124,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 88) = value;
+				m_pData.m = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 88);
+				return m_pData.m;
 			}
 		}
 
@@ -145,11 +139,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(int*)((byte*)m_pData + 96) = value;
+				m_pData.sDivMS = value;
 			}
 			get
 			{
-				return *(int*)((byte*)m_pData + 96);
+				return m_pData.sDivMS;
 			}
 		}
 
@@ -157,11 +151,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 104) = value;
+				m_pData.e = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 104);
+				return m_pData.e;
 			}
 		}
 
@@ -169,11 +163,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 112) = value;
+				m_pData.f = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 112);
+				return m_pData.f;
 			}
 		}
 
@@ -181,15 +175,15 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 120) = value;
+				m_pData.t = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 120);
+				return m_pData.t;
 			}
 		}
 
-		public unsafe RelativeAccuracy* GetData()
+		internal RelativeAccuracy GetData()
 		{
 			return m_pData;
 		}

@@ -1,93 +1,88 @@
 using System;
 using System.Runtime.InteropServices;
+using Core_Algorithm_CLibrary_Native;
 
 namespace Core_Algorithm_CLibrary_Adjust
 {
 	/// <summary>
-	/// Takes ownership of the passed-in side record: Dispose runs its native cleanup and frees 120
-	/// bytes, so callers must not free it again.
+	/// Holds the passed-in side record; Dispose drops it.
 	/// </summary>
 	public class MSideAccuracy : IDisposable
 	{
-		private unsafe SideAccuracy* m_pData;
+		private SideAccuracy m_pData;
 
-		private unsafe DataTypeConverter* m_dataConverter;
+		public MSideAccuracy()
+		{
+			m_pData = new SideAccuracy();
+		}
 
-		public unsafe MSideAccuracy(SideAccuracy* sideAcy)
+		internal MSideAccuracy(SideAccuracy sideAcy)
 		{
 			m_pData = sideAcy;
-			DataTypeConverter* ptr = (DataTypeConverter*)Module1.@new(1u);
-			bool flag = false;
-			DataTypeConverter* result;
-			try
-			{
-				if (ptr != null)
-				{
-					result = Module1.afa(ptr);
-					flag = true;
-				}
-				else
-				{
-					result = null;
-					flag = true;
-				}
-			}
-			finally
-			{
-				if (!flag)
-				{
-					Module1.delete(ptr, 1u);
-				}
-			}
-			m_dataConverter = result;
 		}
 
 		private unsafe void ReleaseNative()
 		{
-			// Both pointers are read first, and each field is set to null even if it was already
-			// null, so a second Dispose does nothing.
-			DataTypeConverter* dataConverter = m_dataConverter;
-			SideAccuracy* pData = m_pData;
-			if (m_pData != null)
-			{
-				Module1.auu(m_pData);
-				Module1.delete(pData, 120u);
-			}
+			// The field is set to null even if it was already null, so a second Dispose does
+			// nothing.
 			m_pData = null;
-			if (dataConverter != null)
-			{
-				DataTypeConverter* ptr = dataConverter;
-				Module1.afb(dataConverter);
-				Module1.delete(ptr, 1u);
-			}
-			m_dataConverter = null;
 		}
 
 		public unsafe int NO
 		{
 			set
 			{
-				*(int*)m_pData = value;
+				m_pData.no = value;
 			}
 			get
 			{
-				return *(int*)m_pData;
+				return m_pData.no;
 			}
 		}
 
 		/// <summary>
-		/// S, V, Rlt, M and Ri are consecutive doubles from offset 80 to 112; NO is the int at
-		/// offset 0.
+		/// 起点名
+		/// </summary>
+		public string SP
+		{
+			set
+			{
+				m_pData.sp = value;
+			}
+			get
+			{
+				return m_pData.sp;
+			}
+		}
+
+		/// <summary>
+		/// 终点名
+		/// </summary>
+		public string EP
+		{
+			set
+			{
+				m_pData.ep = value;
+			}
+			get
+			{
+				return m_pData.ep;
+			}
+		}
+
+		/// <summary>
+		/// S, V, Rlt, M and Ri: observed side, correction, adjusted side, its error and the
+		/// redundancy share; NO is the side number.
 		/// </summary>
 		public unsafe double S
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 80) = value;
+				m_pData.s = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 80);
+				return m_pData.s;
 			}
 		}
 
@@ -95,11 +90,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 88) = value;
+				m_pData.v = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 88);
+				return m_pData.v;
 			}
 		}
 
@@ -107,11 +102,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 96) = value;
+				m_pData.rlt = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 96);
+				return m_pData.rlt;
 			}
 		}
 
@@ -119,11 +114,11 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 104) = value;
+				m_pData.m = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 104);
+				return m_pData.m;
 			}
 		}
 
@@ -131,15 +126,15 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
 			set
 			{
-				*(double*)((byte*)m_pData + 112) = value;
+				m_pData.ri = value;
 			}
 			get
 			{
-				return *(double*)((byte*)m_pData + 112);
+				return m_pData.ri;
 			}
 		}
 
-		public unsafe SideAccuracy* GetData()
+		internal SideAccuracy GetData()
 		{
 			return m_pData;
 		}

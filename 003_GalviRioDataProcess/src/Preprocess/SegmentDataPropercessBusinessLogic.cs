@@ -4,7 +4,7 @@ using GalviRio.NDBHelper.Base.Vo;
 using GalviRio.NDBHelper.Model;
 using GalviRio.NDBHelper.Service;
 using GalviRio.NDBHelper.Service.impl;
-using Core.Algorithm.CLibrary.Adjust;
+using Core_Algorithm_CLibrary_Adjust;
 using System;
 using System.Collections.Generic;
 using System.Data;
