@@ -18,12 +18,14 @@ namespace Core_Algorithm_CLibrary_Gauss
 		/// obs: the station observations; knH: known (normal) heights; approx: approximate
 		/// coordinates of every observed point; yConst: the Y of the central meridian (false
 		/// easting); avgGeoH: height of the projection surface; abNormally: mean height anomaly;
-		/// avgCurveRadius: mean radius of curvature, metres.
+		/// avgCurveRadius: mean radius of curvature, metres. A null array counts as empty, so
+		/// CheckGaussPrjData reports it.
 		/// </summary>
 		public MMeasGaussPrjCorrect(MSurveyStationDataInfo[] obs, MKnHeight[] knH, MPoint2D[] approx, double yConst, double avgGeoH, double abNormally, double avgCurveRadius)
 		{
-			m_pImpData = Module1.ahv(new MeasGaussPrjCorrect(), obs.Select(o => o.GetData()).ToList(), knH.Select(h => h.GetData()).ToList(),
-				approx.Select(p => p.GetData()).ToList(), yConst, avgGeoH, abNormally, avgCurveRadius);
+			m_pImpData = Module1.ahv(new MeasGaussPrjCorrect(), (obs ?? new MSurveyStationDataInfo[0]).Select(o => o.GetData()).ToList(),
+				(knH ?? new MKnHeight[0]).Select(h => h.GetData()).ToList(), (approx ?? new MPoint2D[0]).Select(p => p.GetData()).ToList(),
+				yConst, avgGeoH, abNormally, avgCurveRadius);
 		}
 
 		private void ReleaseNative()

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Core_Algorithm_CLibrary_Native;
 
-/// <summary>
-/// The native state of the geodesy wrappers (Gauss projection, GCJ-02/BD-09 offsets, four- and
-/// three-parameter transfers, free station, Gauss-plane corrections of observations), as plain
-/// managed classes the wrappers hold by reference.
-/// </summary>
+// The native state of the geodesy wrappers (Gauss projection, GCJ-02/BD-09 offsets, four- and
+// three-parameter transfers, free station, Gauss-plane corrections of observations), as plain
+// managed classes the wrappers hold by reference.
 namespace Core_Algorithm_CLibrary_Native
 {
 	/// <summary>
