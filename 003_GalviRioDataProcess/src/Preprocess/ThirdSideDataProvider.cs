@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Core_Algorithm_CLibrary_Base;
+using Core.Algorithm.CLibrary;
 using Core_Algorithm_CLibrary_Adjust;
 using GalviRio.DataProcess.Model;
 using GalviRio.DataProcess.Tools;
