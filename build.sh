@@ -7,6 +7,6 @@ cmd="${1:-build}"
 dotnet build BackEnd.slnx -nologo -v q
 case "$cmd" in
   build) ;;
-  test) dotnet test BackEnd.slnx --no-build -nologo ;;
+  test) db/db.sh start; dotnet test BackEnd.slnx --no-build -nologo ;;
   *) echo "usage: $0 [build|test]" >&2; exit 2 ;;
 esac
