@@ -34,7 +34,8 @@ namespace Core_Algorithm_CLibrary_Native
 		internal int n;
 
 		/// <summary>
-		/// Unit-weight error (Module1 avm: sqrt(pvv / (n - t)), 0 when n - t is below 1).
+		/// Unit-weight error (Module1 avm: sqrt(pvv / (n - t)), 0 when n - t is below 1; afs for the
+		/// free net).
 		/// </summary>
 		internal double sigma;
 
@@ -48,6 +49,12 @@ namespace Core_Algorithm_CLibrary_Native
 		/// </summary>
 		internal int errorCode;
 
+		private LevelNetworkAdjustment m_adjust;
+
+		private LevelObservationAnalysis m_analysis;
+
+		private List<OppositeElevationDifference> m_opposites;
+
 		internal ParamLevelAdjust(List<ElevationDifference> levelDiffs, List<KnownHeightPoint> knHeights, int weightType)
 		{
 			this.levelDiffs = levelDiffs;
@@ -60,7 +67,31 @@ namespace Core_Algorithm_CLibrary_Native
 		/// </summary>
 		internal virtual bool LeastSquareAdjust()
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			return Adjust(false);
+		}
+
+		/// <summary>
+		/// Runs the adjustment (LevelNetworkAdjustment) and takes over its figures.
+		/// </summary>
+		protected bool Adjust(bool freeNet)
+		{
+			m_adjust = new LevelNetworkAdjustment(levelDiffs, knHeights, weightType, freeNet);
+			bool done = m_adjust.LeastSquareAdjust();
+			pvv = m_adjust.pvv;
+			t = m_adjust.t;
+			n = m_adjust.n;
+			sigma = m_adjust.sigma;
+			errorCode = m_adjust.errorCode;
+			return done;
+		}
+
+		private LevelObservationAnalysis Analysis()
+		{
+			if (m_analysis == null)
+			{
+				m_analysis = new LevelObservationAnalysis(levelDiffs, knHeights);
+			}
+			return m_analysis;
 		}
 
 		/// <summary>
@@ -69,23 +100,23 @@ namespace Core_Algorithm_CLibrary_Native
 		/// </summary>
 		internal LevelParameterAccuracy CalParaAcy()
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			return m_adjust.CalParaAcy();
 		}
 
 		/// <summary>
-		/// Adjusted heights (pName, h) of the unknown points.
+		/// Approximate heights (pName, h) of all points, the known points first.
 		/// </summary>
 		internal List<KnownHeightPoint> CalApproxHeight()
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			return m_adjust.CalApproxHeight();
 		}
 
 		/// <summary>
-		/// Adjusted height and its error (pName, h, mh) per point.
+		/// Adjusted height and its error (pName, h, mh) per unknown point (free net: every point).
 		/// </summary>
 		internal List<LevelPointAccuracy> CalLevelPointAccuracy()
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			return m_adjust.CalLevelPointAccuracy();
 		}
 
 		/// <summary>
@@ -93,15 +124,16 @@ namespace Core_Algorithm_CLibrary_Native
 		/// </summary>
 		internal List<LevelDiffAccuracy> CalLevelDiffAccuracy()
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			return m_adjust.CalLevelDiffAccuracy();
 		}
 
 		/// <summary>
-		/// Sets md.
+		/// Sets md from the forward / backward pairs, which GetOppsiteDiffObs then returns.
 		/// </summary>
 		internal void CalMd()
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			m_opposites = Analysis().GetOppsiteDiffObs();
+			md = LevelObservationAnalysis.CalMd(m_opposites);
 		}
 
 		/// <summary>
@@ -109,7 +141,7 @@ namespace Core_Algorithm_CLibrary_Native
 		/// </summary>
 		internal List<LevelClosedInfo> LineClosure()
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			return Analysis().LineClosure();
 		}
 
 		/// <summary>
@@ -117,7 +149,7 @@ namespace Core_Algorithm_CLibrary_Native
 		/// </summary>
 		internal List<LevelClosedInfo> LoopClosure()
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			return Analysis().LoopClosure();
 		}
 
 		/// <summary>
@@ -125,7 +157,7 @@ namespace Core_Algorithm_CLibrary_Native
 		/// </summary>
 		internal List<ElevationDifference> GetLevelDiffObs()
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			return Analysis().GetLevelDiffObs();
 		}
 
 		/// <summary>
@@ -133,7 +165,7 @@ namespace Core_Algorithm_CLibrary_Native
 		/// </summary>
 		internal List<OppositeElevationDifference> GetOppsiteDiffObs()
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			return m_opposites ?? Analysis().GetOppsiteDiffObs();
 		}
 	}
 
@@ -149,7 +181,7 @@ namespace Core_Algorithm_CLibrary_Native
 
 		internal override bool LeastSquareAdjust()
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			return Adjust(true);
 		}
 	}
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace Core_Algorithm_CLibrary_Native
@@ -13,7 +12,7 @@ namespace Core_Algorithm_CLibrary_Native
 		/// </summary>
 		internal bool SaveAdjustResultInfo(LevelAdjustResultInfo result, string fileName)
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			return LevelReportWriter.WriteAdjustReport(result, fileName);
 		}
 
 		/// <summary>
@@ -23,7 +22,7 @@ namespace Core_Algorithm_CLibrary_Native
 		internal bool SaveLoopAndLineCloseInfo(List<LevelClosedInfo> lineCloseInfos, List<LevelClosedInfo> loopCloseInfos, string fileName, double limit,
 			List<OppositeElevationDifference> oppositeDiffs)
 		{
-			throw new NotImplementedException("engine: issue [E]");
+			return LevelReportWriter.WriteCloseReport(lineCloseInfos, loopCloseInfos, fileName, limit, oppositeDiffs);
 		}
 	}
 }
