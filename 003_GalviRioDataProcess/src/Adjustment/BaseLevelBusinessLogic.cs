@@ -243,7 +243,7 @@ namespace GalviRio.DataProcess.Adjustment
 
         protected string GetAdjFilePath(string projectCode)
         {
-            return GetDLLAppKey() + "\\" + projectCode;
+            return Path.Combine(GetDLLAppKey(), projectCode);
         }
 
         /// <summary>

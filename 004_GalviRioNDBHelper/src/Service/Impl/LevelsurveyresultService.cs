@@ -110,10 +110,8 @@ namespace GalviRio.NDBHelper.Service.Impl
             strBuilder.Append(item.LSRSurveyTime.ToString("yyyy-MM-dd HH:mm:ss") + "','");
             strBuilder.Append(item.LSRUploadTime.ToString("yyyy-MM-dd HH:mm:ss") + "',");
             strBuilder.Append(item.LSRDeltaValue.ToString() + ",");
-            // Status and data source are written unquoted, so they must render as numeric
-            // literals.
-            strBuilder.Append(item.LSRSurveyStatus + ",");
-            strBuilder.Append(item.LSRDataSource + ")");
+            strBuilder.Append("'" + EscapeSqlValue(item.LSRSurveyStatus) + "','");
+            strBuilder.Append(EscapeSqlValue(item.LSRDataSource) + "')");
             return strBuilder.ToString();
         }
 
