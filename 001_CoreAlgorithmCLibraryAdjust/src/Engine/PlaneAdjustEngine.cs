@@ -31,11 +31,13 @@ namespace Core_Algorithm_CLibrary_Native
 		}
 
 		/// <summary>
-		/// Station by station: a placed station is oriented by the mean of (azimuth − direction)
-		/// to its placed targets and then places the targets it has a direction and a distance to;
-		/// a station nobody placed is set by a rigid fit of the polar coordinates of two or more
-		/// placed targets (free station). Without known points the first station is the origin of
-		/// a local frame with orientation 0 (free nets). Repeats until nothing more is reached.
+		/// The net is first laid out in a local frame, the first station at the origin with
+		/// orientation 0, station by station: a placed station is oriented by the mean of
+		/// (azimuth − direction) to its placed targets and places the targets it has a direction
+		/// and a distance to; a station nobody placed is set by a rigid fit of the polar
+		/// coordinates of two or more placed targets (free station). Then a rigid fit on the
+		/// observed known points (two at least) carries the frame onto them; without known points
+		/// (free nets) the local frame stays.
 		/// </summary>
 		internal bool CalApproxCoords()
 		{
@@ -50,16 +52,8 @@ namespace Core_Algorithm_CLibrary_Native
 			{
 				return Fail(CoordinateErrorCode.NoObservation);
 			}
-			foreach (Point2D known in initData.knownPoints)
-			{
-				Place(known.name, known.x, known.y);
-			}
-			if (initData.knownPoints.Count == 0)
-			{
-				Place(stations[0].stationName, 0.0, 0.0);
-				m_orientations[stations[0].stationName] = 0.0;
-			}
-
+			Place(stations[0].stationName, 0.0, 0.0);
+			m_orientations[stations[0].stationName] = 0.0;
 			bool progress = true;
 			while (progress)
 			{
@@ -80,25 +74,61 @@ namespace Core_Algorithm_CLibrary_Native
 					}
 				}
 			}
-
 			bool reached = stations.All(station => m_coords.ContainsKey(station.stationName)
 				&& station.dirValues.All(dir => m_coords.ContainsKey(dir.targetName))
 				&& station.sideValus.All(side => m_coords.ContainsKey(side.targetName)));
 			if (!reached)
 			{
-				// Nothing was reached from a single known point: the net cannot be oriented.
-				if (initData.knownPoints.Count == 1 && m_order.Count == 1)
-				{
-					return Fail(CoordinateErrorCode.KnownPointNotEnough);
-				}
 				return Fail(CoordinateErrorCode.PointNotConnected);
 			}
 
-			foreach (string name in m_order)
+			List<Point2D> known = initData.knownPoints;
+			List<string> order = known.Select(k => k.name).Concat(m_order.Where(name => !known.Any(k => k.name == name))).ToList();
+			if (known.Count > 0)
+			{
+				List<Point2D> observed = known.Where(k => m_coords.ContainsKey(k.name)).ToList();
+				if (observed.Count < 2)
+				{
+					return Fail(CoordinateErrorCode.KnownPointNotEnough);
+				}
+				double rot, tx, ty;
+				Fit(observed.Select(k => m_coords[k.name]).ToList(), observed.Select(k => new[] { k.x, k.y }).ToList(), out rot, out tx, out ty);
+				foreach (string name in m_order)
+				{
+					double[] p = m_coords[name];
+					m_coords[name] = new[] { tx + Math.Cos(rot) * p[0] - Math.Sin(rot) * p[1], ty + Math.Sin(rot) * p[0] + Math.Cos(rot) * p[1] };
+				}
+				foreach (Point2D k in known)
+				{
+					m_coords[k.name] = new[] { k.x, k.y };
+				}
+			}
+			foreach (string name in order)
 			{
 				approxCoords.Add(new Point2D { name = name, x = m_coords[name][0], y = m_coords[name][1] });
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// Rotation and shift carrying the points from onto the points to in least squares:
+		/// to = (tx, ty) + R(rot)·from.
+		/// </summary>
+		private static void Fit(List<double[]> from, List<double[]> to, out double rot, out double tx, out double ty)
+		{
+			double fx = from.Average(p => p[0]), fy = from.Average(p => p[1]);
+			double gx = to.Average(p => p[0]), gy = to.Average(p => p[1]);
+			double sinSum = 0.0, cosSum = 0.0;
+			for (int i = 0; i < from.Count; i++)
+			{
+				double ax = from[i][0] - fx, ay = from[i][1] - fy;
+				double bx = to[i][0] - gx, by = to[i][1] - gy;
+				cosSum += ax * bx + ay * by;
+				sinSum += ax * by - ay * bx;
+			}
+			rot = Math.Atan2(sinSum, cosSum);
+			tx = gx - (Math.Cos(rot) * fx - Math.Sin(rot) * fy);
+			ty = gy - (Math.Sin(rot) * fx + Math.Cos(rot) * fy);
 		}
 
 		private bool Fail(CoordinateErrorCode code)
@@ -134,7 +164,7 @@ namespace Core_Algorithm_CLibrary_Native
 
 		private bool FreeStation(SurveyStationDataInfo station)
 		{
-			// Local polar coordinates (x along direction 0) and plane coordinates of placed targets.
+			// Polar coordinates (x along direction 0) and placed coordinates of the placed targets.
 			List<double[]> local = new List<double[]>();
 			List<double[]> plane = new List<double[]>();
 			foreach (SurveyDirectData dir in station.dirValues)
@@ -152,20 +182,9 @@ namespace Core_Algorithm_CLibrary_Native
 			{
 				return false;
 			}
-			double lx = local.Average(p => p[0]), ly = local.Average(p => p[1]);
-			double gx = plane.Average(p => p[0]), gy = plane.Average(p => p[1]);
-			double sinSum = 0.0, cosSum = 0.0;
-			for (int i = 0; i < local.Count; i++)
-			{
-				double ax = local[i][0] - lx, ay = local[i][1] - ly;
-				double bx = plane[i][0] - gx, by = plane[i][1] - gy;
-				cosSum += ax * bx + ay * by;
-				sinSum += ax * by - ay * bx;
-			}
-			double rot = Math.Atan2(sinSum, cosSum);
-			// The station is the local origin: plane = g − R·l̄.
-			double x = gx - (Math.Cos(rot) * lx - Math.Sin(rot) * ly);
-			double y = gy - (Math.Sin(rot) * lx + Math.Cos(rot) * ly);
+			// The station is the origin of its polar frame.
+			double rot, x, y;
+			Fit(local, plane, out rot, out x, out y);
 			Place(station.stationName, x, y);
 			m_orientations[station.stationName] = PlaneNetMath.Normalize(rot);
 			return true;
@@ -246,7 +265,6 @@ namespace Core_Algorithm_CLibrary_Native
 			internal double value; // rad (directions, azimuths) or m (distances)
 			internal double baseWeight;
 			internal double p;
-			internal bool isReciprocal;
 			internal int[] index;
 			internal double[] coef;
 			internal double l;
@@ -300,7 +318,6 @@ namespace Core_Algorithm_CLibrary_Native
 		protected double m_pvvDir;
 		protected double m_pvvDis;
 		protected int m_r;
-		protected int m_iterations;
 
 		internal ParamPlaneAdjust(AdjustInitDataInfo initData, List<Point2D> approxCoords, int sideMSEType, int unitWeightType, int iterTimes)
 		{
@@ -427,7 +444,7 @@ namespace Core_Algorithm_CLibrary_Native
 			}
 			m_inNet[i] = true;
 			m_inNet[j] = true;
-			Observation obs = new Observation { kind = kind, group = kind % 2, from = i, to = j, value = value, isReciprocal = isReciprocal };
+			Observation obs = new Observation { kind = kind, group = kind % 2, from = i, to = j, value = value };
 			if (kind == 0)
 			{
 				obs.station = m_stations.IndexOf(from);
@@ -469,7 +486,7 @@ namespace Core_Algorithm_CLibrary_Native
 		{
 			int maxTimes = Math.Max(1, iterTimes);
 			double[] dx = null;
-			for (m_iterations = 1; m_iterations <= maxTimes; m_iterations++)
+			for (int iteration = 1; iteration <= maxTimes; iteration++)
 			{
 				Linearize();
 				if (!Solve(out dx))
@@ -493,7 +510,6 @@ namespace Core_Algorithm_CLibrary_Native
 					break;
 				}
 			}
-			m_iterations = Math.Min(m_iterations, maxTimes);
 
 			m_pvvDir = 0.0;
 			m_pvvDis = 0.0;
