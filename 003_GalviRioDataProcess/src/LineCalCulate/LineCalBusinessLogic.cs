@@ -191,9 +191,9 @@ namespace GalviRio.DataProcess.LineCalCulate
             var point = new PointCO();
             point.Offset = offset;
             point.Chainage = centerPt.DK;
-            pt.PName = "1";
+            point.PName = "1";
 
-            return curvedesignjdinfoService.CreateGenericVo(Code.SUCCESS, pt);
+            return curvedesignjdinfoService.CreateGenericVo(Code.SUCCESS, point);
         }
 
         public IVo<object> GetKeySecGeoCoordInfoByRange(RangeRectangle range, int level, string account)
