@@ -1,0 +1,58 @@
+using System.Net.Http;
+using System.Text;
+using System.Web.Http;
+using GalviRio.DataProcess.LinearModel;
+using GalviRio.NDBHelper.Base.Vo;
+using GalviRio.WebAPI;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace GalviRio.Tests
+{
+    /// <summary>
+    /// Requests through an in-process Web API server with the application's own route registration
+    /// (WebApiConfig.Register, as Global.asax calls it); answers are read as the JSON a client gets.
+    /// </summary>
+    public class WebApiHostTests
+    {
+        private static JObject Post(string path, string json, string token = null)
+        {
+            var config = new HttpConfiguration();
+            WebApiConfig.Register(config);
+            using (var server = new HttpServer(config))
+            using (var client = new HttpClient(server))
+            {
+                var request = new HttpRequestMessage(HttpMethod.Post, "http://localhost/" + path)
+                {
+                    Content = new StringContent(json, Encoding.UTF8, "application/json")
+                };
+                if (token != null)
+                {
+                    request.Headers.Add("token", token);
+                }
+                return JObject.Parse(client.SendAsync(request).Result.Content.ReadAsStringAsync().Result);
+            }
+        }
+
+        [Fact]
+        public void LevelConstraintAdjust_EmptyJobCodes_AnswersParameterError()
+        {
+            JObject answer = Post("LevelAdjust/ConstraintLSAdjust", "{\"JobCodes\":[],\"KnownPointIds\":[1]}");
+
+            Assert.Equal((int)Code.PARAM_FMT_ERROR, (int)answer["Code"]);
+            Assert.Equal("工作编码为空，不能进行数据处理！", (string)answer["Msg"]);
+        }
+
+        [Fact]
+        public void PlaneAdjust_WithoutToken_RefusedBeforeTheAction()
+        {
+            JObject refused = Post("PlaneAdjust/AdjustInitData", "{\"JobCodes\":[]}");
+            JObject passed = Post("PlaneAdjust/AdjustInitData", "{\"JobCodes\":[]}", "t0");
+
+            Assert.Equal((int)Code.INVALID_TOKEN, (int)refused["Code"]);
+            Assert.Equal(ResponseAPIMsg.INVALID_TOKEN, (string)refused["Msg"]);
+            // With a token the action itself answers: its check of the empty job list.
+            Assert.Equal((int)Code.DataError, (int)passed["Code"]);
+        }
+    }
+}
