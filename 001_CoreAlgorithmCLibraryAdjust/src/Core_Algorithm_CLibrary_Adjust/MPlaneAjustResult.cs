@@ -68,7 +68,7 @@ namespace Core_Algorithm_CLibrary_Adjust
 			}
 			set
 			{
-				m_pData.vecKnown = value.Select(v => v.GetData()).ToList();
+				m_pData.vecKnown = (value ?? new MPoint2D[0]).Select(v => v.GetData()).ToList();
 			}
 		}
 
@@ -178,7 +178,7 @@ namespace Core_Algorithm_CLibrary_Adjust
              }
 			set
 			{
-				m_pData.vecNRelative = value.Select(v => v.GetData()).ToList();
+				m_pData.vecNRelative = (value ?? new MRelativeAccuracy[0]).Select(v => v.GetData()).ToList();
 			}
 		}
 

@@ -798,7 +798,7 @@ namespace GalviRio.DataProcess.Preprocess
         private string GetAdjFilePath(String lineCode)
         {
 
-            string path_ = this.GetDLLAppKey() + "\\" + lineCode;
+            string path_ = Path.Combine(this.GetDLLAppKey(), lineCode);
 
             return path_;
         }
