@@ -4,25 +4,27 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
-using GalviRio.DataProcess.Adjustment;
-using GalviRio.DataProcess.CPIII;
+using System.Net.Http;
+using System.Web.Http;
 using GalviRio.DataProcess.CPIII.Common;
 using GalviRio.DataProcess.LineCalCulate;
 using GalviRio.DataProcess.Model;
-using GalviRio.DataProcess.railwayline;
 using GalviRio.NDBHelper.Base.Utils;
 using GalviRio.NDBHelper.Base.Vo;
 using GalviRio.NDBHelper.Model;
 using GalviRio.NDBHelper.Service;
+using GalviRio.WebAPI;
+using GalviRio.WebAPI.Controllers;
+using GalviRio.WebAPI.Models;
 using MySql.Data.MySqlClient;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace GalviRio.Tests
 {
     /// <summary>
     /// Chainage and coordinate jobs of the CoordConverter, CoordParameter, CPIIIData and
-    /// RailwayLineEvaluation actions, through the business classes those actions call, on a line
-    /// family the test inserts (code ending 0 = parent, 1 = up line, 2 = down line). The up line
+    /// RailwayLineEvaluation controllers, on a line family the test inserts (code ending 0 = parent, 1 = up line, 2 = down line). The up line
     /// runs north from (3280000, 480000) at chainage 10000, turns right at JD1 (3281000, 480000)
     /// with R = 2000 m and 100 m transitions towards (3282000, 480500); strip 1 is CGCS2000 on
     /// 105°, strip 2 on 105°30′. Expected values come from an independent computation
@@ -43,11 +45,11 @@ namespace GalviRio.Tests
         {
             AddLine(Up);
             AddStrip(Up, 1, "105°00′00″");
-            var calc = new LineCalBusinessLogic();
+            var controller = new CoordConverterController();
 
-            var plane = (Survey.Core.Alignment.Point2D)calc.MileageOffsetToCartesianCoordinate(Up, 11000, 0).Data;
-            var geo = (GeoCoord)calc.MileageOffsetToGeoCoord(Up, 11200, 0, GeoCoordTransferType.FORWARD).Data;
-            IVo<object> back = calc.CartesianCoordinateToMileageOffset(Up, 3281000, 480200, 1);
+            var plane = (Survey.Core.Alignment.Point2D)controller.MileageOffsetToCartesianCoordinate(Up, 11000, 0).Data;
+            var geo = (GeoCoord)controller.MileageOffsetToGeoCoord(Up, 11200, 0).Data;
+            ResponseVo back = controller.CartesianCoordinateToMileageOffset(Up, 3281000, 480200, 1);
 
             Assert.InRange(plane.PX, 3280995.6236, 3280995.6256);
             Assert.InRange(plane.PY, 480055.6884, 480055.6904);
@@ -65,7 +67,7 @@ namespace GalviRio.Tests
             AddStrip(Up, 1, "105°00′00″");
             Add(dao.GetBreakchaininfoService(), new Breakchaininfo { BCOrder = 1, BCDK = 11000, BCChainXCtDK = 11050, BCRailWayNo = Up });
 
-            var points = (List<ChainageGeoCoord>)new LineCalBusinessLogic().GetLineCenterGeoCoordInfos(Up, (int)GeoCoordTransferType.WGS).Data;
+            var points = (List<ChainageGeoCoord>)new CoordConverterController().CalLineCenterGeoCoords(Up, (int)GeoCoordTransferType.WGS).Data;
 
             // Elements of 477.8, 100, 827.3, 100 and 595.8 m: 23+5+41+5+29 samples plus 5 end points.
             Assert.Equal(108, points.Count);
@@ -82,7 +84,7 @@ namespace GalviRio.Tests
             AddStrip(Up, 1, "105°00′00″");
             AddStrip(Up, 2, "105°30′00″");
 
-            var points = (List<ChainageGeoCoord>)new LineCalBusinessLogic().CalCPIIIGeoCoords(Up, (int)GeoCoordTransferType.WGS).Data;
+            var points = (List<ChainageGeoCoord>)new CoordConverterController().CalCPIIIGeoCoords(Up, (int)GeoCoordTransferType.WGS).Data;
 
             var byName = points.Cast<CPIIIGeoCoordInfo>().ToDictionary(r => r.PointName);
             Assert.Equal(new[] { "C1", "C2", "C3", "C4", "C5" }, byName.Keys.OrderBy(n => n).ToArray());
@@ -98,7 +100,7 @@ namespace GalviRio.Tests
             AddCpiiiPoints();
             AddStrip(Up, 1, "105°00′00″");
 
-            IVo<object> result = new LineCalBusinessLogic().CalCPIIIGeoCoords(Up, 0);
+            ResponseVo result = new CoordConverterController().CalCPIIIGeoCoords(Up, 0);
 
             Assert.Equal(CPIIIQuality.NoneSplitInfo, result.Code);
             Assert.Null(result.Data);
@@ -113,7 +115,7 @@ namespace GalviRio.Tests
             Add(service, new Alarmpoint { APLineCode = Parent, APProejctNo = fam, APPointName = "A1", APDK = 10200, APSurveyType = "svt01" });
             Add(service, new Alarmpoint { APLineCode = Parent, APProejctNo = fam, APPointName = "A2", APDK = 20000, APSurveyType = "svt01" });
 
-            IVo<object> result = new LineCalBusinessLogic().CalAllAlarmPointsGeoCoord();
+            ResponseVo result = new CoordConverterController().CalAllAlarmPointsGeoCoord();
 
             Assert.Equal(Code.SUCCESS, result.Code);
             var a1 = (Alarmpoint)service.FindByPrjNoAndPName(fam, "A1").Data;
@@ -131,7 +133,7 @@ namespace GalviRio.Tests
             AddStrip(Up, 1, "105°00′00″");
             Add(dao.GetAlarmpointService(), new Alarmpoint { APLineCode = Parent, APProejctNo = fam, APPointName = "A2", APDK = 20000 });
 
-            IVo<object> result = new LineCalBusinessLogic().CalAlarmPointGeoCoord(fam, "A2");
+            ResponseVo result = new CoordConverterController().CalAlarmPointGeoCoord(fam, "A2");
 
             Assert.Equal(Code.DATAERROR, result.Code);
         }
@@ -144,7 +146,7 @@ namespace GalviRio.Tests
             var service = dao.GetKeysectionsinfoService();
             Add(service, new Keysectionsinfo { KSIRailWayNo = Parent, KSINo = fam, KSIStartDK = 11400, KSIEndDK = 11600 });
 
-            IVo<object> result = new LineCalBusinessLogic().CalKeySectionGeoCoord(fam);
+            ResponseVo result = new CoordConverterController().CalKeySectionGeoCoord(fam);
 
             Assert.Equal(Code.SUCCESS, result.Code);
             var section = (Keysectionsinfo)service.FindByKeySecNo(fam).Data;
@@ -159,7 +161,7 @@ namespace GalviRio.Tests
             AddLine(Up);
             AddStrip(Up, 1, "105°00′00″");
 
-            new LineCalBusinessLogic().CalAlignmentElementsBySubLineCode(Up);
+            new CoordConverterController().CalAlignmentElements(Up);
             cleanup.Add(() => dao.GetLineelementService().DeleteByLineCode(Up, 1));
 
             var row = Find(dao.GetLineelementService(), new Lineelement { LineCode = Up }, "LineCode").Single();
@@ -177,10 +179,10 @@ namespace GalviRio.Tests
         public void TransferParameter_CreatedOnceForLineAndStrip()
         {
             Add(dao.GetRailwaybaseinfoService(), new Railwaybaseinfo { RWBRailWayNo = Up, RWBName = "Line " + fam, RWBFatherNo = Parent });
-            var bl = new CoordTransferParameterBL();
+            var controller = new CoordParameterController();
 
-            IVo<object> first = bl.CreateParamter(Up, 2);
-            IVo<object> second = bl.CreateParamter(Up, 2);
+            ResponseVo first = controller.CreateParameter(Up, 2);
+            ResponseVo second = controller.CreateParameter(Up, 2);
 
             Assert.Equal(Code.SUCCESS, first.Code);
             Assert.Equal(Code.ParameterExist, second.Code);
@@ -208,7 +210,7 @@ namespace GalviRio.Tests
                 Add(results, new Cpiiiresultinfo { CPIIIJobCode = Job, CPIIIProjectNo = fam, CPIIIPointTravel = "上行", CPIIISpliteId = 1, CPIIIPointName = c.Item1, CPIIICoordX = c.Item2, CPIIICoordY = c.Item3, CPIIICoordZ = 502.1200m });
             }
 
-            IVo<object> result = new CpiiiDataProcessBusinessLogic().CalCpiiiChainageAndOffset(Job);
+            ResponseVo result = new CPIIIDataController().CalCpiiiChainageAndOffSet(Job);
             cleanup.Add(() => dao.GetCpiiirepairfactService().DeleteByJobCode(Job));
 
             Assert.Equal(Code.SUCCESS, result.Code);
@@ -225,14 +227,22 @@ namespace GalviRio.Tests
         }
 
         [Fact]
+        public void CpiiiRepair_EmptyJobCodeRefused()
+        {
+            ResponseVo result = new CPIIIDataController().CalCpiiiChainageAndOffSet("");
+
+            Assert.Equal(Code.QuestParamIsEmpty, result.Code);
+        }
+
+        [Fact]
         public void LineEvaluation_ScoreIs100LessDeviationCounts()
         {
             var service = dao.GetPathwayevaluateinfoService();
             Add(service, new Pathwayevaluateinfo { EvlJobCode = Job, EvlHorizontalCount = 3, EvlVerticalCount = 2, EvlGaugeCount = 1, EvlExtraHighCount = 0, EvlQuality = 5 });
 
-            IVo<object> result = new RailwayLineEvaluationBL().UpdatePathwayEvlInfo(Job);
+            JObject result = Post("RailwayLineEvaluation/Update?jobCode=" + Job);
 
-            Assert.Equal(Code.SUCCESS, result.Code);
+            Assert.Equal((int)Code.SUCCESS, (int)result["Code"]);
             var row = (Pathwayevaluateinfo)service.FindByJobCode(Job).Data;
             Assert.Equal(94m, row.EvlScore);
             Assert.Equal(0, row.EvlQuality);
@@ -254,14 +264,29 @@ namespace GalviRio.Tests
             }
             Add(dao.GeTrackinspectionvaliddatainfoService(), new Trackinspectionvaliddatainfo { JobCode = Job, PointName = "old" });
 
-            IVo<object> result = new LineCalBusinessLogic().ValidatData(Job);
+            JObject result = Post("RailwayLineEvaluation/EvalKeySecTrackData?jobCode=" + Job);
 
-            Assert.Equal(Code.DATA_VALID_FAIL, result.Code);
-            var over = (List<TwoTimesTrackDataInfo>)result.Data;
+            Assert.Equal((int)Code.DATA_VALID_FAIL, (int)result["Code"]);
+            var over = result["Data"].ToObject<List<TwoTimesTrackDataInfo>>();
             Assert.Equal(new[] { "S2 轨距", "S3 垂向偏差" }, over.Select(o => o.PointName + " " + o.OverRunType).ToArray());
             Assert.Equal(1.1, over[0].ActValue, 6);
             Assert.Equal(0.005, over[1].ActValue, 6);
             Assert.Empty(Find(dao.GeTrackinspectionvaliddatainfoService(), new Trackinspectionvaliddatainfo { JobCode = Job }, "JobCode"));
+        }
+
+        /// <summary>
+        /// The RailwayLineEvaluation actions are [Obsolete(error: true)] and cannot be called from
+        /// code; they are reached as a client reaches them, through the application's routes.
+        /// </summary>
+        private static JObject Post(string pathAndQuery)
+        {
+            var config = new HttpConfiguration();
+            WebApiConfig.Register(config);
+            using (var server = new HttpServer(config))
+            using (var client = new HttpClient(server))
+            {
+                return JObject.Parse(client.PostAsync("http://localhost/" + pathAndQuery, null).Result.Content.ReadAsStringAsync().Result);
+            }
         }
 
         /// <summary>
