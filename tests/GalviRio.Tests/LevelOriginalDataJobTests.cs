@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using GalviRio.DataProcess.Adjustment;
+using GalviRio.WebAPI.Controllers;
+using GalviRio.WebAPI.Models;
 using GalviRio.NDBHelper.Base.Vo;
 using GalviRio.NDBHelper.DynDataService;
 using GalviRio.NDBHelper.Service;
@@ -13,8 +14,8 @@ using Xunit;
 namespace GalviRio.Tests
 {
     /// <summary>
-    /// Levelling from raw levelling data (issue 18) through LevelAdjFromOriginDataBusLogic, against
-    /// rows each test writes afresh. Network: benchmarks L5XBM1 = 100 m and L5XBM2 = 101 m, CPIII
+    /// Levelling from raw levelling data (issue 18) through LevelOriginalDataController, against rows
+    /// each test writes afresh. Network: benchmarks L5XBM1 = 100 m and L5XBM2 = 101 m, CPIII
     /// points L5XCP1..3; job L5XJ1 (typed turning points) runs six segments, job L5XJ2 (turning
     /// points named by numbers) runs two of them back. Expected values were worked out
     /// independently (station means of the readings, dense least squares with weights 1 / km,
@@ -24,14 +25,14 @@ namespace GalviRio.Tests
     {
         private const string Line = "L5X01", Project = "L5X01P001", Job1 = "L5XJ1", Job2 = "L5XJ2";
 
-        private readonly LevelAdjFromOriginDataBusLogic m_bl = new LevelAdjFromOriginDataBusLogic();
+        private readonly LevelOriginalDataController m_controller = new LevelOriginalDataController();
 
         [Fact]
         public void CreateDifferenceFromOriData_WritesSegmentsAndStationIndex()
         {
             Seed();
 
-            IVo<object> vo = CreateDifferences(Job1);
+            ResponseVo vo = CreateDifferences(Job1);
 
             Assert.Equal(Code.SUCCESS, vo.Code);
             IList<object[]> diffs = Rows("select HDD_ID, HDD_StartPoint, HDD_EndPoint, HDD_LevelDiff, HDD_LevelDistance, HDD_LevelWeight, HDD_StationNum, HDD_LineCode, HDD_ProjectNo"
@@ -63,7 +64,7 @@ namespace GalviRio.Tests
                 + " LOD_BSDisFirst, LOD_BSDisSecond, LOD_FSDisFirst, LOD_FSDisSecond) values ('L5XJ3', 'L5XCP1', 1, 'L5XZZ9', 1, 1.2, 1.2, 1.1, 1.1, 20, 20, 20, 20)");
             Exec("insert into jobbaseinfo (JB_JobCode, JB_ProjectNo, JB_LineCode, JB_JobType) values ('L5XJ3', ?, 'L5X01A', '高程-线上水准')", Project);
 
-            IVo<object> vo = CreateDifferences("L5XJ3");
+            ResponseVo vo = CreateDifferences("L5XJ3");
 
             Assert.Equal(Code.CodeException, vo.Code);
             Assert.Contains("高差观测L5XCP1至L5XZZ9中存在不匹配的点", vo.Msg);
@@ -77,7 +78,7 @@ namespace GalviRio.Tests
             Seed();
             CreateDifferences(Job1);
 
-            IVo<object> vo = m_bl.CompareToTrianguleLevelDiffRlt(Job1);
+            ResponseVo vo = m_controller.CompareToTrianguleLevelDiffRlt(Job1);
 
             Assert.Equal(Code.SUCCESS, vo.Code);
             string report = (string)vo.Data;
@@ -87,7 +88,7 @@ namespace GalviRio.Tests
             Assert.Equal(new[] { "2", "0.08000", "0.46970", "60.10000", "0.46990", "-0.20", "2" }, Cells(report, "L5XCP1", "L5XCP2"));
             Assert.Equal(new[] { "3", "0.13000", "-0.20980", "58.00000", "0.20930", "-0.50", "1" }, Cells(report, "L5XCP2", "L5XCP3"));
             Assert.Equal(new[] { "1", "0.11000", "0.35040", "--", "--", "--", "--" }, Cells(report, "L5XBM1", "L5XCP1"));
-            Assert.Single(Directory.GetFiles(LevelDir(), "Level_CopareLevelDiff_1000_1400_*.cpl"), f => File.ReadAllText(f).Contains(report.Trim()));
+            Assert.Equal(report, File.ReadAllText(Directory.GetFiles(LevelDir(), "Level_CopareLevelDiff_1000_1400_*.cpl").Max()));
         }
 
         [Fact]
@@ -95,7 +96,7 @@ namespace GalviRio.Tests
         {
             Seed();
 
-            IVo<object> vo = m_bl.ConstraintLSAdjust(new List<string> { Job1, Job2 }, KnownIds());
+            ResponseVo vo = m_controller.ConsAdjustFromOriginData(new ParamAdjustRequestBody { JobCodes = new List<string> { Job1, Job2 }, KnownPointIds = KnownIds() });
 
             Assert.Equal(Code.SUCCESS, vo.Code);
             IList<object[]> heights = Rows("select LSR_SurveyPoint, LSR_SurveyValue, LSR_PointError, LSR_SurveyType, LSR_SurveyStatus, LSR_DataSource"
@@ -121,7 +122,7 @@ namespace GalviRio.Tests
         {
             Seed();
 
-            IVo<object> vo = m_bl.ConstraintLSAdjust(new List<string> { Job1 }, new List<int> { -1 });
+            ResponseVo vo = m_controller.ConsAdjustFromOriginData(new ParamAdjustRequestBody { JobCodes = new List<string> { Job1 }, KnownPointIds = new List<int> { -1 } });
 
             Assert.Equal(Code.CodeException, vo.Code);
             Assert.Contains("没有已知点数据", vo.Msg);
@@ -132,7 +133,7 @@ namespace GalviRio.Tests
         {
             Seed();
 
-            IVo<object> vo = m_bl.FreeNetLAdjustment(new List<string> { Job1, Job2 }, null);
+            ResponseVo vo = m_controller.FreeNetAdjustFromOriginData(new ParamAdjustRequestBody { JobCodes = new List<string> { Job1, Job2 } });
 
             Assert.Equal(Code.SUCCESS, vo.Code);
             string report = (string)vo.Data;
@@ -152,7 +153,7 @@ namespace GalviRio.Tests
             CreateDifferences(Job1);
             CreateDifferences(Job2);
 
-            IVo<object> vo = m_bl.FreeNetLAdjustment(1000, 1400, Project, null, 0);
+            ResponseVo vo = m_controller.FreeNetAdjustByLevelData(new LevelDataAdjParameter { StartDK = 1000, EndDK = 1400, ProjectNo = Project });
 
             Assert.Equal(Code.SUCCESS, vo.Code);
             IList<object[]> heights = Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode = ? order by APH_ID", Line);
@@ -169,7 +170,7 @@ namespace GalviRio.Tests
             CreateDifferences(Job1);
             CreateDifferences(Job2);
 
-            IVo<object> vo = m_bl.ConstraintLAdjustment(1000, 1400, Project, KnownIds(), 0);
+            ResponseVo vo = m_controller.ConsAdjustByLevelData(new LevelDataAdjParameter { StartDK = 1000, EndDK = 1400, ProjectNo = Project, KnownPointIds = KnownIds() });
 
             Assert.Equal(Code.SUCCESS, vo.Code);
             Assert.StartsWith("Level_0_1000_1400_", vo.Href);
@@ -189,7 +190,7 @@ namespace GalviRio.Tests
             CreateDifferences(Job1);
             CreateDifferences(Job2);
 
-            IVo<object> vo = m_bl.CalculateCloseError(1000, 1400, Project, KnownIds(), 0);
+            ResponseVo vo = m_controller.CalculateCloseErrorByLevelData(new LevelDataAdjParameter { StartDK = 1000, EndDK = 1400, ProjectNo = Project, KnownPointIds = KnownIds() });
 
             Assert.Equal(Code.SUCCESS, vo.Code);
             string report = (string)vo.Data;
@@ -200,10 +201,9 @@ namespace GalviRio.Tests
             Assert.Contains("每公里高差偶然中误差Md(mm)：0.577", report);
         }
 
-        private IVo<object> CreateDifferences(string jobCode)
+        private ResponseVo CreateDifferences(string jobCode)
         {
-            IVo<object> vo = m_bl.CreateLevelDiffFromOriginalData(jobCode);
-            return vo.IsSuccess() ? m_bl.CreateStaBaseInfo(jobCode) : vo;
+            return m_controller.CreateDifferenceFromOriData(jobCode);
         }
 
         private List<int> KnownIds()
