@@ -456,7 +456,7 @@ namespace GalviRio.DataProcess.Adjustment
         private string GetAdjFilePath(string linCode)
         {
             // Each line code gets its own subfolder under the configured root.
-            return GetDLLAppKey() + @"\" + linCode;
+            return Path.Combine(GetDLLAppKey(), linCode);
         }
 
         /// <summary>
@@ -469,8 +469,8 @@ namespace GalviRio.DataProcess.Adjustment
         {
             // The trailing separator is added before normalising so that a folder "C:\r\a" does
             // not match the path "C:\r\ab\x".
-            string root = Path.GetFullPath(folder + @"\");
-            return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
+            string root = Path.GetFullPath((folder + @"\").Replace('\\', Path.DirectorySeparatorChar));
+            return Path.GetFullPath(path.Replace('\\', Path.DirectorySeparatorChar)).StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
