@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds the solution; "./build.sh test" also runs the tests, "./build.sh start" starts the program.
+# Builds the solution; "./build.sh test" also starts the database and runs the tests.
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
