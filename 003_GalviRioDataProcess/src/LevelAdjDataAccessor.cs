@@ -475,10 +475,10 @@ namespace GalviRio.DataProcess
                 // APHMhOverRun keeps its default and isOverLimit stays 0.
                 if (consLevelAdjRefInfo != null && consLevelAdjRefInfo.Id > 0)
                 {
-                    // The flag is 1 when the configured limit's magnitude is greater than the
-                    // point's height error Mh, else 0; any single flagged point sets isOverLimit
-                    // to 1 for the whole call.
-                    info.APHMhOverRun = Math.Abs(consLevelAdjRefInfo.ConsHMH) > info.APHMh ? 1 : 0;
+                    // The flag is 1 when the point's height error Mh is greater than the
+                    // configured limit's magnitude, else 0; any single flagged point sets
+                    // isOverLimit to 1 for the whole call.
+                    info.APHMhOverRun = Math.Abs(info.APHMh) > Math.Abs(consLevelAdjRefInfo.ConsHMH) ? 1 : 0;
                     if (info.APHMhOverRun == 1)
                         isOverLimit = 1;
                 }
@@ -553,11 +553,10 @@ namespace GalviRio.DataProcess
                 // keep their defaults and isOverLimit stays 0.
                 if (consLevelAdjRefInfo.Id > 0)
                 {
-                    // Each flag is 1 when the limit's magnitude exceeds the stored value (ConsHMDH
-                    // against Mdh, ConsHV against V), else 0; V is compared signed, so a negative
-                    // residual is flagged whenever the limit is non-zero.
-                    info.ADHMdhOverRun = Math.Abs(consLevelAdjRefInfo.ConsHMDH) > info.ADHMdh ? 1 : 0;
-                    info.ADHVOverRun = Math.Abs(consLevelAdjRefInfo.ConsHV) > info.ADHV ? 1 : 0;
+                    // Each flag is 1 when the stored value's magnitude exceeds the limit's (Mdh
+                    // against ConsHMDH, V against ConsHV), else 0.
+                    info.ADHMdhOverRun = Math.Abs(info.ADHMdh) > Math.Abs(consLevelAdjRefInfo.ConsHMDH) ? 1 : 0;
+                    info.ADHVOverRun = Math.Abs(info.ADHV) > Math.Abs(consLevelAdjRefInfo.ConsHV) ? 1 : 0;
                     if (info.ADHMdhOverRun == 1 || info.ADHVOverRun == 1)
                         isOverLimit = 1;
                 }
