@@ -86,6 +86,7 @@ namespace GalviRio.DataProcess
             m_RailwaybaseinfoService = freeNetService.GetRailwaybaseinfoService();
             m_LevelnewinfoService = freeNetService.GetLevelnewinfoService();
             m_SplitstripinfoService = freeNetService.GetSplitstripinfoService();
+            m_viewJobbaseinfoService = freeNetService.GetViewJobbaseinfoService();
         }
 
         public GalviRio.NDBHelper.Base.Vo.IVo<object> GetObjectVo()
@@ -274,8 +275,6 @@ namespace GalviRio.DataProcess
             if(!result.IsSuccess()){
                 return null;
             }
-            // m_viewJobbaseinfoService is never assigned in the constructor, so it stays null
-            // unless it is set somewhere else.
             return (ViewJobbaseinfo)result.Data;
         }
 
