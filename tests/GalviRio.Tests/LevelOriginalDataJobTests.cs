@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using GalviRio.WebAPI.Controllers;
-using GalviRio.WebAPI.Models;
 using GalviRio.NDBHelper.Base.Vo;
 using GalviRio.NDBHelper.DynDataService;
 using GalviRio.NDBHelper.Service;
+using GalviRio.WebAPI.Controllers;
+using GalviRio.WebAPI.Models;
 using NHibernate;
 using Xunit;
 
