@@ -102,7 +102,7 @@ namespace GalviRio.DataProcess
         /// <returns></returns>
         protected string GetAdjFilePath(string lineCode)
         {
-            return this.GetDLLAppKey() + "\\" + lineCode;
+            return Path.Combine(this.GetDLLAppKey(), lineCode);
         }
 
         /// <summary>

@@ -159,11 +159,11 @@ namespace GalviRio.DataProcess
                 Freenetdiradjustinfo obj = new Freenetdiradjustinfo();
                 obj.FRAAdjustVal = (decimal)dirAccayDataLS[i].Rlt;
                 obj.FRACorrection = (decimal)dirAccayDataLS[i].V;
-                obj.FRAEndPoint = dirAccayDataLS[i].SP;
+                obj.FRAEndPoint = dirAccayDataLS[i].EP;
                 obj.FRAJobCode = jobCode;
                 obj.FRAMidError = (decimal)dirAccayDataLS[i].M;
                 obj.FRAObsVal = (decimal)dirAccayDataLS[i].L;
-                obj.FRAStartPoint = dirAccayDataLS[i].EP;
+                obj.FRAStartPoint = dirAccayDataLS[i].SP;
                 if (freenetAdjustRef != null && freenetAdjustRef.Id > 0)
                 {
                     // A direction is flagged 1 when its correction's absolute value exceeds the
@@ -576,11 +576,11 @@ namespace GalviRio.DataProcess
                 Consnetdiradjinfo obj = new Consnetdiradjinfo();
                 obj.CRAAdjustVal = (decimal)dirAccayDataLS[i].Rlt;
                 obj.CRAV = (decimal)dirAccayDataLS[i].V;
-                obj.CRAEndPoint = dirAccayDataLS[i].SP;
+                obj.CRAEndPoint = dirAccayDataLS[i].EP;
                 obj.CRALineCode = projectCode;
                 obj.CRAM = (decimal)dirAccayDataLS[i].M;
                 obj.CRAObsVal = (decimal)dirAccayDataLS[i].L;
-                obj.CRAStartPoint = dirAccayDataLS[i].EP;
+                obj.CRAStartPoint = dirAccayDataLS[i].SP;
                 obj.CRARi = (decimal)dirAccayDataLS[i].Ri;
                 obj.CRAConsID = consId;
                 if (refData != null && refData.Id > 0)
@@ -823,9 +823,8 @@ namespace GalviRio.DataProcess
                 ConsnetApproxCoord coord = new ConsnetApproxCoord();
                 coord.NearCConsID = consId;
                 coord.NearCSplite = spliteId;
-                // NearCName is assigned twice, so the project code overwrites the point name.
                 coord.NearCName = approxCoords[i].PointName;
-                coord.NearCName = projectCode;
+                coord.NearCLineCode = projectCode;
                 coord.NearCX = (decimal)approxCoords[i].X;
                 coord.NearCY = (decimal)approxCoords[i].Y;
                 list.Add(coord);

@@ -823,7 +823,7 @@ namespace GalviRio.DataProcess.Adjustment
             {
                 CPlusPlaneAdjResultFileIO fileIO = new CPlusPlaneAdjResultFileIO();
                 string absPath = GetAdjFilePath(lineCode);
-                string rltFilePath = absPath + "\\" + fileName + BaseBusinessLogic.AdjRltFileForamt;
+                string rltFilePath = System.IO.Path.Combine(absPath, fileName + BaseBusinessLogic.AdjRltFileForamt);
                 // The file name comes from the caller and is joined into a path, so the resolved
                 // path must stay inside the line's result folder before anything is read from it.
                 if (!IsPathInFolder(absPath, rltFilePath))
@@ -880,7 +880,7 @@ namespace GalviRio.DataProcess.Adjustment
             // Appending a separator before GetFullPath makes the base end in one, so a sibling
             // folder whose name merely starts with the same text (for example "...\L1x" against
             // "...\L1") does not pass the prefix test.
-            string baseFull = System.IO.Path.GetFullPath(folder + "\\");
+            string baseFull = System.IO.Path.GetFullPath(folder + System.IO.Path.DirectorySeparatorChar);
             string fileFull = System.IO.Path.GetFullPath(filePath);
             // Both sides are fully resolved first, so ".." segments inside the file name are
             // collapsed before the prefix comparison; the comparison ignores case.
