@@ -31,6 +31,7 @@ namespace GalviRio.DataProcess.Adjustment
                 t.Data = (null);
                 return t;
             }
+            Common.ErrorMsg.Clear();
             //转换平差初始数据
             LSEUnCPlaneAdjustment LSEAdj = GetAdjObject(pAdjData, Common.R, Common.K, true);
             if (LSEAdj == null)
