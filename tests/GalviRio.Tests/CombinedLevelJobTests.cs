@@ -4,11 +4,10 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using GalviRio.NDBHelper.Base.Vo;
-using GalviRio.NDBHelper.Service;
 using GalviRio.WebAPI.Controllers;
 using GalviRio.WebAPI.Models;
-using NHibernate;
 using Xunit;
+using static GalviRio.Tests.Db;
 
 namespace GalviRio.Tests
 {
@@ -161,7 +160,7 @@ namespace GalviRio.Tests
 
         private static List<int> KnownIds()
         {
-            return Rows("select LBP_ID from levelnewinfo where LBP_RailWayNo = ? order by LBP_ID", Line).Select(r => Convert.ToInt32(r[0])).ToList();
+            return Ids("select LBP_ID from levelnewinfo where LBP_RailWayNo = ? order by LBP_ID", Line);
         }
 
         /// <summary>
@@ -172,11 +171,6 @@ namespace GalviRio.Tests
             string[] cells = report.Split('\n').Select(l => l.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries))
                 .Last(c => c.Where(t => t.StartsWith("L2")).SequenceEqual(names));
             return cells.Where(t => !names.Contains(t)).ToArray();
-        }
-
-        private static double D(object value)
-        {
-            return Convert.ToDouble(value, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -218,7 +212,7 @@ namespace GalviRio.Tests
                 Exec("insert into leveldifferencedata (HDD_LineCode, HDD_ProjectNo, HDD_JobCode, HDD_StartPoint, HDD_EndPoint, HDD_LevelDiff, HDD_LevelDistance, HDD_StationNum)"
                     + " values (?, ?, 'L2CBLV', ?, ?, ?, ?, ?)", Line, Line, f[0], f[1],
                     decimal.Parse(f[2], CultureInfo.InvariantCulture), decimal.Parse(f[3], CultureInfo.InvariantCulture), int.Parse(f[4]));
-                int hdd = Convert.ToInt32(Rows("select max(HDD_ID) from leveldifferencedata where HDD_LineCode = ?", Line)[0][0]);
+                int hdd = Ids("select max(HDD_ID) from leveldifferencedata where HDD_LineCode = ?", Line)[0];
                 Station("L2LV_1_" + hdd, "L2CBLV", int.Parse(f[5]), "高程测量");
             }
             Exec("insert into levelnewinfo (LBP_Name, LBP_RailWayNo, LBP_H) values ('L2BM1', ?, 100.0), ('L2BM2', ?, 101.5)", Line, Line);
@@ -228,32 +222,6 @@ namespace GalviRio.Tests
         {
             Exec("insert into cpiiistabaseinfo (CP3SBI_LineCode, CP3SBI_StaName, CP3SBI_JobCode, CP3SBI_MidDK, CP3SBI_ProjectNo, CP3SBI_JobType) values (?, ?, ?, ?, ?, ?)",
                 Line, name, job, chainage, Line, jobType);
-        }
-
-        private static void Exec(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                query.ExecuteUpdate();
-            }
-        }
-
-        private static IList<object[]> Rows(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                return query.List().Cast<object>().Select(r => r as object[] ?? new[] { r }).ToList();
-            }
         }
     }
 }

@@ -4,11 +4,10 @@ using System.Globalization;
 using System.Linq;
 using GalviRio.DataProcess.Model;
 using GalviRio.NDBHelper.Base.Vo;
-using GalviRio.NDBHelper.Service;
 using GalviRio.WebAPI.Controllers;
 using GalviRio.WebAPI.Models;
-using NHibernate;
 using Xunit;
+using static GalviRio.Tests.Db;
 
 namespace GalviRio.Tests
 {
@@ -151,7 +150,7 @@ namespace GalviRio.Tests
 
         private static List<int> KnownIds()
         {
-            return Rows("select LBP_ID from levelnewinfo where LBP_RailWayNo = 'L4GE' order by LBP_ID").Select(r => Convert.ToInt32(r[0])).ToList();
+            return Ids("select LBP_ID from levelnewinfo where LBP_RailWayNo = 'L4GE' order by LBP_ID");
         }
 
         /// <summary>
@@ -162,11 +161,6 @@ namespace GalviRio.Tests
             string[] cells = report.Split('\n').Select(l => l.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries))
                 .Last(c => c.Where(t => t.StartsWith("L4")).SequenceEqual(names));
             return cells.Where(t => !names.Contains(t)).ToArray();
-        }
-
-        private static double D(object value)
-        {
-            return Convert.ToDouble(value, CultureInfo.InvariantCulture);
         }
 
         private static void Clear()
@@ -238,7 +232,7 @@ namespace GalviRio.Tests
             }
             Exec("insert into leveldifferencedata (HDD_LineCode, HDD_ProjectNo, HDD_JobCode, HDD_StartPoint, HDD_EndPoint, HDD_LevelDiff, HDD_LevelDistance, HDD_StationNum)"
                 + " values ('L4GE', 'L4GE', 'L4GEJOB', 'L4P5', 'L4P2', -0.9003, 0.12, 2)");
-            int hdd = Convert.ToInt32(Rows("select max(HDD_ID) from leveldifferencedata where HDD_LineCode = 'L4GE'")[0][0]);
+            int hdd = Ids("select max(HDD_ID) from leveldifferencedata where HDD_LineCode = 'L4GE'")[0];
             Station("L4GE", "L4GEJOB", "L4LV_1_" + hdd, 1150, "高程测量");
             Exec("insert into levelnewinfo (LBP_Name, LBP_RailWayNo, LBP_H) values ('L4A', 'L4GE', 10.0), ('L4B', 'L4GE', 12.3)");
         }
@@ -294,33 +288,7 @@ namespace GalviRio.Tests
                 Exec("insert into cpiiiordermatchinfo (COM_RailWayNo, COM_PointName, COM_DK, COM_PointTravel) values ('L4DA', ?, ?, ?)",
                     "L4D_0" + (k + 1), 1000 + 30 * (k / 2), k % 2 == 0 ? "L" : "R");
             }
-            return Rows("select JDGPS_ID from jobgpsdatainfo where JDGPS_ProjectNo = 'L4DAPRJ' order by JDGPS_ID").Select(r => Convert.ToInt32(r[0])).ToList();
-        }
-
-        private static void Exec(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                query.ExecuteUpdate();
-            }
-        }
-
-        private static IList<object[]> Rows(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                return query.List().Cast<object>().Select(r => r as object[] ?? new[] { r }).ToList();
-            }
+            return Ids("select JDGPS_ID from jobgpsdatainfo where JDGPS_ProjectNo = 'L4DAPRJ' order by JDGPS_ID");
         }
     }
 }

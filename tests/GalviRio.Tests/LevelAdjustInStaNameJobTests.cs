@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using GalviRio.NDBHelper.Base.Vo;
-using GalviRio.NDBHelper.Service;
 using GalviRio.WebAPI.Controllers;
 using GalviRio.WebAPI.Models;
-using NHibernate;
 using Xunit;
+using static GalviRio.Tests.Db;
 
 namespace GalviRio.Tests
 {
@@ -242,7 +240,7 @@ namespace GalviRio.Tests
 
         private static List<int> KnownIds()
         {
-            return Rows("select LBP_ID from levelnewinfo where LBP_Name in ('L3XP1', 'L3XP4')").Select(r => Convert.ToInt32(r[0])).ToList();
+            return Ids("select LBP_ID from levelnewinfo where LBP_Name in ('L3XP1', 'L3XP4')");
         }
 
         /// <summary>
@@ -252,11 +250,6 @@ namespace GalviRio.Tests
         {
             string[] cells = report.Split('\n').Select(l => l.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries)).Last(c => c.Contains(name));
             return cells.Where(t => t != name).Skip(1).ToArray();
-        }
-
-        private static double D(object value)
-        {
-            return Convert.ToDouble(value, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -292,32 +285,6 @@ namespace GalviRio.Tests
             })
             {
                 Exec(sql);
-            }
-        }
-
-        private static void Exec(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                query.ExecuteUpdate();
-            }
-        }
-
-        private static IList<object[]> Rows(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                return query.List().Cast<object>().Select(r => r as object[] ?? new[] { r }).ToList();
             }
         }
     }

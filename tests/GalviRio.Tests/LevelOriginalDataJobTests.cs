@@ -1,15 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using GalviRio.NDBHelper.Base.Vo;
 using GalviRio.NDBHelper.DynDataService;
-using GalviRio.NDBHelper.Service;
 using GalviRio.WebAPI.Controllers;
 using GalviRio.WebAPI.Models;
 using NHibernate;
 using Xunit;
+using static GalviRio.Tests.Db;
 
 namespace GalviRio.Tests
 {
@@ -208,7 +207,7 @@ namespace GalviRio.Tests
 
         private List<int> KnownIds()
         {
-            return Rows("select LBP_ID from levelnewinfo where LBP_Name in ('L5XBM1', 'L5XBM2') order by LBP_ID").Select(r => Convert.ToInt32(r[0])).ToList();
+            return Ids("select LBP_ID from levelnewinfo where LBP_Name in ('L5XBM1', 'L5XBM2') order by LBP_ID");
         }
 
         private static string LevelDir()
@@ -224,11 +223,6 @@ namespace GalviRio.Tests
             string[] cells = report.Split('\n').Select(l => l.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries))
                 .Last(c => c.Where(t => t.StartsWith("L5X")).SequenceEqual(names));
             return cells.Where(t => !names.Contains(t)).ToArray();
-        }
-
-        private static double D(object value)
-        {
-            return Convert.ToDouble(value, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -285,32 +279,6 @@ namespace GalviRio.Tests
                 session.CreateSQLQuery("delete from railcpiiipinfo_L5X01").ExecuteUpdate();
                 session.CreateSQLQuery("insert into railcpiiipinfo_L5X01 (CP3D_Name, CP3D_UniqName, CP3D_DK, CP3D_TravelType) values ('L5XBM1', 'L5XBM1', 1000, '上行'),"
                     + " ('L5XCP1', 'L5XCP1', 1100, '上行'), ('L5XCP2', 'L5XCP2', 1200, '下行'), ('L5XCP3', 'L5XCP3', 1300, '下行'), ('L5XBM2', 'L5XBM2', 1400, '上行')").ExecuteUpdate();
-            }
-        }
-
-        private static void Exec(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                query.ExecuteUpdate();
-            }
-        }
-
-        private static IList<object[]> Rows(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                return query.List().Cast<object>().Select(r => r as object[] ?? new[] { r }).ToList();
             }
         }
     }

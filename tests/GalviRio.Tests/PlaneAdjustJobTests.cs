@@ -6,11 +6,10 @@ using System.Linq;
 using Core_Algorithm_CLibrary_Adjust;
 using GalviRio.DataProcess.Model;
 using GalviRio.NDBHelper.Base.Vo;
-using GalviRio.NDBHelper.Service;
 using GalviRio.WebAPI.Controllers;
 using GalviRio.WebAPI.Models;
-using NHibernate;
 using Xunit;
+using static GalviRio.Tests.Db;
 
 namespace GalviRio.Tests
 {
@@ -308,11 +307,6 @@ namespace GalviRio.Tests
                 .Skip(1 + names.Length).ToArray();
         }
 
-        private static double D(object value)
-        {
-            return Convert.ToDouble(value, CultureInfo.InvariantCulture);
-        }
-
         /// <summary>
         /// Jobs, observations, GPS points and settings of project L6P1, with the constrained
         /// results of earlier runs removed; returns the ids of K1 and K2.
@@ -323,11 +317,7 @@ namespace GalviRio.Tests
             Exec("delete from jobbaseinfo where JB_JobCode in ('L6J1', 'L6J2')");
             Exec("delete from jobgpsdatainfo where JDGPS_ProjectNo = ?", Project);
             Exec("delete from consnetadjustref where ADF_ProjectNo = ?", Project);
-            foreach (string table in new[] { "consnetdiradjinfo:CRA", "consnetdisadjinfo:CSA", "adjcoordprecinfo:ACP", "dirsideprecinfo:DSP", "cpiiidirsideprecinfo:DSP", "jf_planecontrolnetinfo:PN", "consnet_approx_coord:NearC", "consnetadjustrecord:ACN" })
-            {
-                string[] t = table.Split(':');
-                Exec("delete from " + t[0] + " where " + t[1] + "_LineCode = ?", Project);
-            }
+            DeleteBy("LineCode", Project, "consnetdiradjinfo:CRA", "consnetdisadjinfo:CSA", "adjcoordprecinfo:ACP", "dirsideprecinfo:DSP", "cpiiidirsideprecinfo:DSP", "jf_planecontrolnetinfo:PN", "consnet_approx_coord:NearC", "consnetadjustrecord:ACN");
             Exec("insert into jobbaseinfo (JB_JobCode, JB_ProjectNo) values ('L6J1', ?), ('L6J2', ?)", Project, Project);
             foreach (string[] f in Observations.Select(o => o.Split(' ')))
             {
@@ -337,33 +327,7 @@ namespace GalviRio.Tests
             Exec("insert into jobgpsdatainfo (JDGPS_ProjectNo, JDGPS_Name, JDGPS_X, JDGPS_Y) values (?, 'K1', 3380980, 500030), (?, 'K2', 3381200, 499970)", Project, Project);
             Exec("insert into consnetadjustref (ADF_ProjectNo, ADF_ConsCP12DirV, ADF_ConsCPIIIDirV, ADF_ConsCP12DisV, ADF_ConsCPIIIDisV, ADF_ConsDisM, ADF_DirObsMA, ADF_DisMS, ADF_MP, ADF_Weight, ADF_WeigEquation, ADF_IteratorError) " +
                 "values (?, 4, 0.005, 4, 2, 1, 1.7, 1, 2, '1', '0', 0.001)", Project);
-            return Rows("select JDGPS_ID from jobgpsdatainfo where JDGPS_ProjectNo = ? order by JDGPS_ID", Project).Select(r => Convert.ToInt32(r[0])).ToList();
-        }
-
-        private static void Exec(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                query.ExecuteUpdate();
-            }
-        }
-
-        private static IList<object[]> Rows(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                return query.List().Cast<object>().Select(r => r as object[] ?? new[] { r }).ToList();
-            }
+            return Ids("select JDGPS_ID from jobgpsdatainfo where JDGPS_ProjectNo = ? order by JDGPS_ID", Project);
         }
     }
 }

@@ -5,11 +5,10 @@ using System.IO;
 using System.Linq;
 using GalviRio.DataProcess.Model;
 using GalviRio.NDBHelper.Base.Vo;
-using GalviRio.NDBHelper.Service;
 using GalviRio.WebAPI.Controllers;
 using GalviRio.WebAPI.Models;
-using NHibernate;
 using Xunit;
+using static GalviRio.Tests.Db;
 
 namespace GalviRio.Tests
 {
@@ -296,7 +295,7 @@ namespace GalviRio.Tests
 
         private static int SpliteId()
         {
-            return Convert.ToInt32(Rows("select max(SS_ID) from splitstripinfo where SS_RailWayNo = ?", Line)[0][0]);
+            return Ids("select max(SS_ID) from splitstripinfo where SS_RailWayNo = ?", Line)[0];
         }
 
         /// <summary>
@@ -335,33 +334,7 @@ namespace GalviRio.Tests
                 Exec("insert into jobgpsdatainfo (JDGPS_ProjectNo, JDGPS_Name, JDGPS_SpliteID, JDGPS_X, JDGPS_Y, JDGPS_LineCode, JDGPS_DK) values ('L7PLN01', ?, ?, ?, ?, ?, ?)",
                     f[0], SpliteId(), decimal.Parse(f[1], CultureInfo.InvariantCulture), decimal.Parse(f[2], CultureInfo.InvariantCulture), Line, int.Parse(f[3]));
             }
-            return Rows("select JDGPS_ID from jobgpsdatainfo where JDGPS_LineCode = ? and JDGPS_Name <> 'L7_GX' order by JDGPS_ID", Line).Select(r => Convert.ToInt32(r[0])).ToList();
-        }
-
-        private static void Exec(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                query.ExecuteUpdate();
-            }
-        }
-
-        private static IList<object[]> Rows(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                return query.List().Cast<object>().Select(r => r as object[] ?? new[] { r }).ToList();
-            }
+            return Ids("select JDGPS_ID from jobgpsdatainfo where JDGPS_LineCode = ? and JDGPS_Name <> 'L7_GX' order by JDGPS_ID", Line);
         }
     }
 }

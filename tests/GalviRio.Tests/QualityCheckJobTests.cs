@@ -4,11 +4,10 @@ using System.IO;
 using System.Linq;
 using GalviRio.DataProcess.Model;
 using GalviRio.NDBHelper.Base.Vo;
-using GalviRio.NDBHelper.Service;
 using GalviRio.WebAPI.Controllers;
 using GalviRio.WebAPI.Models;
-using NHibernate;
 using Xunit;
+using static GalviRio.Tests.Db;
 
 namespace GalviRio.Tests
 {
@@ -303,16 +302,10 @@ namespace GalviRio.Tests
 
         private static void Clean(string job)
         {
-            foreach (string t in new[] { "cpiiioriobsinfo:CP3OO", "cpiiistaobsinfo:CP3SO", "cpiiiordermatchinfo:COM", "jobbaseinfo:JB", "staadjbaseinfo:SABI", "staadjhighbaseinfo:SAHI",
+            DeleteBy("JobCode", job, "cpiiioriobsinfo:CP3OO", "cpiiistaobsinfo:CP3SO", "cpiiiordermatchinfo:COM", "jobbaseinfo:JB", "staadjbaseinfo:SABI", "staadjhighbaseinfo:SAHI",
                 "jf_stahighcloseinfo:SHCI", "staindataqualityinfo:SIQI", "staoutdataqualityinfo:SOQI", "cpiiistabaseinfo:CP3SBI", "thirdsidinfo:TSI", "thirdsidvalresultinfo:TSV",
-                "jf_secadjhighcloseinfo:SHCI", "freenetadjcoordprecinfo:FCP", "freenetdiradjustinfo:FRA", "freenetdisadjustinfo:FSA", "freenetdirsideprecinfo:DSP" })
-            {
-                Exec("delete from " + t.Split(':')[0] + " where " + t.Split(':')[1] + "_JobCode = ?", job);
-            }
-            foreach (string t in new[] { "projectbaseinfo:PB", "staindataqualityref:SIDR", "staoutdataqualityref:SODR", "jobgpsdatainfo:JDGPS" })
-            {
-                Exec("delete from " + t.Split(':')[0] + " where " + t.Split(':')[1] + "_ProjectNo = ?", job + "P");
-            }
+                "jf_secadjhighcloseinfo:SHCI", "freenetadjcoordprecinfo:FCP", "freenetdiradjustinfo:FRA", "freenetdisadjustinfo:FSA", "freenetdirsideprecinfo:DSP");
+            DeleteBy("ProjectNo", job + "P", "projectbaseinfo:PB", "staindataqualityref:SIDR", "staoutdataqualityref:SODR", "jobgpsdatainfo:JDGPS");
         }
 
         /// <summary>
@@ -371,34 +364,6 @@ namespace GalviRio.Tests
         private static void Near(double expected, double actual, double tolerance)
         {
             Assert.True(Math.Abs(expected - actual) <= tolerance, actual + " is not within " + tolerance + " of " + expected);
-        }
-
-        private static double D(object value) { return Convert.ToDouble(value); }
-
-        private static void Exec(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                query.ExecuteUpdate();
-            }
-        }
-
-        private static IList<object[]> Rows(string sql, params object[] values)
-        {
-            using (IStatelessSession session = FactoryDao.Instance().GetJobbaseinfoService().GetCurrentSession())
-            {
-                ISQLQuery query = session.CreateSQLQuery(sql);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    query.SetParameter(i, values[i]);
-                }
-                return query.List().Cast<object>().Select(r => r as object[] ?? new[] { r }).ToList();
-            }
         }
     }
 }
