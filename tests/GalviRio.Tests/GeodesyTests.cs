@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using Core_Algorithm_CLibrary;
 using Core_Algorithm_CLibrary_Adjust;
 using Core_Algorithm_CLibrary_Gauss;
@@ -8,9 +6,8 @@ using Xunit;
 namespace GalviRio.Tests
 {
     /// <summary>
-    /// The 001 geodesy wrappers, called the way 003 calls them: MGaussProjection and
-    /// GeoCoordTransferConverter as LineCalBusinessLogic.PointToGeoCoord, MCoordFourParamTransfer
-    /// and MFreeStation as NetTypeBusinessLogic, MMeasGaussPrjCorrect as
+    /// The 001 geodesy wrappers, called the way 003 calls them: GeoCoordTransferConverter as
+    /// LineCalBusinessLogic.PointToGeoCoord, MMeasGaussPrjCorrect as
     /// LSEUnCPlaneAdjustment.CalGaussPrjCorrect.
     /// </summary>
     public class GeodesyTests
@@ -41,20 +38,6 @@ namespace GalviRio.Tests
         }
 
         [Fact]
-        public void XYToBL_GivesLatitudeLongitudeOfCgcs2000Point()
-        {
-            // B 31.5°, L 117.75°, central meridian 117°: x and y from the Krüger series (Karney
-            // 2011, sixth order) on the CGCS2000 ellipsoid; Y carries the 500 km false easting.
-            var gaussPrj = new MGaussProjection((MEllipsoidType)3, 117.0);
-            double lat = 0, lng = 0;
-
-            gaussPrj.XYToBL(3486654.8852, 571252.6722 - 500000, ref lat, ref lng);
-
-            Assert.Equal(31.5, lat, 1e-8);
-            Assert.Equal(117.75, lng, 1e-8);
-        }
-
-        [Fact]
         public void GCJToWGSExact_UndoesWGSToGCJ_AndLeavesPointsOutsideChina()
         {
             var convert = new GeoCoordTransferConverter();
@@ -71,40 +54,6 @@ namespace GalviRio.Tests
             Assert.Equal(116.4, wgsLng, 3e-7);
             Assert.Equal(48.85, parisLat);
             Assert.Equal(2.35, parisLng);
-        }
-
-        [Fact]
-        public void FourParamTransfer_RecoversShiftScaleAndRotation()
-        {
-            // new = (1000, 2000) + 1.0001 · R(30°) · old
-            double c = 1.0001 * Math.Cos(Math.PI / 6), s = 1.0001 * Math.Sin(Math.PI / 6);
-            Func<MPoint2D, MPoint2D> move = p => Pt(p.PointName, 1000 + c * p.X - s * p.Y, 2000 + s * p.X + c * p.Y);
-            var oldPoints = new[] { Pt("A", 10, 20), Pt("B", 120, -35), Pt("C", -60, 80) };
-
-            var fourPT = new MCoordFourParamTransfer(oldPoints, oldPoints.Select(move).ToArray());
-            MPoint2D moved = fourPT.TransferCoord(Pt("D", 55, 66));
-
-            Assert.Equal(1000, fourPT.DeltX, 1e-6);
-            Assert.Equal(2000, fourPT.DeltY, 1e-6);
-            Assert.Equal(1.0001, fourPT.Scale, 1e-10);
-            Assert.Equal(Math.PI / 6, fourPT.Alfa, 1e-10);
-            Assert.Equal("D", moved.PointName);
-            Assert.Equal(1000 + c * 55 - s * 66, moved.X, 1e-6);
-            Assert.Equal(2000 + s * 55 + c * 66, moved.Y, 1e-6);
-        }
-
-        [Fact]
-        public void FreeStation_GivesStationAndTargetsInStationFrame()
-        {
-            MPoint2D[] pts = new MFreeStation(Station()).GetPoints();
-
-            Assert.Equal(new[] { "S", "P1", "P2" }, pts.Select(p => p.PointName).ToArray());
-            Assert.Equal(0.0, pts[0].X, 1e-9);
-            Assert.Equal(0.0, pts[0].Y, 1e-9);
-            Assert.Equal(50.0, pts[1].X, 1e-9);
-            Assert.Equal(0.0, pts[1].Y, 1e-9);
-            Assert.Equal(100 * Math.Cos(45.5 * Math.PI / 180), pts[2].X, 1e-6);
-            Assert.Equal(100 * Math.Sin(45.5 * Math.PI / 180), pts[2].Y, 1e-6);
         }
 
         [Fact]

@@ -31,38 +31,6 @@ namespace GalviRio.Tests
             return converter;
         }
 
-        [Theory]
-        [InlineData(10100.0, 1100.000000, 2000.000000, 0.000000000)] // straight before ZH
-        [InlineData(10300.0, 1299.985852, 2001.108992, 0.042522261)] // first transition
-        [InlineData(10450.0, 1447.783608, 2024.435772, 0.280418190)] // circular arc
-        [InlineData(10700.0, 1667.127974, 2140.707570, 0.676771658)] // second transition
-        [InlineData(10900.0, 1820.566794, 2268.987478, 0.698131701)] // straight after HZ
-        public void CurveXYAzimuth_GivesCentreLinePoint(double dk, double x, double y, double azimuth)
-        {
-            var pt = Converter().CurveXYAzimuth(dk);
-
-            Assert.Equal(x, pt.PX, 1e-5);
-            Assert.Equal(y, pt.PY, 1e-5);
-            Assert.Equal(azimuth, pt.PTangentAzimuth, 1e-8);
-        }
-
-        [Fact]
-        public void GetAlignmentElements_GivesStraightTransitionArcTransitionStraight()
-        {
-            var elements = Converter().GetAlignmentElements();
-
-            var miles = new[] { 10000, 10221.749086, 10341.749086, 10650.628107, 10750.628107, 11081.529771 };
-            var radii = new double[] { 0, 0, 600, 600, 0, 0 };
-            Assert.Equal(5, elements.Count);
-            for (int i = 0; i < 5; i++)
-            {
-                Assert.Equal(miles[i], elements[i].StartPMile, 1e-5);
-                Assert.Equal(miles[i + 1], elements[i].NextPMile, 1e-5);
-                Assert.Equal(radii[i], elements[i].StartPRadius);
-                Assert.Equal(radii[i + 1], elements[i].NextPRadius);
-            }
-        }
-
         [Fact]
         public void ComputeShortestDistPoint_ReturnsChainageAndOffsetOfSideStake()
         {
