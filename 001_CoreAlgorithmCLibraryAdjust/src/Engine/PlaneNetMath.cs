@@ -3,7 +3,7 @@ using System;
 namespace Core_Algorithm_CLibrary_Native
 {
 	/// <summary>
-	/// 平面网平差的角度、几何与矩阵工具 (Module1 xb-xe, azo, azp, azu, apm, and the inverse the
+	/// 平面网平差的角度、几何与矩阵工具 (Module1 azo, azp, azu, apm, and the inverse the
 	/// plane adjustments use in place of CMatrix).
 	/// </summary>
 	internal static class PlaneNetMath
@@ -12,56 +12,6 @@ namespace Core_Algorithm_CLibrary_Native
 		/// Arcseconds per radian.
 		/// </summary>
 		internal const double Rho = 206264.80624709636;
-
-		/// <summary>
-		/// Packed ddd.mmss to radians (Module1 xb).
-		/// </summary>
-		internal static double DmsToRad(double dmsValue)
-		{
-			dmsValue = dmsValue * 10000.0 + 1E-07;
-			double sign = dmsValue < 0.0 ? -1.0 : 1.0;
-			dmsValue = Math.Abs(dmsValue);
-			int deg = (int)((dmsValue + 1E-05) / 10000.0);
-			dmsValue -= deg * 10000.0;
-			if (dmsValue < 0.0)
-			{
-				deg--;
-				dmsValue += 10000.0;
-			}
-			int min = (int)((dmsValue + 1E-05) / 100.0);
-			dmsValue -= min * 100.0;
-			if (dmsValue < 0.0)
-			{
-				min--;
-				dmsValue += 100.0;
-			}
-			return (min * 60.0 + deg * 3600.0 + dmsValue) * sign / Rho;
-		}
-
-		/// <summary>
-		/// Radians to packed ddd.mmss (Module1 xd).
-		/// </summary>
-		internal static double RadToDms(double rad)
-		{
-			double x = rad * Rho;
-			double sign = x < 0.0 ? -1.0 : 1.0;
-			x = Math.Abs(x);
-			int deg = (int)(x / 3600.0 + 1E-07);
-			x -= deg * 3600.0;
-			if (x < 0.0)
-			{
-				deg--;
-				x += 3600.0;
-			}
-			int min = (int)(x / 60.0 + 0.0001);
-			x -= min * 60.0;
-			if (x < 0.0)
-			{
-				min--;
-				x += 60.0;
-			}
-			return (min / 100.0 + deg + x / 10000.0) * sign;
-		}
 
 		/// <summary>
 		/// Plane distance (Module1 azo).
