@@ -1075,7 +1075,10 @@ CREATE TABLE IF NOT EXISTS `staadjbaseinfo` (
   `SABI_H` DECIMAL(20,8) NOT NULL DEFAULT 0,
   `SABI_Quality` INT NOT NULL DEFAULT 0,
   `SABI_Remark` VARCHAR(600) NULL,
-  PRIMARY KEY (`SABI_ID`)
+  PRIMARY KEY (`SABI_ID`),
+  -- StaAdjBaseInfoService.FindByStaNames orders by station name only; read through this index, a
+  -- station's rows keep the order they were stored in, which the network-shape chaining relies on.
+  KEY `IX_SABI_JobCode_StaName` (`SABI_JobCode`, `SABI_StaName`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 CREATE TABLE IF NOT EXISTS `staadjhighbaseinfo` (
