@@ -1092,7 +1092,9 @@ CREATE TABLE IF NOT EXISTS `staadjhighbaseinfo` (
   `SAHI_Remark` VARCHAR(600) NULL,
   `SAHI_Distance` DECIMAL(20,8) NOT NULL DEFAULT 0,
   `SAHI_StaNumber` INT NOT NULL DEFAULT 0,
-  PRIMARY KEY (`SAHI_ID`)
+  PRIMARY KEY (`SAHI_ID`),
+  -- As for staadjbaseinfo: StaAdjHighBaseInfoService.FindByStaNames orders by station name only.
+  KEY `IX_SAHI_JobCode_StaName` (`SAHI_JobCode`, `SAHI_StaName`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 CREATE TABLE IF NOT EXISTS `jf_stahighcloseinfo` (
