@@ -26,25 +26,21 @@ stop() {
 trap stop EXIT
 trap 'exit 130' INT TERM
 
-if [ -f db/db.sh ]; then
-  (exec 3<>/dev/tcp/127.0.0.1/3306) 2>/dev/null || db_started=1
-  bash db/db.sh start
-fi
+(exec 3<>/dev/tcp/127.0.0.1/3306) 2>/dev/null || db_started=1
+bash db/db.sh start
 
 dotnet build "$WEB/GalviRio.WebAPI.csproj" -nologo -v q
 
 # Settings read beside the DLLs come with the projects' outputs.
-if [ -f "$BIN/GalviRio.DataProcess.dll" ]; then
-  for f in app.config MySql.cfg.xml MySqldyndata.cfg.xml; do
-    [ -f "$BIN/$f" ] || { echo "missing $BIN/$f (build output)" >&2; exit 1; }
-  done
-  # Folder for adjustment reports: AdjRltFileDir of app.config, made here if missing; a relative
-  # path is taken from the server's working folder, .run/.
-  adj="$(sed -n 's/.*key="AdjRltFileDir"[^>]*value="\([^"]*\)".*/\1/p' "$BIN/app.config" | tr '\\' /)"
-  case "$adj" in /*) ;; *) adj="$RUN/$adj" ;; esac
-  mkdir -p "$adj"
-  [ -w "$adj" ] || { echo "AdjRltFileDir $adj is not writable" >&2; exit 1; }
-fi
+for f in app.config MySql.cfg.xml MySqldyndata.cfg.xml; do
+  [ -f "$BIN/$f" ] || { echo "missing $BIN/$f (build output)" >&2; exit 1; }
+done
+# Folder for adjustment reports: AdjRltFileDir of app.config, made here if missing; a relative
+# path is taken from the server's working folder, .run/.
+adj="$(sed -n 's/.*key="AdjRltFileDir"[^>]*value="\([^"]*\)".*/\1/p' "$BIN/app.config" | tr '\\' /)"
+case "$adj" in /*) ;; *) adj="$RUN/$adj" ;; esac
+mkdir -p "$adj"
+[ -w "$adj" ] || { echo "AdjRltFileDir $adj is not writable" >&2; exit 1; }
 
 mkdir -p "$RUN/tmp"
 chmod 1777 "$RUN/tmp"

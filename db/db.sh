@@ -15,7 +15,8 @@ PIDFILE=$RUN/mysqld.pid
 answers() { (exec 3<>/dev/tcp/127.0.0.1/3306) 2>/dev/null; }
 
 # Client with rights to create databases and users: root over our own socket when this script
-# started the server, else root over the system socket, else the program's user over TCP.
+# started the server, else root over the system socket, else the program's user over TCP, which
+# logs in only when the databases and the user exist already.
 admin() {
     if [ -S "$SOCK" ]; then
         mariadb --no-defaults --socket="$SOCK" -uroot "$@"
@@ -50,7 +51,7 @@ start_server() {
 }
 
 schema() {
-    admin <"$DB/aqjc-databases.sql"
+    case "$(admin -N -e 'SELECT CURRENT_USER()')" in aqjc@*) ;; *) admin <"$DB/aqjc-databases.sql" ;; esac
     admin aqjc <"$DB/aqjc-tables.sql"
     admin aqjc <"$DB/aqjc-views.sql"
     admin aqjc <"$DB/aqjc-procedures.sql"
