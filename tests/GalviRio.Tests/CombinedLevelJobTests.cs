@@ -12,7 +12,7 @@ using static GalviRio.Tests.Db;
 namespace GalviRio.Tests
 {
     /// <summary>
-    /// Combined levelling and trigonometric-height adjustment by chainage (issue 15) through
+    /// Combined levelling and trigonometric-height adjustment by chainage through
     /// LevelAdjustController, against rows each test writes afresh. Line L2CB, range 900-1500:
     /// benchmarks L2BM1 = 100 m and L2BM2 = 101.5 m, points L2P1..L2P4; 3D station L2S1 (BM1-P1,
     /// BM1-P2, P1-P2), trigonometric-height stations L2T1 (P2-P3, P1-P3, P3-P4) and L2T2 (P3-BM2,
@@ -161,16 +161,6 @@ namespace GalviRio.Tests
         private static List<int> KnownIds()
         {
             return Ids("select LBP_ID from levelnewinfo where LBP_RailWayNo = ? order by LBP_ID", Line);
-        }
-
-        /// <summary>
-        /// The cells of the last report line whose point names are the given ones, without the names.
-        /// </summary>
-        private static string[] Cells(string report, params string[] names)
-        {
-            string[] cells = report.Split('\n').Select(l => l.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries))
-                .Last(c => c.Where(t => t.StartsWith("L2")).SequenceEqual(names));
-            return cells.Where(t => !names.Contains(t)).ToArray();
         }
 
         /// <summary>

@@ -19,6 +19,7 @@ using GalviRio.WebAPI.Models;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static GalviRio.Tests.Db;
 
 namespace GalviRio.Tests
 {
@@ -272,21 +273,6 @@ namespace GalviRio.Tests
             Assert.Equal(1.1, over[0].ActValue, 6);
             Assert.Equal(0.005, over[1].ActValue, 6);
             Assert.Empty(Find(dao.GeTrackinspectionvaliddatainfoService(), new Trackinspectionvaliddatainfo { JobCode = Job }, "JobCode"));
-        }
-
-        /// <summary>
-        /// The RailwayLineEvaluation actions are [Obsolete(error: true)] and cannot be called from
-        /// code; they are reached as a client reaches them, through the application's routes.
-        /// </summary>
-        private static JObject Post(string pathAndQuery)
-        {
-            var config = new HttpConfiguration();
-            WebApiConfig.Register(config);
-            using (var server = new HttpServer(config))
-            using (var client = new HttpClient(server))
-            {
-                return JObject.Parse(client.PostAsync("http://localhost/" + pathAndQuery, null).Result.Content.ReadAsStringAsync().Result);
-            }
         }
 
         /// <summary>

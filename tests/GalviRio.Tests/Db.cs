@@ -2,14 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Web.Http;
 using GalviRio.NDBHelper.Service;
+using GalviRio.WebAPI;
+using Newtonsoft.Json.Linq;
 using NHibernate;
 
 namespace GalviRio.Tests
 {
     /// <summary>
     /// Plain SQL against the database that db/db.sh start runs, through a session of the data
-    /// layer's own services; values go as positional parameters (?).
+    /// layer's own services; values go as positional parameters (?). Also the requests through an
+    /// in-process Web API server and the cells of the reports the jobs write.
     /// </summary>
     internal static class Db
     {
@@ -51,6 +57,53 @@ namespace GalviRio.Tests
         public static double D(object value)
         {
             return Convert.ToDouble(value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// A POST through an in-process Web API server with the application's own route registration
+        /// (WebApiConfig.Register, as Global.asax calls it); the answer as the JSON a client gets.
+        /// </summary>
+        public static JObject Post(string path, string json = null, string token = null)
+        {
+            var config = new HttpConfiguration();
+            WebApiConfig.Register(config);
+            using (var server = new HttpServer(config))
+            using (var client = new HttpClient(server))
+            {
+                var request = new HttpRequestMessage(HttpMethod.Post, "http://localhost/" + path)
+                {
+                    Content = json == null ? null : new StringContent(json, Encoding.UTF8, "application/json")
+                };
+                if (token != null)
+                {
+                    request.Headers.Add("token", token);
+                }
+                return JObject.Parse(client.SendAsync(request).Result.Content.ReadAsStringAsync().Result);
+            }
+        }
+
+        /// <summary>
+        /// The cells of the last levelling report line whose point names (the tokens that begin
+        /// with the two characters of the test's codes) are the given ones, without the names.
+        /// </summary>
+        public static string[] Cells(string report, params string[] names)
+        {
+            string code = names[0].Substring(0, 2);
+            string[] cells = report.Split('\n').Select(l => l.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries))
+                .Last(c => c.Where(t => t.StartsWith(code)).SequenceEqual(names));
+            return cells.Where(t => !names.Contains(t)).ToArray();
+        }
+
+        /// <summary>
+        /// The cells after the given names of the first row of a report table that has them after
+        /// its number.
+        /// </summary>
+        public static string[] Row(string report, string table, params string[] names)
+        {
+            return report.Split('\n').SkipWhile(l => l.Trim() != table)
+                .Select(l => l.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries))
+                .First(c => c.Length > names.Length && c.Skip(1).Take(names.Length).SequenceEqual(names))
+                .Skip(1 + names.Length).ToArray();
         }
 
         private static ISQLQuery Query(IStatelessSession session, string sql, object[] values)

@@ -153,16 +153,6 @@ namespace GalviRio.Tests
             return Ids("select LBP_ID from levelnewinfo where LBP_RailWayNo = 'L4GE' order by LBP_ID");
         }
 
-        /// <summary>
-        /// The cells of the last report line whose names are the given ones, without the names.
-        /// </summary>
-        private static string[] Cells(string report, params string[] names)
-        {
-            string[] cells = report.Split('\n').Select(l => l.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries))
-                .Last(c => c.Where(t => t.StartsWith("L4")).SequenceEqual(names));
-            return cells.Where(t => !names.Contains(t)).ToArray();
-        }
-
         private static void Clear()
         {
             Exec("delete from cpiiistabaseinfo where CP3SBI_LineCode in ('L4GE', 'L4DA')");

@@ -11,7 +11,7 @@ using static GalviRio.Tests.Db;
 namespace GalviRio.Tests
 {
     /// <summary>
-    /// Levelling on station-name data (issue 16) through LevelAdjustInStaNameController, against rows
+    /// Levelling on station-name data through LevelAdjustInStaNameController, against rows
     /// each test writes afresh. Stations L3XS1..3 (job L3XJ1, up track) and L3XS4 (job L3XJ2, down
     /// track) each observe three of the points L3XP1..5 (Staadjbaseinfo: station to point, m, sight
     /// in m); L3XP1 = 10 m and L3XP4 = 10.8 m are known. Expected values were worked out

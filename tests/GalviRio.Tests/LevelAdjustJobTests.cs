@@ -11,7 +11,7 @@ using static GalviRio.Tests.Db;
 namespace GalviRio.Tests
 {
     /// <summary>
-    /// Levelling from station-height data (issue 14) through LevelAdjustController, against rows
+    /// Levelling from station-height data through LevelAdjustController, against rows
     /// each test writes afresh. Network: benchmarks L1ABM1 = 100 m and L1ABM2 = 102.5 m, points
     /// L1AP1..3; job L1AJ1 runs BM1-P1, P1-P2, P2-P3, P2-P1 (back) and BM1-P2, job L1AJ2 runs
     /// P3-BM2 and P1-P3; a P1-P2 row of quality 60 must be left out. Every station is indexed on
@@ -230,16 +230,6 @@ namespace GalviRio.Tests
         private static List<int> KnownIds()
         {
             return Ids("select LBP_ID from levelnewinfo where LBP_Name in ('L1ABM1', 'L1ABM2') order by LBP_ID");
-        }
-
-        /// <summary>
-        /// The cells of the last report line whose point names are the given ones, without the names.
-        /// </summary>
-        private static string[] Cells(string report, params string[] names)
-        {
-            string[] cells = report.Split('\n').Select(l => l.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries))
-                .Last(c => c.Where(t => t.StartsWith("L1A")).SequenceEqual(names));
-            return cells.Where(t => !names.Contains(t)).ToArray();
         }
 
         /// <summary>

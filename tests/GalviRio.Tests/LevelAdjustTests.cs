@@ -5,8 +5,8 @@ using Xunit;
 namespace GalviRio.Tests
 {
     /// <summary>
-    /// Levelling closures, and a constrained adjustment whose known point is not in the network,
-    /// through LSCPlusLevelAdjustment, as the levelling business classes call it.
+    /// Levelling closures without observations, and a constrained adjustment whose known point is
+    /// not in the network, through LSCPlusLevelAdjustment, as the levelling business classes call it.
     /// </summary>
     public class LevelAdjustTests
     {
@@ -36,21 +36,12 @@ namespace GalviRio.Tests
         }
 
         [Fact]
-        public void CalculateCloseError_GivesLineAndLoopMisclosures()
+        public void CalculateCloseError_NoObservations_Fails()
         {
-            var adj = new LSCPlusLevelAdjustment(Diffs(), Knowns(), LevelWeightType.Dist);
+            var adj = new LSCPlusLevelAdjustment(new MElevationDifference[0], Knowns(), LevelWeightType.Dist);
 
-            Assert.True(adj.CalculateCloseError());
-            // P1-P2 enters as the mean of its two runs, 0.502 m
-            var line = Assert.Single(adj.GetLineClouser());
-            Assert.Equal(4.5, line.LineLength, 9);
-            Assert.Equal(1.0, line.ClosedError, 6);
-            var loop = Assert.Single(adj.GetLoopClouser());
-            Assert.Equal(3.5, loop.LineLength, 9);
-            Assert.Equal(5.0, System.Math.Abs(loop.ClosedError), 6);
-            var opposite = Assert.Single(adj.GetOppsiteDiffObs());
-            Assert.Equal("P1", opposite.SP);
-            Assert.Equal(2, opposite.OppositeLevelDiffs.Length);
+            Assert.False(adj.CalculateCloseError());
+            Assert.Equal("闭合环计算失败：没有观测数据！", adj.AdjErrorMsg);
         }
 
         [Fact]

@@ -13,7 +13,7 @@ using static GalviRio.Tests.Db;
 namespace GalviRio.Tests
 {
     /// <summary>
-    /// Levelling from raw levelling data (issue 18) through LevelOriginalDataController, against rows
+    /// Levelling from raw levelling data through LevelOriginalDataController, against rows
     /// each test writes afresh. Network: benchmarks L5XBM1 = 100 m and L5XBM2 = 101 m, CPIII
     /// points L5XCP1..3; job L5XJ1 (typed turning points) runs six segments, job L5XJ2 (turning
     /// points named by numbers) runs two of them back. Expected values were worked out
@@ -213,16 +213,6 @@ namespace GalviRio.Tests
         private static string LevelDir()
         {
             return Path.Combine("AdjRlt", Line);
-        }
-
-        /// <summary>
-        /// The cells of the last report line whose point names are the given ones, without the names.
-        /// </summary>
-        private static string[] Cells(string report, params string[] names)
-        {
-            string[] cells = report.Split('\n').Select(l => l.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries))
-                .Last(c => c.Where(t => t.StartsWith("L5X")).SequenceEqual(names));
-            return cells.Where(t => !names.Contains(t)).ToArray();
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ using static GalviRio.Tests.Db;
 namespace GalviRio.Tests
 {
     /// <summary>
-    /// Plane network adjustment by job codes (issue 19) through PlaneAdjustController, against rows
+    /// Plane network adjustment by job codes through PlaneAdjustController, against rows
     /// each test writes afresh. Project L6P1: free stations S1, S2 (job L6J1) and S3 (job L6J2) see
     /// the CPIII points C1..C8 and the GPS points K1 (3380980, 500030) and K2 (3381200, 499970);
     /// directions (ddd.mmss) with 0.5" and distances with 0.5 mm noise. The project's settings
@@ -97,11 +97,11 @@ namespace GalviRio.Tests
             string report = (string)vo.Data;
             Assert.Contains("验前单位权中误差(s):0.50  验后单位权中误差(s):0.24  多余观测数:19", report);
             Assert.Contains("方向[pvv]:0.352  边长[pvv]:0.748", report);
-            Assert.Equal(new[] { "3381030.00059", "499999.99987", "0.34", "0.20", "0.39" }, Cells(report, "平差坐标及精度", "S1").Take(5));
-            Assert.Equal(new[] { "3381180.10136", "500006.80006" }, Cells(report, "平差坐标及精度", "C8").Take(2));
-            Assert.Equal("0.52", Cells(report, "平差坐标及精度", "C8")[4]);
-            Assert.Equal(new[] { "L", "248.481604", "0.23", "0.10" }, Cells(report, "方向观测成果", "S2", "C6").Take(4));
-            Assert.Equal(new[] { "S", "30.499790", "0.18", "1.00" }, Cells(report, "距离观测成果", "S2", "C6").Take(4));
+            Assert.Equal(new[] { "3381030.00059", "499999.99987", "0.34", "0.20", "0.39" }, Row(report, "平差坐标及精度", "S1").Take(5));
+            Assert.Equal(new[] { "3381180.10136", "500006.80006" }, Row(report, "平差坐标及精度", "C8").Take(2));
+            Assert.Equal("0.52", Row(report, "平差坐标及精度", "C8")[4]);
+            Assert.Equal(new[] { "L", "248.481604", "0.23", "0.10" }, Row(report, "方向观测成果", "S2", "C6").Take(4));
+            Assert.Equal(new[] { "S", "30.499790", "0.18", "1.00" }, Row(report, "距离观测成果", "S2", "C6").Take(4));
             // No over-limit file is written, so the answer is the report file itself; the result
             // file lies beside it.
             string file = Newest("PAdjRlt_0_*.ou2");
@@ -122,8 +122,8 @@ namespace GalviRio.Tests
             Assert.Contains("方向[pvv]:0.464  边长[pvv]:1.346", report);
             Assert.Contains("迭代次数:5", report);
             Assert.Contains("方差分量(方向,边长):0.0953,0.0952", report);
-            Assert.Equal(new[] { "3381120.20068", "499992.89996" }, Cells(report, "平差坐标及精度", "C5").Take(2));
-            Assert.Equal("0.36", Cells(report, "平差坐标及精度", "S3")[4]);
+            Assert.Equal(new[] { "3381120.20068", "499992.89996" }, Row(report, "平差坐标及精度", "C5").Take(2));
+            Assert.Equal("0.36", Row(report, "平差坐标及精度", "S3")[4]);
             Assert.Equal(File.ReadAllText(Newest("PAdjRlt_1_*.ou2")), report);
         }
 
@@ -205,8 +205,8 @@ namespace GalviRio.Tests
             Assert.Contains("验后单位权中误差(s):0.31  多余观测数:18", report);
             Assert.Contains("迭代次数:4", report);
             // the Helmert free net of the same observations by job codes
-            Assert.Equal(new[] { "3380979.99957", "500030.00002" }, Cells(report, "平差坐标及精度", "K1").Take(2));
-            Assert.Equal(new[] { "0.45", "0.14", "0.32" }, new[] { "K1", "S2", "C8" }.Select(p => Cells(report, "平差坐标及精度", p)[4]));
+            Assert.Equal(new[] { "3380979.99957", "500030.00002" }, Row(report, "平差坐标及精度", "K1").Take(2));
+            Assert.Equal(new[] { "0.45", "0.14", "0.32" }, new[] { "K1", "S2", "C8" }.Select(p => Row(report, "平差坐标及精度", p)[4]));
             Assert.Equal(File.ReadAllText(Path.Combine("AdjRlt", "XXXX", vo.Href + ".ou2")), report);
         }
 
@@ -293,18 +293,6 @@ namespace GalviRio.Tests
         private static string Newest(string pattern)
         {
             return Directory.GetFiles(Path.Combine("AdjRlt", Project), pattern).OrderBy(f => f, StringComparer.Ordinal).Last();
-        }
-
-        /// <summary>
-        /// The cells after the given names of the first row of a report table that has them after
-        /// its number.
-        /// </summary>
-        private static string[] Cells(string report, string table, params string[] names)
-        {
-            return report.Split('\n').SkipWhile(l => l.Trim() != table)
-                .Select(l => l.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries))
-                .First(c => c.Length > names.Length && c.Skip(1).Take(names.Length).SequenceEqual(names))
-                .Skip(1 + names.Length).ToArray();
         }
 
         /// <summary>

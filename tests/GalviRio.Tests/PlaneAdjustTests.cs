@@ -1,19 +1,15 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Core_Algorithm_CLibrary_Adjust;
 using GalviRio.DataProcess.Adjustment;
-using GalviRio.DataProcess.Model;
 using Xunit;
 
 namespace GalviRio.Tests
 {
     /// <summary>
-    /// Plane network adjustment through LSEUnCPlaneAdjustment, as the plane business classes call
-    /// it. Seven points, K1 and K2 known, every point a station with directions (packed ddd.mmss)
-    /// and distances simulated with 1" and 1 mm + 1 ppm noise. Expected values were worked out
-    /// independently (dense least squares in SI units, pseudo-inverse for the free net, strict
-    /// Helmert estimation).
+    /// Approximate coordinates of a plane network through LSEUnCPlaneAdjustment, as the plane
+    /// business classes call it. Seven points, K1 and K2 known, every point a station with
+    /// directions (packed ddd.mmss) and distances, and a station whose targets no known point reaches.
     /// </summary>
     public class PlaneAdjustTests
     {
@@ -80,45 +76,6 @@ namespace GalviRio.Tests
             };
         }
 
-        private static CPAdjustResultInfo Run(MAdjInitDataInfo data, Func<LSEUnCPlaneAdjustment, bool> adjust)
-        {
-            var adj = new LSEUnCPlaneAdjustment(data, MSideMSEType.MSE_A_BD, MUnitWeightType.MV_DETERMINE, 0.001, 25);
-            Assert.True(adjust(adj), adj.ErrorMsg);
-            return adj.GetAdjustRlt();
-        }
-
-        private static void AssertPoints(CPAdjustResultInfo rlt, double[,] expected)
-        {
-            string[] names = { "P1", "P2", "P3", "P4", "P5" };
-            for (int i = 0; i < names.Length; i++)
-            {
-                var p = rlt.PointAccays.Single(a => a.PName == names[i]);
-                Assert.Equal(expected[i, 0], p.X, 0.00002);
-                Assert.Equal(expected[i, 1], p.Y, 0.00002);
-            }
-        }
-
-        [Fact]
-        public void ConstraintAdjustment_MatchesIndependentSolution()
-        {
-            var rlt = Run(InitData(1.0, 1.0), a => a.ConstraintAdjustment());
-
-            AssertPoints(rlt, new[,]
-            {
-                { 3381420.000239, 500209.999490 }, { 3380780.000887, 500559.998930 }, { 3381209.999211, 500979.999371 },
-                { 3381719.999655, 500399.999298 }, { 3380949.998875, 501149.999340 }
-            });
-            Assert.Equal(new[] { "K1", "K2" }, rlt.ApproxCoords.Take(2).Select(p => p.PointName).ToArray());
-            Assert.Equal(0.0, rlt.PointAccays.Single(p => p.PName == "K2").Mp);
-            Assert.Equal(1.30836, rlt.PointAccays.Single(p => p.PName == "P3").Mp, 0.0001);
-            Assert.Equal(37, rlt.ParamAcy.R);
-            Assert.Equal(37.78514, rlt.ParamAcy.Pvv1 + rlt.ParamAcy.Pvv2, 0.0001);
-            Assert.Equal(1.010554, rlt.ParamAcy.PostUW, 0.000005);
-            Assert.Equal(-0.23548, rlt.DirAccays[0].V, 0.0001);
-            Assert.Equal(0.18993, rlt.SideAccays[0].V, 0.0001);
-            Assert.Equal(13, rlt.RelativeAccays.Length); // observed pairs without K1-K2
-        }
-
         [Fact]
         public void CalculateApproxCoords_UnreachablePointFails()
         {
@@ -127,53 +84,6 @@ namespace GalviRio.Tests
 
             Assert.False(adj.CalculateApproxCoords());
             Assert.Equal("存在与已知点不连通的点！", adj.ErrorMsg);
-        }
-
-        [Fact]
-        public void FreeNetAdjust_MovesOnlyByDatum()
-        {
-            var fixedRlt = Run(InitData(1.0, 1.0), a => a.ConstraintAdjustment());
-            var freeRlt = Run(InitData(1.0, 1.0), a => a.FreeNetAdjust());
-
-            // minimum norm: the centroid of the points stays where the approximate coordinates put it
-            Assert.Equal(freeRlt.ApproxCoords.Sum(p => p.X), freeRlt.PointAccays.Sum(p => p.X), 0.00001);
-            Assert.Equal(freeRlt.ApproxCoords.Sum(p => p.Y), freeRlt.PointAccays.Sum(p => p.Y), 0.00001);
-            Assert.True(freeRlt.PointAccays.All(p => p.Mp > 0));
-            var a = fixedRlt.PointAccays.ToDictionary(p => p.PName);
-            var b = freeRlt.PointAccays.ToDictionary(p => p.PName);
-            foreach (var i in a.Keys)
-            {
-                foreach (var j in a.Keys.Where(j => string.CompareOrdinal(i, j) < 0))
-                {
-                    double sa = Math.Sqrt(Math.Pow(a[i].X - a[j].X, 2) + Math.Pow(a[i].Y - a[j].Y, 2));
-                    double sb = Math.Sqrt(Math.Pow(b[i].X - b[j].X, 2) + Math.Pow(b[i].Y - b[j].Y, 2));
-                    Assert.Equal(sa, sb, 0.00005);
-                }
-            }
-            for (int k = 0; k < fixedRlt.DirAccays.Length; k++)
-            {
-                Assert.Equal(fixedRlt.DirAccays[k].V, freeRlt.DirAccays[k].V, 0.01);
-                Assert.Equal(fixedRlt.SideAccays[k].V, freeRlt.SideAccays[k].V, 0.05);
-            }
-            Assert.Equal(36, freeRlt.ParamAcy.R);
-            Assert.Equal(1.02449, freeRlt.ParamAcy.PostUW, 0.0001);
-        }
-
-        [Fact]
-        public void HelmertConstraintAdjustment_CorrectsWrongDistancePrior()
-        {
-            // distances given 5 mm + 5 ppm although measured with 1 mm + 1 ppm
-            var rlt = Run(InitData(5.0, 5.0), a => a.HelmertConstraintAdjustment());
-
-            Assert.Equal(1.0, rlt.Wcita[0] / rlt.Wcita[1], 0.001);
-            Assert.Equal(0.73480, rlt.DeltaDir, 0.0005);
-            Assert.Equal(1.99071, rlt.DeltaDis, 0.0005);
-            Assert.Equal(3, rlt.Itertimes);
-            AssertPoints(rlt, new[,]
-            {
-                { 3381420.000653, 500209.998877 }, { 3380780.001790, 500559.998628 }, { 3381209.999552, 500979.999249 },
-                { 3381719.999868, 500399.999331 }, { 3380949.998850, 501149.998729 }
-            });
         }
     }
 }

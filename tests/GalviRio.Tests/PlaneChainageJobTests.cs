@@ -281,18 +281,6 @@ namespace GalviRio.Tests
             return Row(report, table, name).Take(2).Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray();
         }
 
-        /// <summary>
-        /// The cells after the given names of the first row of a report table that has them after
-        /// its number.
-        /// </summary>
-        private static string[] Row(string report, string table, params string[] names)
-        {
-            return report.Split('\n').SkipWhile(l => l.Trim() != table)
-                .Select(l => l.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries))
-                .First(c => c.Length > names.Length && c.Skip(1).Take(names.Length).SequenceEqual(names))
-                .Skip(1 + names.Length).ToArray();
-        }
-
         private static int SpliteId()
         {
             return Ids("select max(SS_ID) from splitstripinfo where SS_RailWayNo = ?", Line)[0];

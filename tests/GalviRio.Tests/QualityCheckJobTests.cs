@@ -12,7 +12,7 @@ using static GalviRio.Tests.Db;
 namespace GalviRio.Tests
 {
     /// <summary>
-    /// Station and segment quality checks (issue 21) through QualityCheckController, on a CPIII
+    /// Station and segment quality checks through QualityCheckController, on a CPIII
     /// network each test writes afresh: ten point pairs along a straight line (irregular spacing,
     /// points L8TP01..20, odd on the left), three free stations L8TS1..3, each 15 m ahead of the
     /// middle of two pairs, observing six pairs in three rounds. The raw readings are made from the

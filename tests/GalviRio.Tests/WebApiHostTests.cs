@@ -6,6 +6,7 @@ using GalviRio.NDBHelper.Base.Vo;
 using GalviRio.WebAPI;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static GalviRio.Tests.Db;
 
 namespace GalviRio.Tests
 {
@@ -15,25 +16,6 @@ namespace GalviRio.Tests
     /// </summary>
     public class WebApiHostTests
     {
-        private static JObject Post(string path, string json, string token = null)
-        {
-            var config = new HttpConfiguration();
-            WebApiConfig.Register(config);
-            using (var server = new HttpServer(config))
-            using (var client = new HttpClient(server))
-            {
-                var request = new HttpRequestMessage(HttpMethod.Post, "http://localhost/" + path)
-                {
-                    Content = new StringContent(json, Encoding.UTF8, "application/json")
-                };
-                if (token != null)
-                {
-                    request.Headers.Add("token", token);
-                }
-                return JObject.Parse(client.SendAsync(request).Result.Content.ReadAsStringAsync().Result);
-            }
-        }
-
         [Fact]
         public void LevelConstraintAdjust_EmptyJobCodes_AnswersParameterError()
         {

@@ -28,11 +28,6 @@ namespace Core_Algorithm_CLibrary_Native
 	internal class HelmertPlaneVarianceEstimation : ParamPlaneAdjust
 	{
 		/// <summary>
-		/// The last constructor argument; the callers pass false.
-		/// </summary>
-		internal bool isQuasiStable;
-
-		/// <summary>
 		/// Estimated error of a direction (").
 		/// </summary>
 		internal double deltaDir;
@@ -58,7 +53,6 @@ namespace Core_Algorithm_CLibrary_Native
 			bool isQuasiStable)
 			: base(initData, approxCoords, sideMSEType, unitWeightType, iterTimes)
 		{
-			this.isQuasiStable = isQuasiStable;
 		}
 
 		/// <summary>

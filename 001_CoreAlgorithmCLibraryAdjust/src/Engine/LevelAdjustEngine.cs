@@ -19,27 +19,6 @@ namespace Core_Algorithm_CLibrary_Native
 		internal int weightType;
 
 		/// <summary>
-		/// [pvv] of the last adjustment.
-		/// </summary>
-		internal double pvv;
-
-		/// <summary>
-		/// Number of unknowns.
-		/// </summary>
-		internal int t;
-
-		/// <summary>
-		/// Number of observations.
-		/// </summary>
-		internal int n;
-
-		/// <summary>
-		/// Unit-weight error (Module1 avm: sqrt(pvv / (n - t)), 0 when n - t is below 1; afs for the
-		/// free net).
-		/// </summary>
-		internal double sigma;
-
-		/// <summary>
 		/// Per-km error from the forward and backward differences, set by CalMd.
 		/// </summary>
 		internal double md;
@@ -63,7 +42,7 @@ namespace Core_Algorithm_CLibrary_Native
 		}
 
 		/// <summary>
-		/// Least squares of the unknown heights; sets pvv, t, n, sigma, or errorCode and false.
+		/// Least squares of the unknown heights; sets errorCode and false when it fails.
 		/// </summary>
 		internal virtual bool LeastSquareAdjust()
 		{
@@ -71,16 +50,12 @@ namespace Core_Algorithm_CLibrary_Native
 		}
 
 		/// <summary>
-		/// Runs the adjustment (LevelNetworkAdjustment) and takes over its figures.
+		/// Runs the adjustment (LevelNetworkAdjustment) and takes over its error code.
 		/// </summary>
 		protected bool Adjust(bool freeNet)
 		{
 			m_adjust = new LevelNetworkAdjustment(levelDiffs, knHeights, weightType, freeNet);
 			bool done = m_adjust.LeastSquareAdjust();
-			pvv = m_adjust.pvv;
-			t = m_adjust.t;
-			n = m_adjust.n;
-			sigma = m_adjust.sigma;
 			errorCode = m_adjust.errorCode;
 			return done;
 		}

@@ -7,9 +7,9 @@ using System.Text;
 namespace Core_Algorithm_CLibrary_Native
 {
 	/// <summary>
-	/// Writes the plane adjustment reports (Module1 azd, azf, azg). The callers build the paths
-	/// with "\\"; the separators are taken as the platform's. The .ou2 and map files are written in
-	/// the system code page, the .over file in UTF-16: the encodings the callers read them with.
+	/// Writes the plane adjustment reports (Module1 azd, azf, azg). The .ou2 and map files are
+	/// written in the system code page, the .over file in UTF-16: the encodings the callers read
+	/// them with.
 	/// </summary>
 	internal class PlaneAdjustFileIO
 	{
@@ -167,7 +167,7 @@ namespace Core_Algorithm_CLibrary_Native
 
 		private static StreamWriter Open(string fileName, Encoding encoding)
 		{
-			return new StreamWriter(fileName.Replace('\\', Path.DirectorySeparatorChar), false, encoding);
+			return new StreamWriter(fileName, false, encoding);
 		}
 
 		private static string Pad(string text, int width)

@@ -197,6 +197,11 @@ namespace Core_Algorithm_CLibrary_Native
 			{
 				return;
 			}
+			if (m_diffs.Count == 0)
+			{
+				// No closures without observations: the callers answer the exception.
+				throw new InvalidOperationException(OperationInterface.ERROR_CODE_TO_STR(CoordinateErrorCode.NoObservation));
+			}
 			m_edges = new List<ElevationDifference>();
 			foreach (ElevationDifference d in GetLevelDiffObs())
 			{

@@ -8,15 +8,9 @@ namespace Core_Algorithm_CLibrary_Native
 	/// <summary>
 	/// The levelling reports as plain text tables: the adjustment report (.ou1) and the closure
 	/// report (.gco). The callers read them back with Encoding.Default, so they are written with it.
-	/// Paths may come with '\' separators.
 	/// </summary>
 	internal static class LevelReportWriter
 	{
-		private static string NormalisePath(string fileName)
-		{
-			return fileName.Replace('\\', Path.DirectorySeparatorChar).Replace('/', Path.DirectorySeparatorChar);
-		}
-
 		/// <summary>
 		/// Right-aligned in a column of the given display width; a CJK character takes two.
 		/// </summary>
@@ -100,7 +94,7 @@ namespace Core_Algorithm_CLibrary_Native
 				sb.AppendLine("高差观测数：" + acy.luNumber.ToString());
 				sb.AppendLine("路线总长(km)：" + acy.sumDist.ToString("0.000"));
 			}
-			File.WriteAllText(NormalisePath(fileName), sb.ToString(), Encoding.Default);
+			File.WriteAllText(fileName, sb.ToString(), Encoding.Default);
 			return true;
 		}
 
@@ -140,7 +134,7 @@ namespace Core_Algorithm_CLibrary_Native
 				sb.AppendLine("往返测对数：" + opposites.Count.ToString() + "    超限数：" + over.ToString());
 				sb.AppendLine("每公里高差偶然中误差Md(mm)：" + LevelObservationAnalysis.CalMd(opposites).ToString("0.000"));
 			}
-			File.WriteAllText(NormalisePath(fileName), sb.ToString(), Encoding.Default);
+			File.WriteAllText(fileName, sb.ToString(), Encoding.Default);
 			return true;
 		}
 
