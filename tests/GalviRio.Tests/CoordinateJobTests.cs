@@ -4,8 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
-using System.Net.Http;
-using System.Web.Http;
 using GalviRio.DataProcess.CPIII.Common;
 using GalviRio.DataProcess.LineCalCulate;
 using GalviRio.DataProcess.Model;
@@ -13,7 +11,6 @@ using GalviRio.NDBHelper.Base.Utils;
 using GalviRio.NDBHelper.Base.Vo;
 using GalviRio.NDBHelper.Model;
 using GalviRio.NDBHelper.Service;
-using GalviRio.WebAPI;
 using GalviRio.WebAPI.Controllers;
 using GalviRio.WebAPI.Models;
 using MySql.Data.MySqlClient;
@@ -241,6 +238,8 @@ namespace GalviRio.Tests
             var service = dao.GetPathwayevaluateinfoService();
             Add(service, new Pathwayevaluateinfo { EvlJobCode = Job, EvlHorizontalCount = 3, EvlVerticalCount = 2, EvlGaugeCount = 1, EvlExtraHighCount = 0, EvlQuality = 5 });
 
+            // The RailwayLineEvaluation actions are [Obsolete(error: true)] and cannot be called from
+            // code; they are reached as a client reaches them, through the application's routes.
             JObject result = Post("RailwayLineEvaluation/Update?jobCode=" + Job);
 
             Assert.Equal((int)Code.SUCCESS, (int)result["Code"]);

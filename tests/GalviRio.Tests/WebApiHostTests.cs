@@ -1,9 +1,5 @@
-using System.Net.Http;
-using System.Text;
-using System.Web.Http;
 using GalviRio.DataProcess.LinearModel;
 using GalviRio.NDBHelper.Base.Vo;
-using GalviRio.WebAPI;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using static GalviRio.Tests.Db;
