@@ -57,11 +57,11 @@ namespace GalviRio.Tests
 
             Assert.Equal(Code.SUCCESS, vo.Code);
             Assert.Equal(new[] { "L2BM1|99.99983|0.18", "L2BM2|101.50003|0.18", "L2P1|100.50006|0.14", "L2P2|100.79967|0.13", "L2P3|101.20003|0.13", "L2P4|101.00039|0.16" },
-                Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode = ? order by APH_ID", Line)
+                Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode = ? order by APH_Name", Line)
                     .Select(r => r[0] + "|" + Math.Round(D(r[1]), 5) + "|" + Math.Round(D(r[2]), 2)).ToArray());
-            IList<object[]> diffs = Rows("select ADH_FROM, ADH_To, ADH_V from freedifheightadjustinfo where ADH_JobCode = ? order by ADH_ID", Line);
+            IList<object[]> diffs = Rows("select ADH_FROM, ADH_To, ADH_V from freedifheightadjustinfo where ADH_JobCode = ?", Line);
             Assert.Equal(11, diffs.Count);
-            Assert.Equal(0.8571, Math.Round(D(diffs[9][2]), 4));
+            Assert.Equal(0.8571, Math.Round(D(diffs.Single(r => (string)r[0] == "L2P2" && (string)r[1] == "L2BM2")[2]), 4));
             Assert.Equal(5.0, D(Rows("select DHO_Weight from freedifheightobsinfo where DHO_JobCode = ? and DHO_From = 'L2P2' and DHO_To = 'L2BM2'", Line).Single()[0]));
             Assert.Contains("单位权中误差(mm)：1.157", (string)vo.Data);
             Assert.Contains(Directory.GetFiles(Path.Combine("AdjRlt", Line), "Level_1_900_1500_*.ou1"), f => File.ReadAllText(f) == (string)vo.Data);
@@ -110,8 +110,8 @@ namespace GalviRio.Tests
             ResponseVo vo = Controller.LevelingFreeNetAdjust(Range(KnownIds()));
 
             Assert.Equal(Code.SUCCESS, vo.Code);
-            Assert.Equal(new[] { "L2BM1|99.99964|0.45", "L2BM2|101.50005|0.21", "L2P2|100.79984|0.21", "L2P3|101.20003|0.16", "L2P1|100.49988|0.27", "L2P4|101.00036|0.2" },
-                Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode = ? order by APH_ID", Line)
+            Assert.Equal(new[] { "L2BM1|99.99964|0.45", "L2BM2|101.50005|0.21", "L2P1|100.49988|0.27", "L2P2|100.79984|0.21", "L2P3|101.20003|0.16", "L2P4|101.00036|0.2" },
+                Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode = ? order by APH_Name", Line)
                     .Select(r => r[0] + "|" + Math.Round(D(r[1]), 5) + "|" + Math.Round(D(r[2]), 2)).ToArray());
             Assert.Equal(8, Rows("select ADH_ID from freedifheightadjustinfo where ADH_JobCode = ?", Line).Count);
             Assert.Contains("单位权中误差(mm)：1.262", (string)vo.Data);

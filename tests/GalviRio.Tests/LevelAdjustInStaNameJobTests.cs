@@ -36,14 +36,15 @@ namespace GalviRio.Tests
             Assert.Contains((string)vo.Data, Directory.GetFiles(Path.Combine("AdjRlt", "L3XRW"), "Level_0_0_1000_*.ou1").Select(File.ReadAllText));
             Assert.Contains("单位权中误差(mm)：2.714", (string)vo.Data);
             Assert.Contains("多余观测数：3", (string)vo.Data);
-            IList<object[]> heights = Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode = ? order by APH_ID", Job1);
-            Assert.Equal(new[] { "L3XS1", "L3XP1", "L3XP2", "L3XP3", "L3XS2", "L3XP4", "L3XS3" }, heights.Select(r => (string)r[0]).ToArray());
-            Assert.Equal(new[] { 0, -1.500396, -1.000033, -0.299937, 0.499895, -0.700007, -0.500187 },
-                heights.Select(r => Math.Round(D(r[1]) - D(heights[0][1]), 6)).ToArray());
-            Assert.Equal(new[] { 0.2726, 0.3404, 0.3313, 0.2455, 0.2609, 0.3416, 0.2749 }, heights.Select(r => Math.Round(D(r[2]), 4)).ToArray());
+            IList<object[]> heights = Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode = ? order by APH_Name", Job1);
+            Assert.Equal(new[] { "L3XP1", "L3XP2", "L3XP3", "L3XP4", "L3XS1", "L3XS2", "L3XS3" }, heights.Select(r => (string)r[0]).ToArray());
+            // Heights above L3XS1.
+            Assert.Equal(new[] { -1.500396, -1.000033, -0.299937, -0.700007, 0, 0.499895, -0.500187 },
+                heights.Select(r => Math.Round(D(r[1]) - D(heights[4][1]), 6)).ToArray());
+            Assert.Equal(new[] { 0.3404, 0.3313, 0.2455, 0.3416, 0.2726, 0.2609, 0.2749 }, heights.Select(r => Math.Round(D(r[2]), 4)).ToArray());
             // Corrections in mm.
-            Assert.Equal(new[] { -0.0956, -0.2329, 0.4635, 0.2717, -0.3319, 0.3973, 0.1502, -0.2207, 0.1911 },
-                Rows("select ADH_V from freedifheightadjustinfo where ADH_JobCode = ? order by ADH_ID", Job1).Select(r => Math.Round(D(r[0]), 4)).ToArray());
+            Assert.Equal(new[] { -0.0956, -0.2329, 0.4635, 0.2717, -0.3319, 0.3973, 0.1911, 0.1502, -0.2207 },
+                Rows("select ADH_V from freedifheightadjustinfo where ADH_JobCode = ? order by ADH_FROM, ADH_To", Job1).Select(r => Math.Round(D(r[0]), 4)).ToArray());
         }
 
         [Fact]

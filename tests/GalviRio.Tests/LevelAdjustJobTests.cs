@@ -35,15 +35,16 @@ namespace GalviRio.Tests
             ResponseVo vo = Controller.FreeNetLSAdjustByJobCode(Job1);
 
             Assert.Equal(Code.SUCCESS, vo.Code);
-            IList<object[]> heights = Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode = ? order by APH_ID", Job1);
+            IList<object[]> heights = Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode = ? order by APH_Name", Job1);
             Assert.Equal(new[] { "L1ABM1", "L1AP1", "L1AP2", "L1AP3" }, heights.Select(r => (string)r[0]).ToArray());
             Assert.Equal(new[] { 0.00049, 0.80257, 1.30177, 1.90387 }, heights.Select(r => Math.Round(D(r[1]), 5)).ToArray());
             Assert.Equal(new[] { 0.7602, 0.5597, 0.4743, 1.0095 }, heights.Select(r => Math.Round(D(r[2]), 4)).ToArray());
-            IList<object[]> diffs = Rows("select ADH_V, ADH_RESULT from freedifheightadjustinfo where ADH_JobCode = ? order by ADH_ID", Job1);
-            Assert.Equal(new[] { 0.8833, 0.7033, 0.0, -0.0033, -1.4133 }, diffs.Select(r => Math.Round(D(r[0]), 4)).ToArray());
-            Assert.Equal(1.301287, D(diffs[4][1]), 6);
-            Assert.Equal(new[] { 2.0, 2.5, 1.666667, 2.5, 1.25 },
-                Rows("select DHO_Weight from freedifheightobsinfo where DHO_JobCode = ? order by DHO_ID", Job1).Select(r => Math.Round(D(r[0]), 6)).ToArray());
+            // BM1-P1, BM1-P2, P1-P2, P2-P1, P2-P3
+            IList<object[]> diffs = Rows("select ADH_V, ADH_RESULT from freedifheightadjustinfo where ADH_JobCode = ? order by ADH_FROM, ADH_To", Job1);
+            Assert.Equal(new[] { 0.8833, -1.4133, 0.7033, -0.0033, 0.0 }, diffs.Select(r => Math.Round(D(r[0]), 4)).ToArray());
+            Assert.Equal(1.301287, D(diffs[1][1]), 6);
+            Assert.Equal(new[] { 2.0, 1.25, 2.5, 2.5, 1.666667 },
+                Rows("select DHO_Weight from freedifheightobsinfo where DHO_JobCode = ? order by DHO_From, DHO_To", Job1).Select(r => Math.Round(D(r[0]), 6)).ToArray());
         }
 
         [Fact]
@@ -54,7 +55,7 @@ namespace GalviRio.Tests
             ResponseVo vo = Controller.FreeNetLSAdjust(new ParamAdjustRequestBody { JobCodes = new List<string> { Job1, Job2 }, KnownPointIds = KnownIds() });
 
             Assert.Equal(Code.SUCCESS, vo.Code);
-            IList<object[]> heights = Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode is null and APH_Name like 'L1A%' order by APH_ID");
+            IList<object[]> heights = Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode is null and APH_Name like 'L1A%' order by APH_Name");
             // The known heights seed the approximations; the free net keeps their mean correction at zero.
             Assert.Equal(new[] { "L1ABM1", "L1ABM2", "L1AP1", "L1AP2", "L1AP3" }, heights.Select(r => (string)r[0]).ToArray());
             Assert.Equal(new[] { 99.999407, 102.501181, 100.801576, 101.300556, 101.901881 }, heights.Select(r => Math.Round(D(r[1]), 6)).ToArray());

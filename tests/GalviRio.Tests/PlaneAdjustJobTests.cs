@@ -68,9 +68,7 @@ namespace GalviRio.Tests
 
             Assert.Equal(Code.SUCCESS, vo.Code);
             AssertFreeNet(new[] { 3380979.999553, 500030.000021, 0.49660 }, new[] { 3381090.000778, 500000.499860, 0.14682 }, new[] { 3381180.101282, 500006.800056, 0.34190 });
-            object[] dir = Rows("select FRA_StartPoint, FRA_EndPoint, FRA_Correction from freenetdiradjustinfo where FRA_JobCode = ? order by FRA_ID", Project)[1];
-            Assert.Equal(new object[] { "S1", "C1" }, dir.Take(2));
-            Assert.Equal(-0.0613, D(dir[2]), 4);
+            Assert.Equal(-0.0613, D(Rows("select FRA_Correction from freenetdiradjustinfo where FRA_JobCode = ? and FRA_StartPoint = 'S1' and FRA_EndPoint = 'C1'", Project).Single()[0]), 4);
             Assert.Equal(-0.6344, D(Rows("select FSA_Correction from freenetdisadjustinfo where FSA_JobCode = ? and FSA_StartPoint = 'S1' and FSA_EndPoint = 'C3'", Project).Single()[0]), 4);
         }
 
@@ -179,17 +177,18 @@ namespace GalviRio.Tests
             Assert.Equal(new[] { 3381180.10136, 500006.80006, 0.52 }, c8.Select(D));
             // The CPIII direction limit (0.005") is below every correction; the directions to K1
             // and K2 are judged by the CP I/II limit (4").
-            IList<object[]> dirs = Rows("select CRA_StartPoint, CRA_EndPoint, CRA_V, CRA_VOverRun from consnetdiradjinfo where CRA_ConsID = ? order by CRA_ID", record[0]);
-            Assert.Equal(new object[] { "S1", "K1", -0.01, 0 }, new[] { dirs[0][0], dirs[0][1], D(dirs[0][2]), Convert.ToInt32(dirs[0][3]) });
-            Assert.Equal(new object[] { "S1", "C1", -0.07, 1 }, new[] { dirs[1][0], dirs[1][1], D(dirs[1][2]), Convert.ToInt32(dirs[1][3]) });
+            IList<object[]> dirs = Rows("select CRA_StartPoint, CRA_EndPoint, CRA_V, CRA_VOverRun from consnetdiradjinfo where CRA_ConsID = ? and CRA_StartPoint = 'S1' order by CRA_EndPoint", record[0]);
+            Assert.Equal(new object[] { "S1", "K1", -0.01, 0 }, new[] { dirs[6][0], dirs[6][1], D(dirs[6][2]), Convert.ToInt32(dirs[6][3]) });
+            Assert.Equal(new object[] { "S1", "C1", -0.07, 1 }, new[] { dirs[0][0], dirs[0][1], D(dirs[0][2]), Convert.ToInt32(dirs[0][3]) });
             Assert.Equal(1.0, D(Rows("select CSA_V from consnetdisadjinfo where CSA_ConsID = ? and CSA_StartPoint = 'S2' and CSA_EndPoint = 'C6'", record[0]).Single()[0]));
             Assert.Equal(new object[] { "S1", 3381030.00048, 499999.99978 },
-                Rows("select NearC_Name, NearC_X, NearC_Y from consnet_approx_coord where NearC_ConsID = ? and NearC_LineCode = ? order by NearC_ID", record[0], Project)[2].Select((v, i) => i == 0 ? v : D(v)));
+                Rows("select NearC_Name, NearC_X, NearC_Y from consnet_approx_coord where NearC_ConsID = ? and NearC_LineCode = ? and NearC_Name = 'S1'", record[0], Project).Single().Select((v, i) => i == 0 ? v : D(v)));
             Assert.Equal(22, Rows("select DSP_ID from dirsideprecinfo where DSP_ConsId = ?", record[0]).Count);
             // neighbours within 150 m; K1-C1 exceeds the direction error limit of 1.7"
-            IList<object[]> neighbours = Rows("select DSP_StartPoint, DSP_EndPoint, DSP_MA, DSP_MAOverRun from cpiiidirsideprecinfo where DSP_ConsId = ? order by DSP_ID", record[0]);
+            IList<object[]> neighbours = Rows("select DSP_StartPoint, DSP_EndPoint, DSP_MA, DSP_MAOverRun from cpiiidirsideprecinfo where DSP_ConsId = ?", record[0]);
             Assert.Equal(64, neighbours.Count);
-            Assert.Equal(new object[] { "K1", "C1", 1.93, 1 }, new[] { neighbours[1][0], neighbours[1][1], D(neighbours[1][2]), Convert.ToInt32(neighbours[1][3]) });
+            object[] k1c1 = neighbours.Single(r => (string)r[0] == "K1" && (string)r[1] == "C1");
+            Assert.Equal(new object[] { 1.93, 1 }, new object[] { D(k1c1[2]), Convert.ToInt32(k1c1[3]) });
         }
 
         [Fact]
@@ -241,8 +240,8 @@ namespace GalviRio.Tests
 
         private static void AssertFreeNet(params double[][] expected)
         {
-            IList<object[]> rows = Rows("select FCP_PointName, FCP_X, FCP_Y, FCP_MP from freenetadjcoordprecinfo where FCP_JobCode = ? order by FCP_ID", Project);
-            Assert.Equal(new[] { "K1", "K2", "S1", "C1", "C2", "C3", "C4", "C5", "C6", "S2", "C7", "C8", "S3" }, rows.Select(r => (string)r[0]));
+            IList<object[]> rows = Rows("select FCP_PointName, FCP_X, FCP_Y, FCP_MP from freenetadjcoordprecinfo where FCP_JobCode = ? order by FCP_PointName", Project);
+            Assert.Equal(new[] { "C1", "C2", "C3", "C4", "C5", "C6", "C7", "C8", "K1", "K2", "S1", "S2", "S3" }, rows.Select(r => (string)r[0]));
             string[] names = { "K1", "S2", "C8" };
             for (int i = 0; i < names.Length; i++)
             {
