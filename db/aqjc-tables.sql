@@ -1065,7 +1065,7 @@ CREATE TABLE IF NOT EXISTS `splitstripinfo` (
 CREATE TABLE IF NOT EXISTS `staadjbaseinfo` (
   `SABI_ID` INT NOT NULL AUTO_INCREMENT,
   `SABI_JobCode` VARCHAR(60) NULL,
-  `SABI_StaName` VARCHAR(120) NULL,
+  `SABI_StaName` VARCHAR(120) NOT NULL,
   `SABI_PointName` VARCHAR(60) NULL,
   `SABI_StaDK` DECIMAL(20,8) NOT NULL DEFAULT 0,
   `SABI_PointDK` DECIMAL(20,8) NOT NULL DEFAULT 0,
@@ -1075,16 +1075,17 @@ CREATE TABLE IF NOT EXISTS `staadjbaseinfo` (
   `SABI_H` DECIMAL(20,8) NOT NULL DEFAULT 0,
   `SABI_Quality` INT NOT NULL DEFAULT 0,
   `SABI_Remark` VARCHAR(600) NULL,
-  PRIMARY KEY (`SABI_ID`),
-  -- StaAdjBaseInfoService.FindByStaNames orders by station name only; read through this index, a
-  -- station's rows keep the order they were stored in, which the network-shape chaining relies on.
-  KEY `IX_SABI_JobCode_StaName` (`SABI_JobCode`, `SABI_StaName`)
+  -- StaAdjBaseInfoService.FindByStaNames orders by station name only; clustered on (station, id),
+  -- a station's rows come back in the order they were stored, which the network-shape chaining
+  -- relies on. The key on the id alone serves its auto-increment.
+  PRIMARY KEY (`SABI_StaName`, `SABI_ID`),
+  KEY (`SABI_ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 CREATE TABLE IF NOT EXISTS `staadjhighbaseinfo` (
   `SAHI_ID` INT NOT NULL AUTO_INCREMENT,
   `SAHI_JobCode` VARCHAR(60) NULL,
-  `SAHI_StaName` VARCHAR(120) NULL,
+  `SAHI_StaName` VARCHAR(120) NOT NULL,
   `SAHI_Point1` VARCHAR(60) NULL,
   `SAHI_Point2` VARCHAR(60) NULL,
   `SAHI_H` DECIMAL(20,8) NOT NULL DEFAULT 0,
@@ -1092,9 +1093,9 @@ CREATE TABLE IF NOT EXISTS `staadjhighbaseinfo` (
   `SAHI_Remark` VARCHAR(600) NULL,
   `SAHI_Distance` DECIMAL(20,8) NOT NULL DEFAULT 0,
   `SAHI_StaNumber` INT NOT NULL DEFAULT 0,
-  PRIMARY KEY (`SAHI_ID`),
   -- As for staadjbaseinfo: StaAdjHighBaseInfoService.FindByStaNames orders by station name only.
-  KEY `IX_SAHI_JobCode_StaName` (`SAHI_JobCode`, `SAHI_StaName`)
+  PRIMARY KEY (`SAHI_StaName`, `SAHI_ID`),
+  KEY (`SAHI_ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 CREATE TABLE IF NOT EXISTS `jf_stahighcloseinfo` (

@@ -33,10 +33,8 @@ start_server() {
         mariadb-install-db --no-defaults --datadir="$RUN/data" --user=root \
             --auth-root-authentication-method=socket --skip-test-db >"$RUN/install.log" 2>&1
     fi
-    # --max-seeks-for-key=1 lets the optimizer prefer an index over a scan and sort even on small
-    # tables, so queries that order by station name only return a station's rows in stored order.
     setsid mariadbd --no-defaults --datadir="$RUN/data" --socket="$SOCK" --pid-file="$PIDFILE" \
-        --port=3306 --bind-address=127.0.0.1 --lower-case-table-names=1 --user=root --max-seeks-for-key=1 \
+        --port=3306 --bind-address=127.0.0.1 --lower-case-table-names=1 --user=root \
         --character-set-server=utf8 --collation-server=utf8_general_ci \
         --log-error="$RUN/error.log" </dev/null >/dev/null 2>&1 &
     for _ in $(seq 1 60); do
