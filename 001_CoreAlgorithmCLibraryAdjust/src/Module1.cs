@@ -1785,6 +1785,7 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)((nint)ptr - (nint)souce);
+		dest = (sbyte*)bds((uint)(num + 1));
 		strcpy_s(dest, (uint)(num + 1), souce);
 	}
 
@@ -1855,7 +1856,7 @@ internal partial class Module1
 		case EllipsoidType.XAE80:
 			*(double*)(void*)a = 6378140.0;
 			*(double*)((nint)a + 8) = 6356755.2881574752;
-			*(double*)((nint)a + 16) = 0.33527579832696598;
+			*(double*)((nint)a + 16) = (6378140.0 - 6356755.2881574752) / 6378140.0;
 			break;
 		case EllipsoidType.WGS84:
 			*(double*)(void*)a = 6378137.0;
@@ -3753,6 +3754,7 @@ internal partial class Module1
 				double num4 = *a;
 				if (num4 + 1.0 == 1.0)
 				{
+					num4 = 1E-11;
 					*a = 1E-11;
 				}
 				int i = 1;
@@ -5782,7 +5784,7 @@ internal partial class Module1
 						}
 						catch (OutOfMemoryException)
 						{
-							IntPtr intPtr2 = Marshal.ReAllocHGlobal(new IntPtr((void*)ptr), new IntPtr((int)(*__pexit_list_size * 4 + 8)));
+							IntPtr intPtr2 = Marshal.ReAllocHGlobal(new IntPtr((void*)ptr), new IntPtr((int)(*__pexit_list_size * 4 + 16)));
 							ptr2 = (delegate*<void>*)((nint)intPtr2.ToPointer() - (nint)ptr + (nint)ptr2);
 							ptr = (delegate*<void>*)intPtr2.ToPointer();
 							*__pexit_list_size += 4u;
