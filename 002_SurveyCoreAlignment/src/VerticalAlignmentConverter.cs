@@ -102,7 +102,8 @@ namespace Survey.Core.Alignment
                         // measured from the curve start.
                         double sunH = m_dataList[i - 1].GradientH + (MidStakeDK - m_dataList[i - 1].GradientDK) / (m_dataList[i].GradientDK - m_dataList[i - 1].GradientDK) * (m_dataList[i].GradientH - m_dataList[i - 1].GradientH);
                         double xLen = (MidStakeDK - m_dataList[i].GraStartDK) * (MidStakeDK - m_dataList[i].GraStartDK) / 2 / m_dataList[i].GraRadius;
-                        // A shape string other than these two leaves middleh at zero.
+                        // A shape string other than these two leaves middleh at the grade-line height.
+                        middleh = sunH;
                         if (m_dataList[i].GraCurvePX == "凸形")
                         {
                             middleh = sunH - xLen;
