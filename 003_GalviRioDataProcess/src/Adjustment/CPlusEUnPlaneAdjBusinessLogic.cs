@@ -648,8 +648,8 @@ namespace GalviRio.DataProcess.Adjustment
 
         /// <summary>
         /// Writes a plain-text dump: a fixed header line, one "name,X,Y" line per known point, then
-        /// each station name followed by an L (direction) and an S (side) line per target. Both
-        /// lines are indexed by SideValus, so DirValues must be at least as long as SideValus.
+        /// each station name followed by its L (direction) and S (side) lines, interleaved by index
+        /// until both DirValues and SideValus are written in full.
         /// </summary>
         private string ConvertInitAdjDatToIn2(MAdjInitDataInfo initAdjData)
         {
@@ -665,10 +665,12 @@ namespace GalviRio.DataProcess.Adjustment
             for (int i = 0; i < initAdjData.ObserverValues.Length; i++)
             {
                 rlt += initAdjData.ObserverValues[i].StationName + "\r\n";
-                for (int j = 0; j < initAdjData.ObserverValues[i].SideValus.Length; j++)
+                for (int j = 0; j < Math.Max(initAdjData.ObserverValues[i].DirValues.Length, initAdjData.ObserverValues[i].SideValus.Length); j++)
                 {
-                    rlt += initAdjData.ObserverValues[i].DirValues[j].TargetName + ",L," + initAdjData.ObserverValues[i].DirValues[j].DirValue.ToString("0.000000") + "\r\n";
-                    rlt += initAdjData.ObserverValues[i].SideValus[j].TargetName + ",S," + initAdjData.ObserverValues[i].SideValus[j].SideValue.ToString("0.00000") + "\r\n";
+                    if (j < initAdjData.ObserverValues[i].DirValues.Length)
+                        rlt += initAdjData.ObserverValues[i].DirValues[j].TargetName + ",L," + initAdjData.ObserverValues[i].DirValues[j].DirValue.ToString("0.000000") + "\r\n";
+                    if (j < initAdjData.ObserverValues[i].SideValus.Length)
+                        rlt += initAdjData.ObserverValues[i].SideValus[j].TargetName + ",S," + initAdjData.ObserverValues[i].SideValus[j].SideValue.ToString("0.00000") + "\r\n";
                 }
             }
             return rlt;
