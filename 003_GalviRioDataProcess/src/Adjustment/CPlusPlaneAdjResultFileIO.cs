@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using Core_Algorithm_CLibrary_Adjust;
 using System.IO;
+using System.Globalization;
 using GalviRio.DataProcess.Model;
 using GalviRio.NDBHelper.Model;
 
@@ -28,11 +29,11 @@ namespace GalviRio.DataProcess.Adjustment
             // rebuilds KnownPoints by taking that many entries from the front of this section.
             for (int i = 0; i < rltInfo.ApproxCoords.Length; i++)
             {
-                // Numbers are formatted with the current culture, and the reader parses them with
-                // the current culture too, so both sides must run under the same culture settings.
+                // Numbers are formatted with the invariant culture, and the reader parses them with
+                // the invariant culture too, so the decimal separator is always a period.
                 // The reader splits this section on commas only, so a point name must not contain
                 // a comma.
-                sw.WriteLine(rltInfo.ApproxCoords[i].PointName + "," + rltInfo.ApproxCoords[i].X.ToString("0.00000") + "," + rltInfo.ApproxCoords[i].Y.ToString("0.00000"));
+                sw.WriteLine(rltInfo.ApproxCoords[i].PointName + "," + rltInfo.ApproxCoords[i].X.ToString("0.00000", CultureInfo.InvariantCulture) + "," + rltInfo.ApproxCoords[i].Y.ToString("0.00000", CultureInfo.InvariantCulture));
             }
             //方向改正结果
             sw.WriteLine("[DirectAdjustResult]");
@@ -40,24 +41,24 @@ namespace GalviRio.DataProcess.Adjustment
             {
                 // Field order here (SP, EP, L, M, V, Rlt, Ri) must match the indices 0 to 6 used
                 // by the reader.
-                sw.WriteLine(rltInfo.DirAccays[i].SP + "," + rltInfo.DirAccays[i].EP + "," + rltInfo.DirAccays[i].L.ToString("0.000000")
-                    + "," + rltInfo.DirAccays[i].M.ToString("0.00") + "," + rltInfo.DirAccays[i].V.ToString("0.00") + "," + rltInfo.DirAccays[i].Rlt.ToString("0.000000") + "," + rltInfo.DirAccays[i].Ri.ToString("0.00"));
+                sw.WriteLine(rltInfo.DirAccays[i].SP + "," + rltInfo.DirAccays[i].EP + "," + rltInfo.DirAccays[i].L.ToString("0.000000", CultureInfo.InvariantCulture)
+                    + "," + rltInfo.DirAccays[i].M.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.DirAccays[i].V.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.DirAccays[i].Rlt.ToString("0.000000", CultureInfo.InvariantCulture) + "," + rltInfo.DirAccays[i].Ri.ToString("0.00", CultureInfo.InvariantCulture));
             }
             //距离改正结果
             sw.WriteLine("[DistanceAdjustResult]");
             for (int i = 0; i < rltInfo.SideAccays.Length; i++)
             {
-                sw.WriteLine(rltInfo.SideAccays[i].SP + "," + rltInfo.SideAccays[i].EP + "," + rltInfo.SideAccays[i].S.ToString("0.00000")
-                    + "," + rltInfo.SideAccays[i].M.ToString("0.00") + "," + rltInfo.SideAccays[i].V.ToString("0.00") + "," + rltInfo.SideAccays[i].Rlt.ToString("0.00000") + "," + rltInfo.SideAccays[i].Ri.ToString("0.00"));
+                sw.WriteLine(rltInfo.SideAccays[i].SP + "," + rltInfo.SideAccays[i].EP + "," + rltInfo.SideAccays[i].S.ToString("0.00000", CultureInfo.InvariantCulture)
+                    + "," + rltInfo.SideAccays[i].M.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.SideAccays[i].V.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.SideAccays[i].Rlt.ToString("0.00000", CultureInfo.InvariantCulture) + "," + rltInfo.SideAccays[i].Ri.ToString("0.00", CultureInfo.InvariantCulture));
             }
             //点位精度
             sw.WriteLine("[CoordinateAdjustResult]");
             for (int i = 0; i < rltInfo.PointAccays.Length; i++)
             {
-                sw.WriteLine(rltInfo.PointAccays[i].PName + "," + rltInfo.PointAccays[i].X.ToString("0.00000")
-                    + "," + rltInfo.PointAccays[i].Y.ToString("0.00000") + "," + rltInfo.PointAccays[i].Mx.ToString("0.00") + "," + rltInfo.PointAccays[i].My.ToString("0.00")
-                    + "," + rltInfo.PointAccays[i].Mp.ToString("0.00") + "," + rltInfo.PointAccays[i].E.ToString("0.00")
-                    + "," + rltInfo.PointAccays[i].F.ToString("0.00") + "," + rltInfo.PointAccays[i].T.ToString("0.000000"));
+                sw.WriteLine(rltInfo.PointAccays[i].PName + "," + rltInfo.PointAccays[i].X.ToString("0.00000", CultureInfo.InvariantCulture)
+                    + "," + rltInfo.PointAccays[i].Y.ToString("0.00000", CultureInfo.InvariantCulture) + "," + rltInfo.PointAccays[i].Mx.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.PointAccays[i].My.ToString("0.00", CultureInfo.InvariantCulture)
+                    + "," + rltInfo.PointAccays[i].Mp.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.PointAccays[i].E.ToString("0.00", CultureInfo.InvariantCulture)
+                    + "," + rltInfo.PointAccays[i].F.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.PointAccays[i].T.ToString("0.000000", CultureInfo.InvariantCulture));
             }
             //相对精度
             sw.WriteLine("[RelativeAdjustResult]");
@@ -65,11 +66,11 @@ namespace GalviRio.DataProcess.Adjustment
             {
                 // SDivMS is written with plain ToString() because the reader parses it with
                 // Convert.ToInt32, so it must stay an integer.
-                sw.WriteLine(rltInfo.RelativeAccays[i].SP + "," + rltInfo.RelativeAccays[i].EP + "," + rltInfo.RelativeAccays[i].A.ToString("0.000000")
-                    + "," + rltInfo.RelativeAccays[i].MA.ToString("0.00") + "," + rltInfo.RelativeAccays[i].S.ToString("0.00000")
-                    + "," + rltInfo.RelativeAccays[i].MS.ToString("0.00") + "," + rltInfo.RelativeAccays[i].SDivMS.ToString()
-                    + "," + rltInfo.RelativeAccays[i].M.ToString("0.00") + "," + rltInfo.RelativeAccays[i].E.ToString("0.00")
-                    + "," + rltInfo.RelativeAccays[i].F.ToString("0.00") + "," + rltInfo.RelativeAccays[i].T.ToString("0.000000"));
+                sw.WriteLine(rltInfo.RelativeAccays[i].SP + "," + rltInfo.RelativeAccays[i].EP + "," + rltInfo.RelativeAccays[i].A.ToString("0.000000", CultureInfo.InvariantCulture)
+                    + "," + rltInfo.RelativeAccays[i].MA.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.RelativeAccays[i].S.ToString("0.00000", CultureInfo.InvariantCulture)
+                    + "," + rltInfo.RelativeAccays[i].MS.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.RelativeAccays[i].SDivMS.ToString()
+                    + "," + rltInfo.RelativeAccays[i].M.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.RelativeAccays[i].E.ToString("0.00", CultureInfo.InvariantCulture)
+                    + "," + rltInfo.RelativeAccays[i].F.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.RelativeAccays[i].T.ToString("0.000000", CultureInfo.InvariantCulture));
             }
             //CPIII邻点相对精度
             sw.WriteLine("[CPIIIRelativeAdjustResult]");
@@ -79,11 +80,11 @@ namespace GalviRio.DataProcess.Adjustment
             {
                 for (int i = 0; i < rltInfo.NerborRelccays.Length; i++)
                 {
-                    sw.WriteLine(rltInfo.NerborRelccays[i].SP + "," + rltInfo.NerborRelccays[i].EP + "," + rltInfo.NerborRelccays[i].A.ToString("0.000000")
-                        + "," + rltInfo.NerborRelccays[i].MA.ToString("0.00") + "," + rltInfo.NerborRelccays[i].S.ToString("0.00000")
-                        + "," + rltInfo.NerborRelccays[i].MS.ToString("0.00") + "," + rltInfo.NerborRelccays[i].SDivMS.ToString()
-                        + "," + rltInfo.NerborRelccays[i].M.ToString("0.00") + "," + rltInfo.NerborRelccays[i].E.ToString("0.00")
-                        + "," + rltInfo.NerborRelccays[i].F.ToString("0.00") + "," + rltInfo.NerborRelccays[i].T.ToString("0.000000"));
+                    sw.WriteLine(rltInfo.NerborRelccays[i].SP + "," + rltInfo.NerborRelccays[i].EP + "," + rltInfo.NerborRelccays[i].A.ToString("0.000000", CultureInfo.InvariantCulture)
+                        + "," + rltInfo.NerborRelccays[i].MA.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.NerborRelccays[i].S.ToString("0.00000", CultureInfo.InvariantCulture)
+                        + "," + rltInfo.NerborRelccays[i].MS.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.NerborRelccays[i].SDivMS.ToString()
+                        + "," + rltInfo.NerborRelccays[i].M.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.NerborRelccays[i].E.ToString("0.00", CultureInfo.InvariantCulture)
+                        + "," + rltInfo.NerborRelccays[i].F.ToString("0.00", CultureInfo.InvariantCulture) + "," + rltInfo.NerborRelccays[i].T.ToString("0.000000", CultureInfo.InvariantCulture));
                 }
             }
             else
@@ -160,8 +161,8 @@ namespace GalviRio.DataProcess.Adjustment
                 {
                     MPoint2D pt = new MPoint2D();
                     pt.PointName = fields[0].Trim();
-                    pt.X = Convert.ToDouble(fields[1].Trim());
-                    pt.Y = Convert.ToDouble(fields[2].Trim());
+                    pt.X = Convert.ToDouble(fields[1].Trim(), CultureInfo.InvariantCulture);
+                    pt.Y = Convert.ToDouble(fields[2].Trim(), CultureInfo.InvariantCulture);
                     ptLs.Add(pt);
                 }
                 else if (line == "[DirectAdjustResult]")
@@ -186,11 +187,11 @@ namespace GalviRio.DataProcess.Adjustment
 
                     dirAcy.SP = fields[0].Trim();
                     dirAcy.EP = fields[1].Trim();
-                    dirAcy.L = Convert.ToDouble(fields[2].Trim());
-                    dirAcy.M = Convert.ToDouble(fields[3].Trim());
-                    dirAcy.V = Convert.ToDouble(fields[4].Trim());
-                    dirAcy.Rlt = Convert.ToDouble(fields[5].Trim());
-                    dirAcy.Ri = Convert.ToDouble(fields[6].Trim());
+                    dirAcy.L = Convert.ToDouble(fields[2].Trim(), CultureInfo.InvariantCulture);
+                    dirAcy.M = Convert.ToDouble(fields[3].Trim(), CultureInfo.InvariantCulture);
+                    dirAcy.V = Convert.ToDouble(fields[4].Trim(), CultureInfo.InvariantCulture);
+                    dirAcy.Rlt = Convert.ToDouble(fields[5].Trim(), CultureInfo.InvariantCulture);
+                    dirAcy.Ri = Convert.ToDouble(fields[6].Trim(), CultureInfo.InvariantCulture);
 
                     dirAayLs.Add(dirAcy);
                 }
@@ -211,11 +212,11 @@ namespace GalviRio.DataProcess.Adjustment
 
                     slAcy.SP = fields[0].Trim();
                     slAcy.EP = fields[1].Trim();
-                    slAcy.S = Convert.ToDouble(fields[2].Trim());
-                    slAcy.M = Convert.ToDouble(fields[3].Trim());
-                    slAcy.V = Convert.ToDouble(fields[4].Trim());
-                    slAcy.Rlt = Convert.ToDouble(fields[5].Trim());
-                    slAcy.Ri = Convert.ToDouble(fields[6].Trim());
+                    slAcy.S = Convert.ToDouble(fields[2].Trim(), CultureInfo.InvariantCulture);
+                    slAcy.M = Convert.ToDouble(fields[3].Trim(), CultureInfo.InvariantCulture);
+                    slAcy.V = Convert.ToDouble(fields[4].Trim(), CultureInfo.InvariantCulture);
+                    slAcy.Rlt = Convert.ToDouble(fields[5].Trim(), CultureInfo.InvariantCulture);
+                    slAcy.Ri = Convert.ToDouble(fields[6].Trim(), CultureInfo.InvariantCulture);
 
                     slAayLs.Add(slAcy);
                 }
@@ -237,14 +238,14 @@ namespace GalviRio.DataProcess.Adjustment
                     MPointAccuracy ptAcy = new MPointAccuracy();
 
                     ptAcy.PName = fields[0].Trim();
-                    ptAcy.X = Convert.ToDouble(fields[1].Trim());
-                    ptAcy.Y = Convert.ToDouble(fields[2].Trim());
-                    ptAcy.Mx = Convert.ToDouble(fields[3].Trim());
-                    ptAcy.My = Convert.ToDouble(fields[4].Trim());
-                    ptAcy.Mp = Convert.ToDouble(fields[5].Trim());
-                    ptAcy.E = Convert.ToDouble(fields[6].Trim());
-                    ptAcy.F = Convert.ToDouble(fields[7].Trim());
-                    ptAcy.T = Convert.ToDouble(fields[8].Trim());
+                    ptAcy.X = Convert.ToDouble(fields[1].Trim(), CultureInfo.InvariantCulture);
+                    ptAcy.Y = Convert.ToDouble(fields[2].Trim(), CultureInfo.InvariantCulture);
+                    ptAcy.Mx = Convert.ToDouble(fields[3].Trim(), CultureInfo.InvariantCulture);
+                    ptAcy.My = Convert.ToDouble(fields[4].Trim(), CultureInfo.InvariantCulture);
+                    ptAcy.Mp = Convert.ToDouble(fields[5].Trim(), CultureInfo.InvariantCulture);
+                    ptAcy.E = Convert.ToDouble(fields[6].Trim(), CultureInfo.InvariantCulture);
+                    ptAcy.F = Convert.ToDouble(fields[7].Trim(), CultureInfo.InvariantCulture);
+                    ptAcy.T = Convert.ToDouble(fields[8].Trim(), CultureInfo.InvariantCulture);
 
                     ptAyLs.Add(ptAcy);
                 }
@@ -265,18 +266,18 @@ namespace GalviRio.DataProcess.Adjustment
 
                     relAcy.SP = fields[0].Trim();
                     relAcy.EP = fields[1].Trim();
-                    relAcy.A = Convert.ToDouble(fields[2].Trim());
-                    relAcy.MA = Convert.ToDouble(fields[3].Trim());
-                    relAcy.S = Convert.ToDouble(fields[4].Trim());
+                    relAcy.A = Convert.ToDouble(fields[2].Trim(), CultureInfo.InvariantCulture);
+                    relAcy.MA = Convert.ToDouble(fields[3].Trim(), CultureInfo.InvariantCulture);
+                    relAcy.S = Convert.ToDouble(fields[4].Trim(), CultureInfo.InvariantCulture);
 
-                    relAcy.MS = Convert.ToDouble(fields[5].Trim());
+                    relAcy.MS = Convert.ToDouble(fields[5].Trim(), CultureInfo.InvariantCulture);
                     // The S/MS ratio is parsed as an integer, matching how it is written.
                     relAcy.SDivMS = Convert.ToInt32(fields[6].Trim());
-                    relAcy.M = Convert.ToDouble(fields[7].Trim());
-                    relAcy.E = Convert.ToDouble(fields[8].Trim());
-                    relAcy.F = Convert.ToDouble(fields[9].Trim());
+                    relAcy.M = Convert.ToDouble(fields[7].Trim(), CultureInfo.InvariantCulture);
+                    relAcy.E = Convert.ToDouble(fields[8].Trim(), CultureInfo.InvariantCulture);
+                    relAcy.F = Convert.ToDouble(fields[9].Trim(), CultureInfo.InvariantCulture);
 
-                    relAcy.T = Convert.ToDouble(fields[10].Trim());
+                    relAcy.T = Convert.ToDouble(fields[10].Trim(), CultureInfo.InvariantCulture);
 
                     relAayLs.Add(relAcy);
                 }
@@ -297,17 +298,17 @@ namespace GalviRio.DataProcess.Adjustment
 
                     relAcy.SP = fields[0].Trim();
                     relAcy.EP = fields[1].Trim();
-                    relAcy.A = Convert.ToDouble(fields[2].Trim());
-                    relAcy.MA = Convert.ToDouble(fields[3].Trim());
-                    relAcy.S = Convert.ToDouble(fields[4].Trim());
+                    relAcy.A = Convert.ToDouble(fields[2].Trim(), CultureInfo.InvariantCulture);
+                    relAcy.MA = Convert.ToDouble(fields[3].Trim(), CultureInfo.InvariantCulture);
+                    relAcy.S = Convert.ToDouble(fields[4].Trim(), CultureInfo.InvariantCulture);
 
-                    relAcy.MS = Convert.ToDouble(fields[5].Trim());
+                    relAcy.MS = Convert.ToDouble(fields[5].Trim(), CultureInfo.InvariantCulture);
                     relAcy.SDivMS = Convert.ToInt32(fields[6].Trim());
-                    relAcy.M = Convert.ToDouble(fields[7].Trim());
-                    relAcy.E = Convert.ToDouble(fields[8].Trim());
-                    relAcy.F = Convert.ToDouble(fields[9].Trim());
+                    relAcy.M = Convert.ToDouble(fields[7].Trim(), CultureInfo.InvariantCulture);
+                    relAcy.E = Convert.ToDouble(fields[8].Trim(), CultureInfo.InvariantCulture);
+                    relAcy.F = Convert.ToDouble(fields[9].Trim(), CultureInfo.InvariantCulture);
 
-                    relAcy.T = Convert.ToDouble(fields[10].Trim());
+                    relAcy.T = Convert.ToDouble(fields[10].Trim(), CultureInfo.InvariantCulture);
 
                     nbrRelAyLs.Add(relAcy);
                 }

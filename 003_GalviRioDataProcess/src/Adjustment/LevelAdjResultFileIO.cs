@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using Core_Algorithm_CLibrary_Adjust;
 using System.IO;
+using System.Globalization;
 using GalviRio.DataProcess.Model;
 
 namespace GalviRio.DataProcess.Adjustment
@@ -19,27 +20,27 @@ namespace GalviRio.DataProcess.Adjustment
         /// </summary>
         public static void SaveAdjRltToFile(CLAdjResultInfo rltInfo, string fileName)
         {
-            // The file is UTF-8 and overwritten if present. Numbers use the current culture's
-            // decimal separator, and the reader parses with that same culture.
+            // The file is UTF-8 and overwritten if present. Comma-separated numbers use the
+            // invariant culture, and the reader parses them with that same culture.
             StreamWriter file = new StreamWriter(fileName, false, Encoding.UTF8);
             file.WriteLine("[ApproximateHeight]");
             for (int i = 0; i < rltInfo.ApproxHeights.Length; i++)
             {
                 // Point names must not contain commas, because the reader splits each line on ','.
-                file.WriteLine(rltInfo.ApproxHeights[i].PName + "," + rltInfo.ApproxHeights[i].H.ToString("0.00000"));
+                file.WriteLine(rltInfo.ApproxHeights[i].PName + "," + rltInfo.ApproxHeights[i].H.ToString("0.00000", CultureInfo.InvariantCulture));
             }
             file.WriteLine("[PointAdjustResult]");
             for (int i = 0; i < rltInfo.PointAcys.Length; i++)
             {
-                file.WriteLine(rltInfo.PointAcys[i].PName + "," + rltInfo.PointAcys[i].H.ToString("0.00000") + "," + rltInfo.PointAcys[i].Mh.ToString("0.000"));
+                file.WriteLine(rltInfo.PointAcys[i].PName + "," + rltInfo.PointAcys[i].H.ToString("0.00000", CultureInfo.InvariantCulture) + "," + rltInfo.PointAcys[i].Mh.ToString("0.000", CultureInfo.InvariantCulture));
             }
             file.WriteLine("[LevelDiffResult]");
             for (int i = 0; i < rltInfo.DiffAcys.Length; i++)
             {
                 file.WriteLine(rltInfo.DiffAcys[i].SP + "," + rltInfo.DiffAcys[i].EP + "," +
-                    rltInfo.DiffAcys[i].L.ToString("0.000000") + "," + rltInfo.DiffAcys[i].Dist.ToString("0.00000") + "," +
-                    rltInfo.DiffAcys[i].Rlt.ToString("0.000000") + "," + rltInfo.DiffAcys[i].V.ToString("0.000") + "," +
-                    rltInfo.DiffAcys[i].M.ToString("0.000"));
+                    rltInfo.DiffAcys[i].L.ToString("0.000000", CultureInfo.InvariantCulture) + "," + rltInfo.DiffAcys[i].Dist.ToString("0.00000", CultureInfo.InvariantCulture) + "," +
+                    rltInfo.DiffAcys[i].Rlt.ToString("0.000000", CultureInfo.InvariantCulture) + "," + rltInfo.DiffAcys[i].V.ToString("0.000", CultureInfo.InvariantCulture) + "," +
+                    rltInfo.DiffAcys[i].M.ToString("0.000", CultureInfo.InvariantCulture));
             }
             file.WriteLine("[NetworkAdjustParameter]");
             // These eight key lines are read back by position, not by key, so their order must not
@@ -79,7 +80,7 @@ namespace GalviRio.DataProcess.Adjustment
                 {
                     MKnHeight KNPoint = new MKnHeight();
                     KNPoint.PName = names[0];
-                    KNPoint.H = Convert.ToDouble(names[1]);
+                    KNPoint.H = Convert.ToDouble(names[1], CultureInfo.InvariantCulture);
                     KNPoints.Add(KNPoint);
                 }
                 else
@@ -100,8 +101,8 @@ namespace GalviRio.DataProcess.Adjustment
                 {
                     MLevelPointAccuracy ptAcy=new MLevelPointAccuracy();
                     ptAcy.PName = names[0];
-                    ptAcy.H = Convert.ToDouble(names[1]);
-                    ptAcy.Mh = Convert.ToDouble(names[2]);
+                    ptAcy.H = Convert.ToDouble(names[1], CultureInfo.InvariantCulture);
+                    ptAcy.Mh = Convert.ToDouble(names[2], CultureInfo.InvariantCulture);
                     PointAcys.Add(ptAcy);
                 }
                 else
@@ -123,11 +124,11 @@ namespace GalviRio.DataProcess.Adjustment
                     MLevelDiffAccuracy diffAcy = new MLevelDiffAccuracy();
                     diffAcy.SP = names[0];
                     diffAcy.EP = names[1];
-                    diffAcy.L = Convert.ToDouble(names[2]);
-                    diffAcy.Dist = Convert.ToDouble(names[3]);
-                    diffAcy.Rlt = Convert.ToDouble(names[4]);
-                    diffAcy.V = Convert.ToDouble(names[5]);
-                    diffAcy.M = Convert.ToDouble(names[6]);
+                    diffAcy.L = Convert.ToDouble(names[2], CultureInfo.InvariantCulture);
+                    diffAcy.Dist = Convert.ToDouble(names[3], CultureInfo.InvariantCulture);
+                    diffAcy.Rlt = Convert.ToDouble(names[4], CultureInfo.InvariantCulture);
+                    diffAcy.V = Convert.ToDouble(names[5], CultureInfo.InvariantCulture);
+                    diffAcy.M = Convert.ToDouble(names[6], CultureInfo.InvariantCulture);
                     DiffAcys.Add(diffAcy);
                 }
                 else
