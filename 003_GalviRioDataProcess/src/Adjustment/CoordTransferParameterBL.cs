@@ -23,9 +23,9 @@ namespace GalviRio.DataProcess.Adjustment
 
             var theTransferP = vo.Data;
 
-            // Only the lookup's code is passed on; the found record is discarded, so callers can
-            // test existence but not read the values.
-            var resultVo=m_coordTransferParameter.CreateGenericVo(null);
+            // The lookup's code and the found record are passed on, so callers can test existence
+            // and read the values.
+            var resultVo=m_coordTransferParameter.CreateGenericVo((object)theTransferP);
             resultVo.Code = vo.Code;
 
             return resultVo;
