@@ -62,6 +62,10 @@ namespace GalviRio.DataProcess.Adjustment
         /// 平差结果
         /// </summary>
         private CPAdjustResultInfo m_adjRlt = null;
+        /// <summary>
+        /// 已转换坐标的平差结果
+        /// </summary>
+        private CPAdjustResultInfo m_transferredRlt = null;
 
         /** 其他**/
         /// <summary>
@@ -883,8 +887,9 @@ namespace GalviRio.DataProcess.Adjustment
             // Without transfer parameters the result is returned as computed. With them, the
             // approximate and adjusted point coordinates are rewritten in place in the stored
             // result; known points and accuracy figures are not transformed.
-            if (m_adjRlt != null && m_transfer != null)
+            if (m_adjRlt != null && m_transfer != null && !ReferenceEquals(m_transferredRlt, m_adjRlt))
             {
+                m_transferredRlt = m_adjRlt;
                 //近似坐标的转换
                 for (int i = 0; i < m_adjRlt.ApproxCoords.Length; i++)
                 {
