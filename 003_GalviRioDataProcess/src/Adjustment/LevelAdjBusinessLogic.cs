@@ -140,10 +140,9 @@ namespace GalviRio.DataProcess.Adjustment
                 combinedHighDiffrenceData = this.m_adjDataAccessor.GetLevelDiffDataInfos(startDK, endDK, lineCode, travelType);
             }
 
-            // Built with default(LevelWeightType) rather than Common.LevelWeightType, so every
-            // range-based adjustment uses the enum's default weighting whatever the configured
-            // setting is.
-            return new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(lstDifferenceDatas, combinedHighDiffrenceData), lstMknHeight.ToArray(), default(LevelWeightType));
+            // Built with Common.LevelWeightType, so every range-based adjustment uses the
+            // configured weighting.
+            return new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(lstDifferenceDatas, combinedHighDiffrenceData), lstMknHeight.ToArray(), Common.LevelWeightType);
         }
 
         //阻塞大地网高程平差计算
@@ -185,7 +184,7 @@ namespace GalviRio.DataProcess.Adjustment
             // Unlike GetLevelAdjustObject, the station data here come from the triangle source,
             // and only when at least one known height survived the filter; with none, the
             // adjustment receives just the level difference records.
-            return new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(lstLeveldiffData, lstDifferenceDatas), lstMknHeight.ToArray(), default(LevelWeightType));
+            return new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(lstLeveldiffData, lstDifferenceDatas), lstMknHeight.ToArray(), Common.LevelWeightType);
         }
 
         /// <summary>

@@ -107,7 +107,7 @@ namespace GalviRio.DataProcess.Adjustment
             // type, go into the network.
             List<Staadjbaseinfo> staAdjBaseInfos = m_adjDataAccessor.GetStaadjBaseInfos(startDK, endDK, lineCode, travelType);
             MElevationDifference[] diffs = DataConverter.ConvertToMDiffData(staAdjBaseInfos);
-            return new LSCPlusLevelAdjustment(diffs, knHts.ToArray(), default(LevelWeightType));
+            return new LSCPlusLevelAdjustment(diffs, knHts.ToArray(), Common.LevelWeightType);
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace GalviRio.DataProcess.Adjustment
             }
             MElevationDifference[] diffs = DataConverter.ConvertToMDiffData(staAdjBaseInfos);
             // No known heights are passed, so the network floats freely. The weighting here is
-            // Common.LevelWeightType, while the other overloads use the default.
+            // Common.LevelWeightType, as in the chainage-range overload.
             m_levelAdj = new LSCPlusLevelAdjustment(diffs, null, Common.LevelWeightType);
             if (!m_levelAdj.FreeNetAdjust())
             {
