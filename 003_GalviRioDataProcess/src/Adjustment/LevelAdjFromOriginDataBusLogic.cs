@@ -200,6 +200,7 @@ namespace GalviRio.DataProcess.Adjustment
             }
 
             ViewJobbaseinfo viewJobInfo = (ViewJobbaseinfo)viewJobVo.Data;
+            m_errMsg = "";
             List<Cpiiistabaseinfo> baseInfos = new List<Cpiiistabaseinfo>();
             for (int n = 0; n < datas.Count; n++)
             {
@@ -210,8 +211,8 @@ namespace GalviRio.DataProcess.Adjustment
                 }
             }
 
-            // m_errMsg is a field that is never reset, so a message left from an earlier call on
-            // this instance also blocks this one. The deletion below only happens when no point
+            // m_errMsg is reset before the conversion loop, so only mismatches from this call
+            // are reported. The deletion below only happens when no point
             // mismatch was reported.
             if (!string.IsNullOrEmpty(m_errMsg))
             {
