@@ -218,9 +218,8 @@ namespace GalviRio.DataProcess.Adjustment
             for (int i = 0; i < jobCodes.Count; i++)
             {
                 List<Staadjhighbaseinfo> jobData = this.m_adjDataAccessor.GetFreeNetLAdjustDataByJobCode(jobCodes[i]);
-                // The loaded job data goes straight into AddRange, which throws if the accessor
-                // returns null for a job.
-                lstDifferenceDatas.AddRange(jobData);
+                if (jobData != null)
+                    lstDifferenceDatas.AddRange(jobData);
             }
 
             return new LSCPlusLevelAdjustment(DataConverter.ConvertToMDiffData(lstDifferenceDatas, null), lstMknHeight.ToArray(), default(LevelWeightType));

@@ -173,7 +173,8 @@ namespace GalviRio.DataProcess.Adjustment
             for (int i = 0; i < jobCodes.Count; i++)
             {
                 List<Staadjbaseinfo> staDiffs = m_adjDataAccessor.GetFreeNetLAdjBaseDataByJobCode(jobCodes[i]);
-                staAdjBaseInfos.AddRange(staDiffs);
+                if (staDiffs != null)
+                    staAdjBaseInfos.AddRange(staDiffs);
             }
             MElevationDifference[] diffs = DataConverter.ConvertToMDiffData(staAdjBaseInfos);
             return new LSCPlusLevelAdjustment(diffs, knHts.ToArray(), default(LevelWeightType));
