@@ -212,6 +212,13 @@ namespace GalviRio.DataProcess.Adjustment
             // back. Its rejections are appended to the items still removed from the first pass,
             // and only this pass's adjustment object is used for the report.
             result = GetGrossError(levelDiffs, KnList, limitError);
+            if (m_errorMsg.Length > 2)
+            {
+                IVo<object> vo = m_adjDataAccessor.GetObjectVo();
+                vo.Code = Code.CURRENT_ERROR;
+                vo.Msg = m_errorMsg;
+                return vo;
+            }
             tempdeleteitems.AddRange(result.DeleteItems);
 
             LSCPlusLevelAdjustment levelAdjustObj = result.LevelAdjustObj;
