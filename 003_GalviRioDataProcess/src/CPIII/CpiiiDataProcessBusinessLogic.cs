@@ -91,16 +91,23 @@ namespace GalviRio.DataProcess.CPIII
                 }
 
                 List<Cpiiiresultinfo> cpiiiresultInfo = (List<Cpiiiresultinfo>)cpVoObj.Data;
+                cpiiirepairfactService.DeleteByJobCode(viewJobbaseinfo.JBJobCode);
                 //筛选下行的修复点
                 List<Cpiiiresultinfo> cpiiiresultTranDown = cpiiiresultInfo.Where(r => { return r.CPIIIPointTravel == "下行"; }).ToList();
-                CalCpIIIDataInfo(cpiiiresultTranDown, viewJobbaseinfo);
+                IVo<object> downVo = CalCpIIIDataInfo(cpiiiresultTranDown, viewJobbaseinfo);
+                if (cpiiiresultTranDown.Count > 0 && !downVo.IsSuccess())
+                {
+                    return downVo;
+                }
                 //筛选上行的修复点
                 List<Cpiiiresultinfo> cpiiiresultTranUp = cpiiiresultInfo.Where(r => { return r.CPIIIPointTravel == "上行"; }).ToList();
-                // Both calls go through the same method, which deletes the job's facts before
-                // saving. That means the second call replaces what the first one stored. The
-                // results of both calls are discarded, so this method reports success even if a
-                // call fails.
-                CalCpIIIDataInfo(cpiiiresultTranUp, viewJobbaseinfo);
+                // The job's facts are deleted once before both calls, so each call adds its own
+                // rows. A failure of a non-empty track group is returned to the caller.
+                IVo<object> upVo = CalCpIIIDataInfo(cpiiiresultTranUp, viewJobbaseinfo);
+                if (cpiiiresultTranUp.Count > 0 && !upVo.IsSuccess())
+                {
+                    return upVo;
+                }
                 //====返回计算成功的信息
                 IVo<object> recoredVo = viewJobbaseinfoService.CreateGenericVo(Code.SUCCESS);
                 recoredVo.Msg = "计算完成！";
@@ -252,7 +259,6 @@ namespace GalviRio.DataProcess.CPIII
                 cpiiirepairfacts.Add(cpiiirepairfact);
             }
             //开始保存数据
-            cpiiirepairfactService.DeleteByJobCode(viewJobbaseinfo.JBJobCode);
             return cpiiirepairfactService.Create(cpiiirepairfacts);
         }
 
