@@ -647,13 +647,13 @@ namespace GalviRio.DataProcess.DataAnalysis
                         distanceModel.PerkmDeltDis = distanceModel.DeltDis * 1000 / distanceModel.FreeNetAdjDis;
                         distanceModel.SpliteId = start.SpliteId;
                         // Inverse relative accuracy as a ratio: a distance of 500 with a
-                        // difference of 0.005 gives 500 / 0.005 * 100 = 10,000,000. A zero
-                        // difference makes temp Infinity, and the int cast of that is unspecified
-                        // in C#.
-                        var temp = distanceModel.FreeNetAdjDis / Math.Abs(distanceModel.DeltDis) * 100;
+                        // difference of 0.005 gives 500 / 0.005 / 100 = 1,000. A zero
+                        // difference makes the ratio Infinity, which is capped to the largest
+                        // value that still fits in an int after scaling.
+                        var temp = Math.Min(distanceModel.FreeNetAdjDis / Math.Abs(distanceModel.DeltDis) / 100, int.MaxValue / 100);
                         // The int cast drops the fraction before scaling back up, so the stored
-                        // value is temp rounded down to a whole number, then times 100. Large
-                        // ratios can overflow int here.
+                        // value is temp rounded down to a whole number, then times 100. The cap
+                        // above keeps large ratios within int.
                         distanceModel.Deformation = 100 * (int)temp;
                         distanceModel.StartDk = start.Chainage;
                         distanceModel.EndDk = end.Chainage;
