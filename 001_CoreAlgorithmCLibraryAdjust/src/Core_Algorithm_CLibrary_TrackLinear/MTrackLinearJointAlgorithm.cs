@@ -39,6 +39,8 @@ namespace Core_Algorithm_CLibrary_TrackLinear
 		// takes the joint point's value exactly.
 		private double m_lateralP;
 
+		private double m_verticalP;
+
 		private double m_gaugeP;
 
 		private double m_superEleP;
@@ -88,6 +90,11 @@ namespace Core_Algorithm_CLibrary_TrackLinear
 		public void SetLateralP(double laterP)
 		{
 			m_lateralP = laterP;
+		}
+
+		public void SetVerticalP(double verticalP)
+		{
+			m_verticalP = verticalP;
 		}
 
 		public void SetGaugeP(double gaugeP)
@@ -335,14 +342,14 @@ namespace Core_Algorithm_CLibrary_TrackLinear
 
 		/// <summary>
 		/// Correction at a held end: (joint point - run) / (1 + P), so the weighted mean of the
-		/// joint point (weight 1) and the run's reading (weight P). Vertical has no weight.
+		/// joint point (weight 1) and the run's reading (weight P).
 		/// </summary>
 		private double[] GetCorrection(MTrackLDataInfo jointPoint, MTrackLDataInfo item)
 		{
 			return new double[]
 			{
 				(jointPoint.CenterHorzOfs - item.CenterHorzOfs) / (1.0 + m_lateralP),
-				jointPoint.CenterVertOfs - item.CenterVertOfs,
+				(jointPoint.CenterVertOfs - item.CenterVertOfs) / (1.0 + m_verticalP),
 				(jointPoint.GaugeOFs - item.GaugeOFs) / (1.0 + m_gaugeP),
 				(jointPoint.SuperElevationOfs - item.SuperElevationOfs) / (1.0 + m_superEleP)
 			};

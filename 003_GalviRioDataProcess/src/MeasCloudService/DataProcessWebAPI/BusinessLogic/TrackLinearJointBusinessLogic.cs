@@ -46,7 +46,7 @@ namespace MeasCloudService.DataProcessWebAPI.BusinessLogic
                 }
                 if (data.JointLimit.VerticalP > 1e-11)
                 {
-                    trackLinearJoint.SetSuperElevationP(data.JointLimit.VerticalP);
+                    trackLinearJoint.SetVerticalP(data.JointLimit.VerticalP);
                 }
                 if (data.JointLimit.GaugeOfsLimit > 1e-9)
                 {
