@@ -285,7 +285,7 @@ namespace GalviRio.DataProcess.Preprocess
             MPoint2D transferSecSta = fourPT.TransferCoord(secSta);
             double firSta2TransSec = GetDistance(firSta, transferSecSta);//变换后的点距离
             double firSta2Center = GetDistance(firSta, centerPt);//变换后的点距离中心点的距离
-            double secSta2Center = GetDistance(secSta, centerPt);//变换后的点距离中心点的距离
+            double secSta2Center = GetDistance(transferSecSta, centerPt);//变换后的点距离中心点的距离
             // The pairing counts as valid only when the second station, after transform, lies
             // farther from the first station than either station lies from the midpoint; with a
             // wrong pairing the second station lands mirrored onto the first station's side of the
