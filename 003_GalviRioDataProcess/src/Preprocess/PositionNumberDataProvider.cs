@@ -77,9 +77,9 @@ namespace GalviRio.DataProcess.Preprocess
             }
             catch (Exception e)
             {
-                // This line reads SurveyData[0] again, so it throws out of the catch when the list
-                // is empty.
-                Common.ErrorMsg.Add("测站" + m_data.SurveyData[0].ObsData[0].SP + "测回间各项限差统计失败!" + e.Message);
+                // The station name is read only when round 0 and its first observation exist.
+                string sp = (m_data.SurveyData.Count > 0 && m_data.SurveyData[0].ObsData.Count > 0) ? m_data.SurveyData[0].ObsData[0].SP : "";
+                Common.ErrorMsg.Add("测站" + sp + "测回间各项限差统计失败!" + e.Message);
                 return false;
             }
             return true;
