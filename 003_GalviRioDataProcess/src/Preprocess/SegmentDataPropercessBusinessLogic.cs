@@ -636,12 +636,18 @@ namespace GalviRio.DataProcess.Preprocess
                 }
                 CPAdjustResultInfo adjRlt = planeAdjustment.GetAdjustRlt();
                 //保存精度
-                SavePointAccuracy(adjRlt.PointAccays.ToList(), jobCode);
+                if (!SavePointAccuracy(adjRlt.PointAccays.ToList(), jobCode) && adjRlt.PointAccays.Any())
+                {
+                    return CreateSaveErrorVo();
+                }
                 // This flag is set when any relative-accuracy entry exceeds the direction
                 // tolerance. In that case the job quality drops to the alert level. The flag is
                 // then reset so the direction and side checks below are judged separately.
                 bool flag = false;
-                SaveRelativeValues(adjRlt.RelativeAccays.ToList(), jobCode, ref flag);
+                if (!SaveRelativeValues(adjRlt.RelativeAccays.ToList(), jobCode, ref flag) && adjRlt.RelativeAccays.Any())
+                {
+                    return CreateSaveErrorVo();
+                }
                 //保存方向值平差改正数
                 int qulity = Common.StandardJobQuality;
                 if (flag)
@@ -649,9 +655,15 @@ namespace GalviRio.DataProcess.Preprocess
                     qulity = Common.AlertJobQuality;
                     flag = false;
                 }
-                SaveDirValues(adjRlt.DirAccays.ToList(), jobCode, ref flag);
+                if (!SaveDirValues(adjRlt.DirAccays.ToList(), jobCode, ref flag) && adjRlt.DirAccays.Any())
+                {
+                    return CreateSaveErrorVo();
+                }
                 //保存边长平差改正数
-                SaveSideValues(adjRlt.SideAccays.ToList(), jobCode, ref flag);
+                if (!SaveSideValues(adjRlt.SideAccays.ToList(), jobCode, ref flag) && adjRlt.SideAccays.Any())
+                {
+                    return CreateSaveErrorVo();
+                }
                 if (flag)
                 {
                     // Over-run takes precedence over the alert level set above. A job with both
@@ -838,6 +850,15 @@ namespace GalviRio.DataProcess.Preprocess
         }
 
 
+
+        private IVo<object> CreateSaveErrorVo()
+        {
+            IVo<object> iv = this.m_adjDataAccessor.GetObjectVo();
+            iv.Code = Code.ERROR;
+            iv.Msg = "平差精度保存失败！";
+            iv.Data = null;
+            return iv;
+        }
 
         private bool SavePointAccuracy(List<MPointAccuracy> pointAccuracys, string jobCode)
         {
