@@ -509,12 +509,13 @@ namespace GalviRio.DataProcess.Preprocess
                 }
                 resultInfos.Add(baseInfo);
             }
-            // This replaces the chainage set from MidChainage above. Every record gets dk divided
-            // by the number of records. For example, two records matched at 100.5 and 101.5 give
-            // 202 / 2 = 101.0.
-            for (int i = 0; i < resultInfos.Count; i++)
+            // When at least one point matched, this replaces the chainage set from MidChainage
+            // above. Every record gets dk divided by the number of matched points. For example,
+            // two records matched at 100.5 and 101.5 give 202 / 2 = 101.0.
+            int matchedCount = leftCount + rightCount;
+            for (int i = 0; i < resultInfos.Count && matchedCount > 0; i++)
             {
-                resultInfos[i].SABIStaDK = dk / resultInfos.Count;
+                resultInfos[i].SABIStaDK = dk / matchedCount;
             }
             if (projectInfo != null)
             {
@@ -523,11 +524,10 @@ namespace GalviRio.DataProcess.Preprocess
                 staBaseInfo.CP3SBIJobCode = m_jobCode;
                 staBaseInfo.CP3SBIJobType = projectInfo.PBSubPrjType;
                 staBaseInfo.CP3SBILineCode = projectInfo.PBRailWayNo;
-                // The guard avoids dividing by zero. It cannot be hit here, because there are
-                // always at least one record after the check above.
-                if (resultInfos.Count > 0)
+                // The mid chainage is the mean over the matched points, as for the records.
+                if (matchedCount > 0)
                 {
-                    staBaseInfo.CP3SBIMidDK = dk / resultInfos.Count;
+                    staBaseInfo.CP3SBIMidDK = dk / matchedCount;
                 }
                 staBaseInfo.CP3SBIProjectNo = projectInfo.PBProjectNo;
                 staBaseInfo.CP3SBIStaCount = stationInfo.TotalPosititonNumber;
@@ -631,7 +631,7 @@ namespace GalviRio.DataProcess.Preprocess
                 // earlier loops of the station stay in place.
                 if (resultList != null && resultList.Count > 0)
                 {
-                    SaveLevelCloseLoop(resultList, staName);
+                    vo = SaveLevelCloseLoop(resultList, staName);
                     if (!vo.IsSuccess())
                     {
                         return vo;
@@ -647,7 +647,7 @@ namespace GalviRio.DataProcess.Preprocess
                 LevelCloseLoopDataInfo closeLoopInfo = stalevelcold.GetMaxCloseLoop();
                 List<LevelCloseLoopDataInfo> resultList = new List<LevelCloseLoopDataInfo>();
                 resultList.Add(closeLoopInfo);
-                SaveLevelCloseLoop(resultList, staName);
+                vo = SaveLevelCloseLoop(resultList, staName);
                 if (!vo.IsSuccess())
                 {
                     return vo;
