@@ -389,9 +389,9 @@ namespace GalviRio.DataProcess.Preprocess
                         tmpObsLineData.AveDeltaH += (1 -k) * sumSD * sumSD * Math.Cos(sumHV) * Math.Cos(sumHV) / (2 * r);
                     }
                
-                    // Horizontal distance is derived from slope distance and the corrected height
-                    // difference; gives NaN if |ΔH| exceeds S.
-                    tmpObsLineData.AveHD = Math.Sqrt(sumSD * sumSD - tmpObsLineData.AveDeltaH * tmpObsLineData.AveDeltaH);
+                    // Horizontal distance is derived from slope distance and the averaged
+                    // vertical value.
+                    tmpObsLineData.AveHD = sumSD * Math.Cos(sumHV);
                     // Heights are unknown at this stage and marked NaN for later stages.
                     tmpObsLineData.StaH = Double.NaN;           
                     tmpObsLineData.ObjH = Double.NaN;
