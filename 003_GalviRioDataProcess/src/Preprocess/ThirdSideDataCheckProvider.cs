@@ -98,9 +98,12 @@ namespace GalviRio.DataProcess.Preprocess
             valInfo.TSVPointName1 = data.StartName;
             valInfo.TSVPointName2 = data.EndName;
             valInfo.TSVStaName = data.ThirdSideDataLS[0].TSIStaName;
-            // Uses the square root of the combined error and the mean length times 1000, in the
+            // Uses the combined error and the mean length times 1000, in the
             // same units as TSVRelAccuracy.
-            valInfo.TSVTolerance = 1000 * valInfo.TSVChordLength / (decimal)Math.Sqrt(skewness);
+            if (skewness > 0)
+            {
+                valInfo.TSVTolerance = 1000 * valInfo.TSVChordLength / (decimal)skewness;
+            }
             // Spread between longest and shortest, times 1000; for lengths in metres, 100.0030 and
             // 100.0010 give 2.0.
             valInfo.TSVRange = (decimal)(((double)data.ThirdSideDataLS[data.ThirdSideDataLS.Count - 1].TSIChordLength
