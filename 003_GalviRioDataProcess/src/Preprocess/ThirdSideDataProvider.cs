@@ -144,8 +144,8 @@ namespace GalviRio.DataProcess.Preprocess
                         {
                             m_thirdSideData.Add(
                                 Cal3rdSidAndMSE(
-                                    m_adjBaseSta.LeftAdjData[i],
-                                    m_adjBaseSta.RightAdjData[i],
+                                    m_adjBaseSta.LeftAdjData[m_adjBaseSta.LeftAdjData.Count - indexMin + i],
+                                    m_adjBaseSta.RightAdjData[m_adjBaseSta.RightAdjData.Count - indexMin + i],
                                     Common.MFix, Common.MScale, Common.Md));
 
                         }
