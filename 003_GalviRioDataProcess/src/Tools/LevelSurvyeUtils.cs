@@ -262,7 +262,7 @@ namespace GalviRio.DataProcess.Tools
                 #endregion
             }
 
-            if (spName.Count > 1)
+            if (spName.Count > 0)
             {
                 List<MElevationDifference> MElevationDifferenceList = new List<MElevationDifference>();
 
