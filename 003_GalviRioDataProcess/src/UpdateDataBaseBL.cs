@@ -57,7 +57,13 @@ namespace GalviRio.DataProcess
             #endregion
             string alteremailsql = "alter table aqjc.pathwaysectinfo add column `Psi_ObsNum` int(6)  NOT NULL DEFAULT 0 COMMENT '数据原始遍次'    after `Psi_Num` ";
 
-           dbUpdateSevicce.ExecuteSql(alteremailsql);
+           if (!dbUpdateSevicce.ExecuteSql(alteremailsql).IsSuccess())
+           {
+                IVo<object> curVo2 = dbUpdateSevicce.CreateGenericVo(Code.EXCEPTION_HANDLE);
+                curVo2.Code = Code.EXCEPTION_HANDLE;
+                curVo2.Msg = "数据库已更新，不能重复更新";
+                return curVo2;
+           }
 
             #region pathwayevaluateinfo
 
