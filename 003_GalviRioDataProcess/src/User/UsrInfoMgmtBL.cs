@@ -62,7 +62,7 @@ namespace GalviRio.DataProcess.User
             }
             result.Code = Code.LOGIN_USERNAME_INVALIE;
             result.Msg = "用户名或密码不正确！";
-            result.Data = objVo.Data;
+            result.Data = null;
             return result;
         }
 
