@@ -660,6 +660,8 @@ namespace GalviRio.DataProcess.railwayline
                 p.StartInfo.RedirectStandardError = true;//重定向标准错误输出
                 p.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 p.Start();
+                p.BeginOutputReadLine();
+                p.BeginErrorReadLine();
                 p.WaitForExit();
                 int errorCode = p.ExitCode;
                 // Success is judged by whether the output file exists, not by the exit code. Exit
@@ -927,7 +929,7 @@ namespace GalviRio.DataProcess.railwayline
                 for (int i = 0; i < firstPassLs.Count; i++)
                 {
                     //找到组段的开始里程是第一遍复测的里程点，求第一遍测量和第二遍测量的平均地方
-                    if (firstPassLs[i].Chainage >= (double)secInfos[j].PsiStartDk - 0.001 && firstPassLs[i].Chainage <= (double)secInfos[j].PsiStartDk + 0.001)
+                    if (firstPassLs[i].Chainage >= (double)secInfos[j].PsiStartDk - 0.001 && firstPassLs[i].Chainage <= (double)secInfos[j].PsiEndDk + 0.001)
                     {
                         // This is null when the chainage lies outside the second pass. GetAverage
                         // then returns the first-pass reading unchanged.
