@@ -150,9 +150,9 @@ namespace GalviRio.NDBHelper.Base.Repository
                 m_session = GetCurrentSession();
                 ITransaction tr = m_session.BeginTransaction();
 
-                // The string goes to the stateless session's Delete overload. The HQL text is
+                // The HQL text is run as a bulk statement on the stateless session. The text is
                 // passed through unchanged.
-                m_session.Delete(hql);
+                m_session.CreateQuery(hql).ExecuteUpdate();
 
                 tr.Commit();
 
