@@ -145,8 +145,8 @@ namespace GalviRio.NDBHelper.Base.Repository
                 m_session = GetCurrentSession();
                 ITransaction tr = m_session.BeginTransaction();
 
-                // The HQL string is passed straight to the stateless session's Delete.
-                m_session.Delete(hql);
+                // The HQL delete statement is run as a bulk query.
+                m_session.CreateQuery(hql).ExecuteUpdate();
 
                 tr.Commit();
 
