@@ -218,9 +218,9 @@ namespace GalviRio.NDBHelper.Base.Repository
                 // before commit.
                 foreach (T entity in entities)
                 {
-                    // Uses Save, not SaveOrUpdate, so Update(IEnumerable) inserts rather than
-                    // updating existing rows.
-                    m_session.Save(entity);
+                    // Uses SaveOrUpdate, so Update(IEnumerable) updates existing rows and inserts
+                    // new ones.
+                    m_session.SaveOrUpdate(entity);
                 }
                 transaction.Commit();
                 return;
