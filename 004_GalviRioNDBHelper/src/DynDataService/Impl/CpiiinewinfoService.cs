@@ -27,7 +27,7 @@ namespace GalviRio.NDBHelper.DynDataService.Impl
             // conversion. An empty list yields In(''), which matches no numeric split number.
             string strids = "'" + string.Join("','", spliteList) + "'";
             // The result is ordered by CP3D_GTDK ascending, whatever order the ids were passed in.
-            string sql = " SELECT * from cpiiinewinfo_" + lineCode + "  s where s.CP3D_SplitNo In(" + strids + ") order by  CP3D_GTDK asc";
+            string sql = " SELECT * from cpiiinewinfo_" + RailcpiiipinfoService.SafeTableSuffix(lineCode) + "  s where s.CP3D_SplitNo In(" + strids + ") order by  CP3D_GTDK asc";
             IQuery query = this.GetCurrentSession()
                 .CreateSQLQuery(sql);
             query.SetResultTransformer(new AliasToBeanResultTransformer(typeof(Cpiiinewinfo)));
@@ -59,7 +59,7 @@ namespace GalviRio.NDBHelper.DynDataService.Impl
             {
                 whereSql += " Where CP3D_PointTravel = :travelType ";
             }
-            string sql = " SELECT * from cpiiinewinfo_" + lineCode + whereSql + " order by  CP3D_GTDK asc";
+            string sql = " SELECT * from cpiiinewinfo_" + RailcpiiipinfoService.SafeTableSuffix(lineCode) + whereSql + " order by  CP3D_GTDK asc";
             IQuery query = this.GetCurrentSession()
                 .CreateSQLQuery(sql);
             // The parameter is set only when the WHERE clause exists, because setting an unused

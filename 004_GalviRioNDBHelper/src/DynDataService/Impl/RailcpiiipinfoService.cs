@@ -92,7 +92,7 @@ namespace GalviRio.NDBHelper.DynDataService.Impl
         /// <summary>
         /// 只保留表名后缀中的字母、数字和下划线
         /// </summary>
-        private static String SafeTableSuffix(String lineCode)
+        internal static String SafeTableSuffix(String lineCode)
         {
             // Char.IsLetterOrDigit also accepts non-ASCII letters and digits, so those survive
             // into the table name. For example, "L-01 A" becomes "L01A".
