@@ -370,9 +370,9 @@ namespace GalviRio.NDBHelper.DynDataService.Impl
         public IVo<Object> FindLessThanChainage(string lineCode, double chainage, int spliteNum, int obsNum, int count, string prjNo)
         {
             IStatelessSession session = this.GetCurrentSession();
-            // Ordered ascending with LIMIT, so it returns the count rows with the lowest mileage
-            // up to chainage + 0.3, not the ones nearest chainage.
-            string sql = " Select * from sleeperoutgeoinfo_result_" + lineCode + "  where  SleeperDK <= :chaiange  And ObsNum =:obsNum  And SplitNum=:spliteId And  ProjectNo =:projectNo order by  SleeperDK ASC Limit 0, :count";
+            // Takes the count rows nearest chainage + 0.3 from below, then returns them in
+            // ascending mileage order.
+            string sql = " Select * from (Select * from sleeperoutgeoinfo_result_" + lineCode + "  where  SleeperDK <= :chaiange  And ObsNum =:obsNum  And SplitNum=:spliteId And  ProjectNo =:projectNo order by  SleeperDK DESC Limit 0, :count) t order by  SleeperDK ASC";
             ISQLQuery query = session.CreateSQLQuery(sql);
             query.SetString("projectNo", prjNo);
             query.SetDecimal("chaiange", (decimal)(chainage + 0.3));
