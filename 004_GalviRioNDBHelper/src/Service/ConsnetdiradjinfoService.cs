@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using NHibernate.Criterion;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Base.Vo;
@@ -46,17 +47,17 @@ namespace GalviRio.NDBHelper.Service
             insertValue.Append(SqlTextHelper.Escape(data.CRALineCode) + "','");
             insertValue.Append(SqlTextHelper.Escape(data.CRAStartPoint) + "','");
             insertValue.Append(SqlTextHelper.Escape(data.CRAEndPoint) + "',");
-            // These values are numeric and are written unquoted through default ToString(), up to
+            // These values are numeric and are written unquoted with invariant culture, up to
             // CRARi, which opens the remark quote.
-            insertValue.Append(data.CRAObsVal + ",");
-            insertValue.Append(data.CRAM + ",");
-            insertValue.Append(data.CRAV + ",");
-            insertValue.Append(data.CRAAdjustVal + ",");
-            insertValue.Append(data.CRARi + ",'");
+            insertValue.Append(Convert.ToString(data.CRAObsVal, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.CRAM, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.CRAV, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.CRAAdjustVal, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.CRARi, CultureInfo.InvariantCulture) + ",'");
             insertValue.Append(SqlTextHelper.Escape(data.CRARemark) + "',");
             // The two over-run values close the row without quotes.
-            insertValue.Append(data.CRAMOverRun + ",");
-            insertValue.Append(data.CRAVOverRun);
+            insertValue.Append(Convert.ToString(data.CRAMOverRun, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.CRAVOverRun, CultureInfo.InvariantCulture));
             insertValue.Append(")");
             return insertValue.ToString();
         }
