@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using NHibernate.Criterion;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Base.Vo;
@@ -49,17 +50,17 @@ namespace GalviRio.NDBHelper.Service
             insertValue.Append(data.CSAConsID + ",'");
             insertValue.Append(SqlTextHelper.Escape(data.CSAStartPoint) + "','");
             insertValue.Append(SqlTextHelper.Escape(data.CSAEndPoint) + "',");
-            // Observed value, error, correction, adjusted value and ri are unquoted, through
-            // default ToString().
-            insertValue.Append(data.CSAObsVal + ",");
-            insertValue.Append(data.CSAM + ",");
-            insertValue.Append(data.CSAV + ",");
-            insertValue.Append(data.CSAAdjustVal + ",");
-            insertValue.Append(data.CSARi + ",'");
+            // Observed value, error, correction, adjusted value and ri are unquoted, formatted
+            // with the invariant culture.
+            insertValue.Append(Convert.ToString(data.CSAObsVal, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.CSAM, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.CSAV, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.CSAAdjustVal, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.CSARi, CultureInfo.InvariantCulture) + ",'");
             insertValue.Append(SqlTextHelper.Escape(data.CSARemark) + "',");
             // The over-run values close the row unquoted.
-            insertValue.Append(data.CSAMOverRun + ",");
-            insertValue.Append(data.CSAVOverRun);
+            insertValue.Append(Convert.ToString(data.CSAMOverRun, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.CSAVOverRun, CultureInfo.InvariantCulture));
             insertValue.Append(")");
             return insertValue.ToString();
         }
