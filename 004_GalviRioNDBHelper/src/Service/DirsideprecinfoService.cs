@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using GalviRio.NDBHelper.Model;
 using GalviRio.NDBHelper.DAO;
 using GalviRio.NDBHelper.SqlStatement.Columns;
@@ -45,15 +47,15 @@ namespace GalviRio.NDBHelper.Service
             strRet.Append(data.DSPConsId.ToString() + ",'");
             strRet.Append(SqlValue.Escape(data.DSPStartPoint) + "','");
             strRet.Append(SqlValue.Escape(data.DSPEndPoint) + "',");
-            // Numeric fields are written without quotes using the current culture's number format.
-            strRet.Append(data.DSPA.ToString() + ",");
-            strRet.Append(data.DSPMA.ToString() + ",");
-            strRet.Append(data.DSPS.ToString() + ",");
-            strRet.Append(data.DSPMS.ToString() + ",");
-            strRet.Append(data.DSPSRatioMS.ToString() + ",");
-            strRet.Append(data.DSPE.ToString() + ",");
-            strRet.Append(data.DSPF.ToString() + ",");
-            strRet.Append(data.DSPT.ToString() + ",'");
+            // Numeric fields are written without quotes using the invariant culture's number format.
+            strRet.Append(Convert.ToString(data.DSPA, CultureInfo.InvariantCulture) + ",");
+            strRet.Append(Convert.ToString(data.DSPMA, CultureInfo.InvariantCulture) + ",");
+            strRet.Append(Convert.ToString(data.DSPS, CultureInfo.InvariantCulture) + ",");
+            strRet.Append(Convert.ToString(data.DSPMS, CultureInfo.InvariantCulture) + ",");
+            strRet.Append(Convert.ToString(data.DSPSRatioMS, CultureInfo.InvariantCulture) + ",");
+            strRet.Append(Convert.ToString(data.DSPE, CultureInfo.InvariantCulture) + ",");
+            strRet.Append(Convert.ToString(data.DSPF, CultureInfo.InvariantCulture) + ",");
+            strRet.Append(Convert.ToString(data.DSPT, CultureInfo.InvariantCulture) + ",'");
 
             strRet.Append(SqlValue.Escape(data.DSPRemark) + "',");
             strRet.Append(data.DSPMAOverRun.ToString() + ",");
