@@ -36,12 +36,12 @@ namespace GalviRio.NDBHelper.Service.Impl
         /// <summary>
         /// Selects grade change points from the greatest one at or below startDk up to the least
         /// one at or above endDk. Both ends are included, so the grades around the range are
-        /// covered. The two subqueries are not restricted by line code.
+        /// covered. The two subqueries are restricted to the same line code.
         /// </summary>
         public IVo<Object> FindByLineCodeAndChainage(String lineCode, Decimal startDk, Decimal endDk)
         {
-            String strSql = @" SELECT *from gradientinfo  s where s.GA_3PerfortationDK >= (select max(GA_3PerfortationDK) from gradientinfo   where GA_3PerfortationDK <=" + startDk.ToString()
-                    + ") and  s.GA_3PerfortationDK <=(select min(GA_3PerfortationDK) from gradientinfo   where GA_3PerfortationDK >=" + endDk.ToString() + ")" + "  and GA_RailWayNo ='" + EscapeSqlValue(lineCode) + "'";
+            String strSql = @" SELECT *from gradientinfo  s where s.GA_3PerfortationDK >= (select max(GA_3PerfortationDK) from gradientinfo   where GA_3PerfortationDK <=" + startDk.ToString() + " and GA_RailWayNo ='" + EscapeSqlValue(lineCode) + "'"
+                    + ") and  s.GA_3PerfortationDK <=(select min(GA_3PerfortationDK) from gradientinfo   where GA_3PerfortationDK >=" + endDk.ToString() + " and GA_RailWayNo ='" + EscapeSqlValue(lineCode) + "'" + ")" + "  and GA_RailWayNo ='" + EscapeSqlValue(lineCode) + "'";
             return this.FindAllBySql(strSql);
         }
 
