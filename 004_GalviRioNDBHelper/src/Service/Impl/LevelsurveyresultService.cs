@@ -1,6 +1,7 @@
 using NHibernate;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Base.Utils;
@@ -105,11 +106,11 @@ namespace GalviRio.NDBHelper.Service.Impl
             strBuilder.Append(EscapeSqlValue(item.LSRJobCode) + "','");
             strBuilder.Append(EscapeSqlValue(item.LSRSurveyPoint) + "','");
             strBuilder.Append(EscapeSqlValue(item.LSRSurveyType) + "',");
-            strBuilder.Append(item.LSRSurveyValue.ToString() + ",");
-            strBuilder.Append(item.LSRPointError.ToString() + ",'");
-            strBuilder.Append(item.LSRSurveyTime.ToString("yyyy-MM-dd HH:mm:ss") + "','");
-            strBuilder.Append(item.LSRUploadTime.ToString("yyyy-MM-dd HH:mm:ss") + "',");
-            strBuilder.Append(item.LSRDeltaValue.ToString() + ",");
+            strBuilder.Append(Convert.ToString(item.LSRSurveyValue, CultureInfo.InvariantCulture) + ",");
+            strBuilder.Append(Convert.ToString(item.LSRPointError, CultureInfo.InvariantCulture) + ",'");
+            strBuilder.Append(item.LSRSurveyTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "','");
+            strBuilder.Append(item.LSRUploadTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "',");
+            strBuilder.Append(Convert.ToString(item.LSRDeltaValue, CultureInfo.InvariantCulture) + ",");
             strBuilder.Append("'" + EscapeSqlValue(item.LSRSurveyStatus) + "','");
             strBuilder.Append(EscapeSqlValue(item.LSRDataSource) + "')");
             return strBuilder.ToString();
