@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using MySql.Data.MySqlClient;
@@ -37,9 +38,9 @@ namespace GalviRio.NDBHelper.Service.Impl
                 append = "  And t.travelType in (0," + travelType + ")";
             }
             // status 100 marks frozen rows, so the status<100 condition excludes them. The
-            // chainage numbers are concatenated into the SQL text with the current culture's
+            // chainage numbers are concatenated into the SQL text with the invariant culture's
             // number format.
-            var sql = "Select * from triangle_elevation_difference t where t.lineCode ='"+EscapeSql(lineCode)+"' and t.chainage  >= "+startDk+" and t.chainage <= "+endDk+" and t.status<100  "+append+"";
+            var sql = "Select * from triangle_elevation_difference t where t.lineCode ='"+EscapeSql(lineCode)+"' and t.chainage  >= "+startDk.ToString(CultureInfo.InvariantCulture)+" and t.chainage <= "+endDk.ToString(CultureInfo.InvariantCulture)+" and t.status<100  "+append+"";
             var iVo = this.FindAllBySql(sql);
             if (!iVo.IsSuccess())
             {
@@ -119,15 +120,15 @@ namespace GalviRio.NDBHelper.Service.Impl
             // The value order must match the column list from
             // TriangleelevationdifferenceReflection: line code, chainage, start, end, distance,
             // difference, travel type, station number, status. Strings are quoted and escaped;
-            // numbers are written as they are.
+            // numbers are written with the invariant culture.
             StringBuilder sb = new StringBuilder();
             sb.Append("('");
             sb.Append(EscapeSql(data.LineCode) + "',");
-            sb.Append(data.Chainage + ",'");
+            sb.Append(Convert.ToString(data.Chainage, CultureInfo.InvariantCulture) + ",'");
             sb.Append(EscapeSql(data.StartPoint) + "','");
             sb.Append(EscapeSql(data.EndPoint) + "',");
-            sb.Append(data.LevelDist + ",");
-            sb.Append(data.LevelDiff + ",");
+            sb.Append(Convert.ToString(data.LevelDist, CultureInfo.InvariantCulture) + ",");
+            sb.Append(Convert.ToString(data.LevelDiff, CultureInfo.InvariantCulture) + ",");
             sb.Append(data.TravelType + ",");
             sb.Append(data.StaNum + ",");
             sb.Append(data.Status);
