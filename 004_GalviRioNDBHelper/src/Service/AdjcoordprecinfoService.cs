@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Model;
 using GalviRio.NDBHelper.Base.Vo;
@@ -41,16 +42,16 @@ namespace GalviRio.NDBHelper.Service
             insertValue.Append("('");
             insertValue.Append(SqlTextHelper.Escape(data.ACPLineCode) + "','");
             insertValue.Append(SqlTextHelper.Escape(data.ACPPointName) + "',");
-            // Numbers are appended through default ToString() with no quotes, so the value text
+            // Numbers are appended with the invariant culture and no quotes, so the value text
             // must parse as a SQL number.
-            insertValue.Append(data.ACPX + ",");
-            insertValue.Append(data.ACPY + ",");
-            insertValue.Append(data.ACPMX + ",");
-            insertValue.Append(data.ACPMY + ",");
-            insertValue.Append(data.ACPMP + ",");
-            insertValue.Append(data.ACPE + ",");
-            insertValue.Append(data.ACPF + ",");
-            insertValue.Append(data.ACPT + ",'");
+            insertValue.Append(Convert.ToString(data.ACPX, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.ACPY, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.ACPMX, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.ACPMY, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.ACPMP, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.ACPE, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.ACPF, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.ACPT, CultureInfo.InvariantCulture) + ",'");
             insertValue.Append(SqlTextHelper.Escape(data.ACPRemark) + "',");
             // These three values follow the last text column and end the row unquoted. Adding a
             // column means changing both this list and the reflected column string.

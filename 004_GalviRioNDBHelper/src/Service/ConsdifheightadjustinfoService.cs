@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Model;
 using GalviRio.NDBHelper.Base.Vo;
@@ -32,12 +33,12 @@ namespace GalviRio.NDBHelper.Service
             // inside their literal.
             insertValue.Append(SqlTextHelper.Escape(data.ADHFROM) + "','");
             insertValue.Append(SqlTextHelper.Escape(data.ADHTo) + "',");
-            // Observed value, error, correction and result are written through default ToString()
-            // with no quotes.
-            insertValue.Append(data.ADHVALUE + ",");
-            insertValue.Append(data.ADHMdh + ",");
-            insertValue.Append(data.ADHV + ",");
-            insertValue.Append(data.ADHRESULT + ",'");
+            // Observed value, error, correction and result are written with the invariant culture
+            // and no quotes.
+            insertValue.Append(Convert.ToString(data.ADHVALUE, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.ADHMdh, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.ADHV, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.ADHRESULT, CultureInfo.InvariantCulture) + ",'");
             insertValue.Append(SqlTextHelper.Escape(data.ADHProjectNo) + "',");
             // The two trailing values close the row unquoted.
             insertValue.Append(data.ADHMdhOverRun + ",");

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Model;
 using GalviRio.NDBHelper.Base.Vo;
@@ -34,11 +35,11 @@ namespace GalviRio.NDBHelper.Service
             insertValue.Append(data.DHOConsID + "','");
             insertValue.Append(SqlTextHelper.Escape(data.DHOFrom) + "','");
             insertValue.Append(SqlTextHelper.Escape(data.DHOTo) + "',");
-            // Observation, distance and weight are numeric and are written unquoted through
-            // default ToString().
-            insertValue.Append(data.DHOObserve + ",");
-            insertValue.Append(data.DHODistance + ",");
-            insertValue.Append(data.DHOWeight);
+            // Observation, distance and weight are numeric and are written unquoted with the
+            // invariant culture.
+            insertValue.Append(Convert.ToString(data.DHOObserve, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.DHODistance, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.DHOWeight, CultureInfo.InvariantCulture));
             insertValue.Append(")");
             return insertValue.ToString();
         }

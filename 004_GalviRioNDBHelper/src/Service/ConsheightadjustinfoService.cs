@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Model;
 using GalviRio.NDBHelper.Base.Vo;
@@ -31,9 +32,9 @@ namespace GalviRio.NDBHelper.Service
             // The numeric ID closes the line-code literal and opens the quote for the point name.
             insertValue.Append(data.APHConsID + ",'");
             insertValue.Append(SqlTextHelper.Escape(data.APHName) + "',");
-            // Height, error and over-run flag follow unquoted, written through default ToString().
-            insertValue.Append(data.APHHeight + ",");
-            insertValue.Append(data.APHMh + ",");
+            // Height, error and over-run flag follow unquoted; numbers use the invariant culture.
+            insertValue.Append(Convert.ToString(data.APHHeight, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.APHMh, CultureInfo.InvariantCulture) + ",");
             insertValue.Append(data.APHMhOverRun);
             insertValue.Append(")");
             return insertValue.ToString();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using NHibernate;
 using NHibernate.Criterion;
@@ -27,9 +28,9 @@ namespace GalviRio.NDBHelper.Service {
             dataStr.Append(data.NearCSplite.ToString() + ",");
             dataStr.Append(data.NearCConsID.ToString() + ",'");
             dataStr.Append(EscapeSqlValue(data.NearCName) + "',");
-            dataStr.Append(data.NearCX.ToString() + ",");
-            // NearCY is appended through its own ToString, unquoted like the other numeric fields.
-            dataStr.Append(data.NearCY);
+            dataStr.Append(data.NearCX.ToString(CultureInfo.InvariantCulture) + ",");
+            // NearCY is appended with the invariant culture, unquoted like the other numeric fields.
+            dataStr.Append(Convert.ToString(data.NearCY, CultureInfo.InvariantCulture));
             dataStr.Append(")");
             return dataStr.ToString();
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Model;
 using GalviRio.NDBHelper.Base.Vo;
@@ -57,15 +58,15 @@ namespace GalviRio.NDBHelper.Service
             insertValue.Append(SqlTextHelper.Escape(data.DSPStartPoint) + "','");
             insertValue.Append(SqlTextHelper.Escape(data.DSPEndPoint) + "',");
             // The angle, distance, accuracy and ratio values through DSPT are unquoted numerics
-            // written through default ToString().
-            insertValue.Append(data.DSPA + ",");
-            insertValue.Append(data.DSPMA + ",");
-            insertValue.Append(data.DSPS + ",");
-            insertValue.Append(data.DSPMS + ",");
-            insertValue.Append(data.DSPSRatioMS + ",");
-            insertValue.Append(data.DSPE + ",");
-            insertValue.Append(data.DSPF + ",");
-            insertValue.Append(data.DSPT + ",'");
+            // written with the invariant culture.
+            insertValue.Append(Convert.ToString(data.DSPA, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.DSPMA, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.DSPS, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.DSPMS, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.DSPSRatioMS, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.DSPE, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.DSPF, CultureInfo.InvariantCulture) + ",");
+            insertValue.Append(Convert.ToString(data.DSPT, CultureInfo.InvariantCulture) + ",'");
             // The remark is escaped text. The two over-run values after it close the row unquoted.
             insertValue.Append(SqlTextHelper.Escape(data.DSPRemark) + "',");
             insertValue.Append(data.DSPMAOverRun + ",");

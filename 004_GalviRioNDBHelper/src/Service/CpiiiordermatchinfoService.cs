@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using GalviRio.NDBHelper.Model;
 using GalviRio.NDBHelper.DAO;
 using GalviRio.NDBHelper.SqlStatement.Columns;
@@ -104,9 +105,9 @@ namespace GalviRio.NDBHelper.Service
             //起点和终点各扩展1公里
             startDk = startDk - 1000;
             endDk = endDk + 1000;
-            // The doubles go through ToString with the current culture, so a culture with a comma
-            // decimal separator would produce invalid SQL.
-            string sql = " Select * from cpiiiordermatchinfo t where t.COM_RailWayNo ='" + SqlValue.Escape(lineCode) + "'  And t.COM_DK >= " + startDk.ToString() + " And t.COM_DK <= " + endDk.ToString();
+            // The doubles go through ToString with the invariant culture, so a culture with a comma
+            // decimal separator cannot produce invalid SQL.
+            string sql = " Select * from cpiiiordermatchinfo t where t.COM_RailWayNo ='" + SqlValue.Escape(lineCode) + "'  And t.COM_DK >= " + startDk.ToString(CultureInfo.InvariantCulture) + " And t.COM_DK <= " + endDk.ToString(CultureInfo.InvariantCulture);
             IVo<object> retVo = this.FindAllBySql(sql);
             if (!retVo.IsSuccess())
             {

@@ -5,6 +5,7 @@ using GalviRio.NDBHelper.SqlStatement.ColumnsReflection;
 using GalviRio.NDBHelper.Base.Utils;
 using GalviRio.NDBHelper.Base.Vo;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace GalviRio.NDBHelper.Service
 {
@@ -156,7 +157,7 @@ namespace GalviRio.NDBHelper.Service
             }
 
             // Results are ordered by mid chainage, and both range ends are inclusive.
-            string sql = "Select * from  cpiiistabaseinfo s where s.CP3SBI_MidDK >= " + startDK.ToString() + " And s.CP3SBI_MidDK <=  " + endDK.ToString() + " And s.CP3SBI_LineCode in ('" + SqlValue.Escape(lineCode) + "') " + strJobType + strtravelType + " And s.CP3SBI_QualityStatus < 50  Order by CP3SBI_MidDK";
+            string sql = "Select * from  cpiiistabaseinfo s where s.CP3SBI_MidDK >= " + startDK.ToString(CultureInfo.InvariantCulture) + " And s.CP3SBI_MidDK <=  " + endDK.ToString(CultureInfo.InvariantCulture) + " And s.CP3SBI_LineCode in ('" + SqlValue.Escape(lineCode) + "') " + strJobType + strtravelType + " And s.CP3SBI_QualityStatus < 50  Order by CP3SBI_MidDK";
             IVo<object> retVo = this.FindAllBySql(sql);
             if (!retVo.IsSuccess())
             {
@@ -186,7 +187,7 @@ namespace GalviRio.NDBHelper.Service
                 default:
                     break;
             }
-            string sql = "Select * from  cpiiistabaseinfo s where s.CP3SBI_MidDK >= " + startDK.ToString() + " And s.CP3SBI_MidDK <=  " + endDK.ToString() + " And s.CP3SBI_LineCode in ('" + SqlValue.Escape(lineCode) + "') " + strJobType + strtravelType + " And s.CP3SBI_QualityStatus < 50 Order by CP3SBI_MidDK";
+            string sql = "Select * from  cpiiistabaseinfo s where s.CP3SBI_MidDK >= " + startDK.ToString(CultureInfo.InvariantCulture) + " And s.CP3SBI_MidDK <=  " + endDK.ToString(CultureInfo.InvariantCulture) + " And s.CP3SBI_LineCode in ('" + SqlValue.Escape(lineCode) + "') " + strJobType + strtravelType + " And s.CP3SBI_QualityStatus < 50 Order by CP3SBI_MidDK";
             IVo<object> retVo = this.FindAllBySql(sql);
             if (!retVo.IsSuccess())
             {
@@ -216,7 +217,7 @@ namespace GalviRio.NDBHelper.Service
                 default:
                     break;
             }
-            string sql = "Select * from  cpiiistabaseinfo s where s.CP3SBI_MidDK >= " + startDK.ToString() + " And s.CP3SBI_MidDK <=  " + endDK.ToString() + " And s.CP3SBI_LineCode in ('" + SqlValue.Escape(lineCode) + "') " + strJobType + strtravelType + " And s.CP3SBI_QualityStatus <50 Order by CP3SBI_MidDK";
+            string sql = "Select * from  cpiiistabaseinfo s where s.CP3SBI_MidDK >= " + startDK.ToString(CultureInfo.InvariantCulture) + " And s.CP3SBI_MidDK <=  " + endDK.ToString(CultureInfo.InvariantCulture) + " And s.CP3SBI_LineCode in ('" + SqlValue.Escape(lineCode) + "') " + strJobType + strtravelType + " And s.CP3SBI_QualityStatus <50 Order by CP3SBI_MidDK";
             IVo<object> retVo = this.FindAllBySql(sql);
             if (!retVo.IsSuccess())
             {
@@ -247,7 +248,7 @@ namespace GalviRio.NDBHelper.Service
                 default:
                     break;
             }
-            string sql = "Select * from  cpiiistabaseinfo s where s.CP3SBI_MidDK >= " + startDK.ToString() + " And s.CP3SBI_MidDK <=  " + endDK.ToString() + " And s.CP3SBI_ProjectNo in ('" + SqlValue.Escape(prjNo) + "') "  + strtravelType + " And s.CP3SBI_QualityStatus <50 Order by CP3SBI_MidDK";
+            string sql = "Select * from  cpiiistabaseinfo s where s.CP3SBI_MidDK >= " + startDK.ToString(CultureInfo.InvariantCulture) + " And s.CP3SBI_MidDK <=  " + endDK.ToString(CultureInfo.InvariantCulture) + " And s.CP3SBI_ProjectNo in ('" + SqlValue.Escape(prjNo) + "') "  + strtravelType + " And s.CP3SBI_QualityStatus <50 Order by CP3SBI_MidDK";
             IVo<object> retVo = this.FindAllBySql(sql);
             if (!retVo.IsSuccess())
             {

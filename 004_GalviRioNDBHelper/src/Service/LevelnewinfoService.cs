@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using NHibernate.Criterion;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Base.Vo;
@@ -56,9 +57,9 @@ namespace GalviRio.NDBHelper.Service {
             // rounding, e.g. 100.0 to 200.0 becomes 99.9999 to 200.0001.
             startDK = startDK - 0.0001;
             endDK = endDK + 0.0001;
-            // The doubles go in through ToString, so the SQL depends on the current culture using
+            // The doubles go in through ToString with the invariant culture, so the SQL always uses
             // '.' as the decimal mark.
-            string sql = " SELECT * from levelnewinfo  where   LBP_RailWayNo ='" + EscapeSqlValue(lineCode) + "' And LBP_DK>="+startDK.ToString()+" And LBP_DK<="+endDK.ToString()+" Order by  LBP_Name ";
+            string sql = " SELECT * from levelnewinfo  where   LBP_RailWayNo ='" + EscapeSqlValue(lineCode) + "' And LBP_DK>="+startDK.ToString(CultureInfo.InvariantCulture)+" And LBP_DK<="+endDK.ToString(CultureInfo.InvariantCulture)+" Order by  LBP_Name ";
             IVo<Object> levelNewList = FindAllBySql(sql);
             if (!levelNewList.IsSuccess())
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using NHibernate;
 using NHibernate.Criterion;
@@ -26,7 +27,7 @@ namespace GalviRio.NDBHelper.Service {
             dataStr.Append(EscapeSqlValue(data.NearHLineCode) + "',");
             dataStr.Append(data.NearHConsID.ToString() + ",'");
             dataStr.Append(EscapeSqlValue(data.NearHName) + "',");
-            dataStr.Append(data.NearHH);
+            dataStr.Append(Convert.ToString(data.NearHH, CultureInfo.InvariantCulture));
             dataStr.Append(")");
             return dataStr.ToString();
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using NHibernate.Criterion;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Base.Utils;
@@ -68,7 +69,7 @@ namespace GalviRio.NDBHelper.Service {
                 levelingStr = " And s.PB_SubPrjType <> '三角高程测量'";
             }
             // The bounds are not swapped or widened, so a reversed range returns nothing.
-            string sql = "Select * from  v_staadjbaseinfo s where s.SABI_StaDK >= " + startDK.ToString() + " And s.SABI_StaDK <=  " + endDK.ToString() + " And s.RWB_FatherNo in ('"+EscapeSqlValue(lineCode)+"') "+levelingStr+" Order by SABI_StaDK";
+            string sql = "Select * from  v_staadjbaseinfo s where s.SABI_StaDK >= " + startDK.ToString(CultureInfo.InvariantCulture) + " And s.SABI_StaDK <=  " + endDK.ToString(CultureInfo.InvariantCulture) + " And s.RWB_FatherNo in ('"+EscapeSqlValue(lineCode)+"') "+levelingStr+" Order by SABI_StaDK";
             return FindAllBySql(sql);
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using NHibernate.Criterion;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Base.Vo;
@@ -38,7 +39,7 @@ namespace GalviRio.NDBHelper.Service {
         {
             // Both bounds are inclusive; unlike the leveling-point query, they are neither swapped
             // nor padded.
-            string sql = "Select * from  v_staadjleveldiffbaseinfo s where s.COM_DK >= " + startDK.ToString() + " And s.COm_DK <=  " + endDK.ToString() + " And s.RWB_FatherNo in ('" + EscapeSqlValue(lineCode) + "') Order by COM_DK";
+            string sql = "Select * from  v_staadjleveldiffbaseinfo s where s.COM_DK >= " + startDK.ToString(CultureInfo.InvariantCulture) + " And s.COm_DK <=  " + endDK.ToString(CultureInfo.InvariantCulture) + " And s.RWB_FatherNo in ('" + EscapeSqlValue(lineCode) + "') Order by COM_DK";
             return FindAllBySql(sql);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using GalviRio.NDBHelper.Base.Service;
@@ -184,9 +185,9 @@ namespace GalviRio.NDBHelper.DynDataService.Impl
         public IVo<Object> FindMoreThanMileage(String lineCode, double chainage, int spliteNum, Int32 obsNum, string prjNo)
         {
             // The first query finds rows within ±0.3 of chainage in the given batch and split,
-            // only to learn which job they belong to. The doubles are formatted with the current
-            // culture's ToString, so a comma decimal separator would break the SQL.
-            string sql = " SELECT * from sleeperoutgeoinfo_result_" + lineCode + "  s where s.ProjectNo ='"+EscapeSqlValue(prjNo)+"' And s.SleeperDK >=" + (chainage - 0.3).ToString() + " And s.SleeperDK <=" + (chainage + 0.3).ToString() 
+            // only to learn which job they belong to. The doubles are formatted with the invariant
+            // culture, so the decimal separator is always a period.
+            string sql = " SELECT * from sleeperoutgeoinfo_result_" + lineCode + "  s where s.ProjectNo ='"+EscapeSqlValue(prjNo)+"' And s.SleeperDK >=" + (chainage - 0.3).ToString(CultureInfo.InvariantCulture) + " And s.SleeperDK <=" + (chainage + 0.3).ToString(CultureInfo.InvariantCulture) 
                 + " And s.ObsNum =" + obsNum.ToString() + " And s.SplitNum =" + spliteNum.ToString() + " order by  SleeperDK asc ";
             IVo<Object> vo1 = this.GetBySql(sql);
             if (!vo1.IsSuccess())
@@ -198,7 +199,7 @@ namespace GalviRio.NDBHelper.DynDataService.Impl
             // rather than an empty list, which the check above returns early on. The second query
             // then drops the batch and split filters and returns everything from that job at or
             // beyond chainage - 0.3.
-            sql = " SELECT * from sleeperoutgeoinfo_result_" + lineCode + " s where s.JobCode ='" + EscapeSqlValue(dataList[0].JobCode) + "' And s.ProjectNo ='"+EscapeSqlValue(prjNo)+"' And s.SleeperDK >=" + (chainage - 0.3).ToString() + " order by  SleeperDK Asc";
+            sql = " SELECT * from sleeperoutgeoinfo_result_" + lineCode + " s where s.JobCode ='" + EscapeSqlValue(dataList[0].JobCode) + "' And s.ProjectNo ='"+EscapeSqlValue(prjNo)+"' And s.SleeperDK >=" + (chainage - 0.3).ToString(CultureInfo.InvariantCulture) + " order by  SleeperDK Asc";
             return this.GetBySql(sql);
         }
 
@@ -212,7 +213,7 @@ namespace GalviRio.NDBHelper.DynDataService.Impl
         public IVo<Object> FindLessThanMileage(string lineCode, double chainage, int spliteNum, int obsNum, string prjNo)
         { 
           
-            string sql = " SELECT * from sleeperoutgeoinfo_result_" + lineCode + "  s where s.ProjectNo ='"+EscapeSqlValue(prjNo)+"'  And s.SleeperDK <=" + (chainage + 0.3).ToString() + "  And s.SleeperDK >=" + (chainage - 0.3).ToString() 
+            string sql = " SELECT * from sleeperoutgeoinfo_result_" + lineCode + "  s where s.ProjectNo ='"+EscapeSqlValue(prjNo)+"'  And s.SleeperDK <=" + (chainage + 0.3).ToString(CultureInfo.InvariantCulture) + "  And s.SleeperDK >=" + (chainage - 0.3).ToString(CultureInfo.InvariantCulture) 
                 + "  And s.ObsNum =" + obsNum.ToString() + "  And s.SplitNum =" + spliteNum.ToString() + " order by  SleeperDK ASC ";
             IVo<Object> vo1 = this.GetBySql(sql);
             if (!vo1.IsSuccess())
@@ -222,7 +223,7 @@ namespace GalviRio.NDBHelper.DynDataService.Impl
             List<SleeperoutgeoinfoResult> dataList = (List<SleeperoutgeoinfoResult>)vo1.Data;
             // Mirror of FindMoreThanMileage: it returns the job's rows from the start up to
             // chainage + 0.3, still in ascending order.
-            sql = " SELECT * from sleeperoutgeoinfo_result_" + lineCode + " s where s.JobCode ='" + EscapeSqlValue(dataList[0].JobCode) + "' And s.ProjectNo ='"+EscapeSqlValue(prjNo)+"' And s.SleeperDK <=" + (chainage + 0.3).ToString() + " order by  SleeperDK Asc";
+            sql = " SELECT * from sleeperoutgeoinfo_result_" + lineCode + " s where s.JobCode ='" + EscapeSqlValue(dataList[0].JobCode) + "' And s.ProjectNo ='"+EscapeSqlValue(prjNo)+"' And s.SleeperDK <=" + (chainage + 0.3).ToString(CultureInfo.InvariantCulture) + " order by  SleeperDK Asc";
             return this.GetBySql(sql);
         }
         #endregion 指定里程及以后的
@@ -407,32 +408,32 @@ namespace GalviRio.NDBHelper.DynDataService.Impl
             // String fields are quoted and escaped. A null value escapes to null and concatenates
             // as empty quotes, so it is stored as an empty string, not SQL NULL.
             sb.Append("'" + EscapeSqlValue(data.SleeperName) + "',");
-            // Numbers use the current culture's ToString; a comma decimal separator would split
+            // Numbers use the invariant culture, so a comma decimal separator cannot split
             // one value into two.
-            sb.Append(data.SleeperDK.ToString() + ",");
-            sb.Append(data.DesignMiddleX.ToString() + ",");
-            sb.Append(data.DesignMiddleY.ToString() + ",");
-            sb.Append(data.DesignMiddleH.ToString() + ",");
-            sb.Append(data.RealMiddleX.ToString() + ",");
-            sb.Append(data.RealMiddleY.ToString() + ",");
-            sb.Append(data.RealMiddleH.ToString() + ",");
-            sb.Append(data.MiddleXYF.ToString() + ",");
-            sb.Append(data.MiddleHF.ToString() + ",");
-            sb.Append(data.LeftXYF.ToString() + ",");
-            sb.Append(data.RightXYF.ToString() + ",");
-            sb.Append(data.LeftHF.ToString() + ",");
-            sb.Append(data.RightHF.ToString() + ",");
-            sb.Append(data.DesignExtraHigh.ToString() + ",");
-            sb.Append(data.RealExtraHigh.ToString() + ",");
-            sb.Append(data.ExtraHighF.ToString() + ",");
-            sb.Append(data.DesignGauge.ToString() + ",");
-            sb.Append(data.RealGauge.ToString() + ",");
-            sb.Append(data.GaugeF.ToString() + ",");
+            sb.Append(data.SleeperDK.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.DesignMiddleX.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.DesignMiddleY.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.DesignMiddleH.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.RealMiddleX.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.RealMiddleY.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.RealMiddleH.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.MiddleXYF.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.MiddleHF.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.LeftXYF.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.RightXYF.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.LeftHF.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.RightHF.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.DesignExtraHigh.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.RealExtraHigh.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.ExtraHighF.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.DesignGauge.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.RealGauge.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(data.GaugeF.ToString(CultureInfo.InvariantCulture) + ",");
             sb.Append("'" + EscapeSqlValue(data.SlabName) + "',");
             sb.Append("'" + EscapeSqlValue(data.JobCode) + "',");
-            // The date is formatted with the current culture's ToString and a pattern; the pattern
+            // The date is formatted with the invariant culture's ToString and a pattern; the pattern
             // matches MySQL DATETIME text.
-            sb.Append("'" + data.ObsDate.ToString("yyyy-MM-dd HH:mm:ss") + "',");
+            sb.Append("'" + data.ObsDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "',");
             sb.Append(data.ObsNum.ToString() + ",");
             sb.Append(data.SplitNum.ToString() + ",");
             // Last field with no trailing comma; the field order must equal GetColumnsString.

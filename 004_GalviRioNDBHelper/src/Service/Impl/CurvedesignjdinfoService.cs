@@ -3,6 +3,7 @@ using NHibernate.Criterion;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Base.Utils;
@@ -209,7 +210,7 @@ namespace GalviRio.NDBHelper.Service.Impl
         /// </summary>
         public IVo<Object> GetByLineCodeAndChainage(String lineCode, Decimal startDk, Decimal endDk)
         {
-            String strSql = " SELECT * from curvedesignjdinfo  where CA_4ZHZYDK >= (select max(CA_4ZHZYDK) from  curvedesignjdinfo  where CA_4ZHZYDK <=" + startDk.ToString() + " And  CA_RailWayNo ='" + EscapeSqlValue(lineCode) + "') and  CA_5HZYZDK <=(select min(CA_5HZYZDK) from curvedesignjdinfo   where CA_5HZYZDK >=" + endDk.ToString() + " And  CA_RailWayNo ='" + EscapeSqlValue(lineCode) + "')  And  CA_RailWayNo ='" + EscapeSqlValue(lineCode) + "'";
+            String strSql = " SELECT * from curvedesignjdinfo  where CA_4ZHZYDK >= (select max(CA_4ZHZYDK) from  curvedesignjdinfo  where CA_4ZHZYDK <=" + startDk.ToString(CultureInfo.InvariantCulture) + " And  CA_RailWayNo ='" + EscapeSqlValue(lineCode) + "') and  CA_5HZYZDK <=(select min(CA_5HZYZDK) from curvedesignjdinfo   where CA_5HZYZDK >=" + endDk.ToString(CultureInfo.InvariantCulture) + " And  CA_RailWayNo ='" + EscapeSqlValue(lineCode) + "')  And  CA_RailWayNo ='" + EscapeSqlValue(lineCode) + "'";
             IVo<Object> Vo = this.FindAllBySql(strSql);
             if (!Vo.IsSuccess())
             {

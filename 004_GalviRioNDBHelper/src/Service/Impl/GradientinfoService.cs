@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Base.Utils;
 using GalviRio.NDBHelper.Base.Vo;
@@ -40,8 +41,8 @@ namespace GalviRio.NDBHelper.Service.Impl
         /// </summary>
         public IVo<Object> FindByLineCodeAndChainage(String lineCode, Decimal startDk, Decimal endDk)
         {
-            String strSql = @" SELECT *from gradientinfo  s where s.GA_3PerfortationDK >= (select max(GA_3PerfortationDK) from gradientinfo   where GA_3PerfortationDK <=" + startDk.ToString() + " and GA_RailWayNo ='" + EscapeSqlValue(lineCode) + "'"
-                    + ") and  s.GA_3PerfortationDK <=(select min(GA_3PerfortationDK) from gradientinfo   where GA_3PerfortationDK >=" + endDk.ToString() + " and GA_RailWayNo ='" + EscapeSqlValue(lineCode) + "'" + ")" + "  and GA_RailWayNo ='" + EscapeSqlValue(lineCode) + "'";
+            String strSql = @" SELECT *from gradientinfo  s where s.GA_3PerfortationDK >= (select max(GA_3PerfortationDK) from gradientinfo   where GA_3PerfortationDK <=" + startDk.ToString(CultureInfo.InvariantCulture) + " and GA_RailWayNo ='" + EscapeSqlValue(lineCode) + "'"
+                    + ") and  s.GA_3PerfortationDK <=(select min(GA_3PerfortationDK) from gradientinfo   where GA_3PerfortationDK >=" + endDk.ToString(CultureInfo.InvariantCulture) + " and GA_RailWayNo ='" + EscapeSqlValue(lineCode) + "'" + ")" + "  and GA_RailWayNo ='" + EscapeSqlValue(lineCode) + "'";
             return this.FindAllBySql(strSql);
         }
 

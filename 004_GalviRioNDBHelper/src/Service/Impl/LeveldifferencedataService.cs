@@ -1,6 +1,7 @@
 using NHibernate;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using GalviRio.NDBHelper.Base.Service;
 using GalviRio.NDBHelper.Base.Utils;
@@ -98,7 +99,7 @@ namespace GalviRio.NDBHelper.Service.Impl
 
         /// <summary>
         /// The value order must match GetColumnsString exactly. Strings are quoted and escaped;
-        /// numbers are written using the current ToString formatting.
+        /// numbers are written with the invariant culture.
         /// </summary>
         private String GetValueString(Leveldifferencedata item)
         {
@@ -107,12 +108,12 @@ namespace GalviRio.NDBHelper.Service.Impl
             strBuilder.Append(EscapeSqlValue(item.HDDJobCode) + "','");
             strBuilder.Append(EscapeSqlValue(item.HDDStartPoint) + "','");
             strBuilder.Append(EscapeSqlValue(item.HDDEndPoint) + "',");
-            strBuilder.Append(item.HDDLevelDiff.ToString() + ",");
-            strBuilder.Append(item.HDDLevelDistance.ToString() + ",");
-            strBuilder.Append(item.HDDLevelWeight.ToString() + ",");
-            strBuilder.Append(item.HDDLevelV.ToString() + ",");
-            strBuilder.Append(item.HDDLevelRlt.ToString() + ",");
-            strBuilder.Append(item.HDDLevelRelError.ToString() + ",");
+            strBuilder.Append(item.HDDLevelDiff.ToString(CultureInfo.InvariantCulture) + ",");
+            strBuilder.Append(item.HDDLevelDistance.ToString(CultureInfo.InvariantCulture) + ",");
+            strBuilder.Append(item.HDDLevelWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strBuilder.Append(item.HDDLevelV.ToString(CultureInfo.InvariantCulture) + ",");
+            strBuilder.Append(item.HDDLevelRlt.ToString(CultureInfo.InvariantCulture) + ",");
+            strBuilder.Append(item.HDDLevelRelError.ToString(CultureInfo.InvariantCulture) + ",");
             strBuilder.Append(item.HDDStationNum + ")");
             return strBuilder.ToString();
         }
