@@ -225,6 +225,27 @@ namespace GalviRio.Tests
         }
 
         [Fact]
+        public void CpiiiRepair_DownAndUpTrackFactsBothStored()
+        {
+            AddJob();
+            AddLine(Up);
+            AddGradient(Up);
+            AddLine(fam + "2");
+            AddGradient(fam + "2");
+            AddCpiiiPoints();
+            var results = dao.GetCpiiiresultinfoService();
+            Add(results, new Cpiiiresultinfo { CPIIIJobCode = Job, CPIIIProjectNo = fam, CPIIIPointTravel = "下行", CPIIISpliteId = 1, CPIIIPointName = "C2", CPIIICoordX = 3280300m, CPIIICoordY = 480002.5m, CPIIICoordZ = 502.12m });
+            Add(results, new Cpiiiresultinfo { CPIIIJobCode = Job, CPIIIProjectNo = fam, CPIIIPointTravel = "上行", CPIIISpliteId = 1, CPIIIPointName = "C1", CPIIICoordX = 3280300m, CPIIICoordY = 479997.5m, CPIIICoordZ = 502.12m });
+
+            ResponseVo result = new CPIIIDataController().CalCpiiiChainageAndOffSet(Job);
+            cleanup.Add(() => dao.GetCpiiirepairfactService().DeleteByJobCode(Job));
+
+            Assert.Equal(Code.SUCCESS, result.Code);
+            var facts = Find(dao.GetCpiiirepairfactService(), new Cpiiirepairfact { CriJobCode = Job }, "CriJobCode");
+            Assert.Equal(new[] { "C1 上行", "C2 下行" }, facts.Select(r => r.CriPointName + " " + r.CriPointTravel).OrderBy(s => s).ToArray());
+        }
+
+        [Fact]
         public void CpiiiRepair_EmptyJobCodeRefused()
         {
             ResponseVo result = new CPIIIDataController().CalCpiiiChainageAndOffSet("");

@@ -78,6 +78,17 @@ namespace GalviRio.Tests
         }
 
         [Fact]
+        public void FreeNetLSAdjust_JobWithoutDataSkipped()
+        {
+            Seed();
+
+            ResponseVo vo = m_controller.FreeNetLSAdjust(new ParamAdjustRequestBody { JobCodes = new List<string> { Job1, "L3XJ3" }, KnownPointIds = KnownIds() });
+
+            Assert.Equal(Code.SUCCESS, vo.Code);
+            Assert.Equal(7, Rows("select APH_Name from freeheightadjustinfo where APH_JobCode is null and APH_Name like 'L3X%'").Count);
+        }
+
+        [Fact]
         public void ConstraintLSAdjust_FixesKnownHeights()
         {
             Seed();

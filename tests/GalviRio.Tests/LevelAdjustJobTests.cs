@@ -64,6 +64,17 @@ namespace GalviRio.Tests
         }
 
         [Fact]
+        public void FreeNetLSAdjust_JobWithoutDataSkipped()
+        {
+            Seed();
+
+            ResponseVo vo = Controller.FreeNetLSAdjust(new ParamAdjustRequestBody { JobCodes = new List<string> { Job1, "L1AJ9" }, KnownPointIds = KnownIds() });
+
+            Assert.Equal(Code.SUCCESS, vo.Code);
+            Assert.Equal(4, Rows("select APH_Name from freeheightadjustinfo where APH_JobCode is null and APH_Name like 'L1A%'").Count);
+        }
+
+        [Fact]
         public void ConstraintLSAdjust_ReportsHeightsFromTheKnownPoints()
         {
             Seed();

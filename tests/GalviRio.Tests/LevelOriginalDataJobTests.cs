@@ -72,6 +72,19 @@ namespace GalviRio.Tests
         }
 
         [Fact]
+        public void CreateDifferenceFromOriData_OneSection_WritesIt()
+        {
+            Seed();
+            Exec("insert into levelsurveybaseinfo (LSB_JobCode, LSP_TempPointType) values ('L5XJ4', 1)");
+            Exec("insert into levelorigindata (LOD_JobCode, LOD_BSPName, LOD_BSPType, LOD_FSPName, LOD_FSPType, LOD_BSFirst, LOD_BSSecond, LOD_FSFirst, LOD_FSSecond,"
+                + " LOD_BSDisFirst, LOD_BSDisSecond, LOD_FSDisFirst, LOD_FSDisSecond) values ('L5XJ4', 'L5XCP2', 0, 'L5XCP1', 0, 1.1000, 1.1000, 1.5701, 1.5701, 41, 41, 41, 41)");
+            Exec("insert into jobbaseinfo (JB_JobCode, JB_ProjectNo, JB_LineCode, JB_JobType) values ('L5XJ4', ?, 'L5X01A', '高程-线上水准')", Project);
+
+            Assert.Equal(Code.SUCCESS, CreateDifferences("L5XJ4").Code);
+            Assert.Equal(-0.4701, D(Rows("select HDD_LevelDiff from leveldifferencedata where HDD_JobCode = 'L5XJ4'").Single()[0]));
+        }
+
+        [Fact]
         public void CompareToTrianguleLevelDiffRlt_ReportsDifferenceToTrigonometricHeights()
         {
             Seed();

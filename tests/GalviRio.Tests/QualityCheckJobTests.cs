@@ -145,6 +145,22 @@ namespace GalviRio.Tests
         }
 
         [Fact]
+        public void StationCheck_PrismHeightLeavesHorizontalDistances()
+        {
+            Seed(Job, "三维测量");
+            Exec("update cpiiioriobsinfo set CP3OO_MBHigh = 0.2 where CP3OO_JobCode = ?", Job);
+
+            Assert.Equal(Code.SUCCESS, new QualityCheckController().StationCheck(Job).Code);
+            Sta s = Stations[0];
+            IList<object[]> means = Rows("select SABI_Distance from staadjbaseinfo where SABI_JobCode = ? and SABI_StaName = ? order by SABI_ID", Job, s.Name);
+            Assert.Equal(s.Order.Count, means.Count);
+            for (int i = 0; i < means.Count; i++)
+            {
+                Near(Dist(s, s.Order[i]), D(means[i][0]), 0.0003);
+            }
+        }
+
+        [Fact]
         public void StationCheck_UnequalFaces_StopsWithTheRawDataError()
         {
             Seed(Job, "三维测量");

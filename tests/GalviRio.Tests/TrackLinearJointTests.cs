@@ -79,6 +79,20 @@ namespace GalviRio.Tests
         }
 
         [Fact]
+        public void JointData_VerticalWeightAppliedToVerticalOnly()
+        {
+            var max = new MTrackLDataInfo { Chainage = 105.4, CenterVertOfs = 2.0, SuperElevationOfs = 2.0 };
+            RequestJointModel request = Request(null, max, JointMethod.AFTER);
+            request.JointLimit.VerticalP = 1;
+
+            var joined = (MTrackLDataInfo[])new TrackLinearJointBusinessLogic().JointData(request).Data;
+
+            // Vertical: the mean of the joint point and the run (weight 1); superelevation: the joint point.
+            Assert.Equal(1.0, joined[9].CenterVertOfs, 9);
+            Assert.Equal(2.0, joined[9].SuperElevationOfs, 9);
+        }
+
+        [Fact]
         public void JointData_GaugeDifferenceOverLimit_Fails()
         {
             // Gauge differs by 2.5 mm at the small end, over the 2 mm limit.
