@@ -1,13 +1,13 @@
 #!/usr/bin/env bash
 # Starts the web application on 127.0.0.1: the database (db/db.sh), a build of the web project,
-# fastcgi-mono-server4 with the web root 005_GalviRioWebAPIControllers, and nginx in front of it.
+# fastcgi-mono-server4 with the web root GalviRio.WebAPI, and nginx in front of it.
 # PORT sets the port (default 8080), FCGI_PORT the FastCGI port behind nginx (default PORT+1).
 # Ctrl-C stops what this script started. Logs, nginx files and relative settings folders
 # (AdjRltFileDir) are in .run/, the server's working folder.
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT="$(pwd)"
-WEB="$ROOT/005_GalviRioWebAPIControllers"
+WEB="$ROOT/GalviRio.WebAPI"
 BIN="$WEB/bin"
 RUN="$ROOT/.run"
 PORT="${PORT:-8080}"

@@ -6,9 +6,9 @@ using Xunit;
 namespace GalviRio.Tests
 {
     /// <summary>
-    /// The 001 geodesy wrappers, called the way 003 calls them: GeoCoordTransferConverter as
-    /// LineCalBusinessLogic.PointToGeoCoord, MMeasGaussPrjCorrect as
-    /// LSEUnCPlaneAdjustment.CalGaussPrjCorrect.
+    /// The Core_Algorithm_CLibrary geodesy wrappers, called the way GalviRio.DataProcess calls
+    /// them: GeoCoordTransferConverter as LineCalBusinessLogic.PointToGeoCoord,
+    /// MMeasGaussPrjCorrect as LSEUnCPlaneAdjustment.CalGaussPrjCorrect.
     /// </summary>
     public class GeodesyTests
     {
