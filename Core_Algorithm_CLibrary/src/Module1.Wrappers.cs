@@ -10,7 +10,7 @@ internal partial class Module1
 	/// <summary>
 	/// Text of an engine error code; null when there is no error.
 	/// </summary>
-	internal static string afc(int errorCode)
+	internal static string ToManagedString(int errorCode)
 	{
 		return OperationInterface.ERROR_CODE_TO_STR((CoordinateErrorCode)errorCode);
 	}
@@ -18,7 +18,7 @@ internal partial class Module1
 	/// <summary>
 	/// ParamLevelAdjust::LeastSquareAdjust; virtual, so a free net runs its own adjustment.
 	/// </summary>
-	internal static bool ave(ParamLevelAdjust a)
+	internal static bool LeastSquareAdjust(ParamLevelAdjust a)
 	{
 		return a.LeastSquareAdjust();
 	}
@@ -26,7 +26,7 @@ internal partial class Module1
 	/// <summary>
 	/// ParamLevelAdjust::CalParaAcy: redundancy r = n - t, ri = r / n.
 	/// </summary>
-	internal static LevelParameterAccuracy avr(ParamLevelAdjust a)
+	internal static LevelParameterAccuracy ParamLevelCalParaAcy(ParamLevelAdjust a)
 	{
 		return a.CalParaAcy();
 	}
@@ -35,9 +35,9 @@ internal partial class Module1
 	/// FreeNetLevelAdjust::CalParaAcy: the datum defect of 1 adds one to the redundancy, and the
 	/// ratio is taken again over the observation count.
 	/// </summary>
-	internal static LevelParameterAccuracy aft(FreeNetLevelAdjust a)
+	internal static LevelParameterAccuracy FreeNetLevelCalParaAcy(FreeNetLevelAdjust a)
 	{
-		LevelParameterAccuracy ptr = avr(a);
+		LevelParameterAccuracy ptr = ParamLevelCalParaAcy(a);
 		ptr.r = ptr.r + 1;
 		int num = ptr.r;
 		ptr.ri = (double)num / (double)ptr.luNumber;
@@ -47,7 +47,7 @@ internal partial class Module1
 	/// <summary>
 	/// ParamLevelAdjust::CalMd
 	/// </summary>
-	internal static void avo(ParamLevelAdjust a)
+	internal static void CalMd(ParamLevelAdjust a)
 	{
 		a.CalMd();
 	}
@@ -55,7 +55,7 @@ internal partial class Module1
 	/// <summary>
 	/// HelmertPlaneVarianceEstimation::LSAdjust; virtual, so the free net runs its own.
 	/// </summary>
-	internal static bool akb(HelmertPlaneVarianceEstimation a, double limit)
+	internal static bool LSAdjust(HelmertPlaneVarianceEstimation a, double limit)
 	{
 		return a.LSAdjust(limit);
 	}
@@ -63,7 +63,7 @@ internal partial class Module1
 	/// <summary>
 	/// LevelAdjustFileIO::SaveAdjustResultInfo (.ou1)
 	/// </summary>
-	internal static bool akj(LevelAdjustFileIO a, LevelAdjustResultInfo result, string fileName)
+	internal static bool LevelSaveAdjustResultInfo(LevelAdjustFileIO a, LevelAdjustResultInfo result, string fileName)
 	{
 		return a.SaveAdjustResultInfo(result, fileName);
 	}
@@ -71,7 +71,7 @@ internal partial class Module1
 	/// <summary>
 	/// PlaneAdjustFileIO::SaveAdjustResultInfo (.ou2)
 	/// </summary>
-	internal static bool azd(PlaneAdjustFileIO a, PlaneAdjustResultInformation result, string fileName)
+	internal static bool PlaneSaveAdjustResultInfo(PlaneAdjustFileIO a, PlaneAdjustResultInformation result, string fileName)
 	{
 		return a.SaveAdjustResultInfo(result, fileName);
 	}
@@ -79,7 +79,7 @@ internal partial class Module1
 	/// <summary>
 	/// PlaneAdjustFileIO::SaveAdjustToMapFile
 	/// </summary>
-	internal static bool azf(PlaneAdjustFileIO a, PlaneAdjustResultInformation result, string fileName)
+	internal static bool SaveAdjustToMapFile(PlaneAdjustFileIO a, PlaneAdjustResultInformation result, string fileName)
 	{
 		return a.SaveAdjustToMapFile(result, fileName);
 	}
@@ -87,7 +87,7 @@ internal partial class Module1
 	/// <summary>
 	/// PlaneAdjustFileIO::SaveLimitOverRunInfo (.over)
 	/// </summary>
-	internal static bool azg(PlaneAdjustFileIO a, PlaneAdjustResultInformation result, string fileName, PlaneAdjustLimitErrorInfo limitErrorInfo)
+	internal static bool SaveLimitOverRunInfo(PlaneAdjustFileIO a, PlaneAdjustResultInformation result, string fileName, PlaneAdjustLimitErrorInfo limitErrorInfo)
 	{
 		return a.SaveLimitOverRunInfo(result, fileName, limitErrorInfo);
 	}

@@ -576,7 +576,7 @@ internal partial class Module1
 	/// Radians to decimal degrees. It uses a truncated value of pi, so the result differs slightly
 	/// from a conversion that uses Math.PI.
 	/// </summary>
-	internal static double xa(double rad)
+	internal static double RadianToDegree(double rad)
 	{
 		return rad * 180.0 / 3.141592653589;
 	}
@@ -587,7 +587,7 @@ internal partial class Module1
 	/// 30.2999999 from losing a second when it is truncated. Example: 30.3000 becomes 303000, which
 	/// splits into 30°, 30' and 0", so the result is 109800" / 206264.806 ≈ 0.53233 rad.
 	/// </summary>
-	internal static double xb(double dmsValue)
+	internal static double DmsToRadian(double dmsValue)
 	{
 		dmsValue = dmsValue * 10000.0 + 1E-07;
 		double num;
@@ -635,10 +635,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Converts radians to the packed ddd.mmss form, the inverse of xb. Example: 0.53233 rad is
-	/// 109800", which gives 30° and 30', returned as 30.3000.
+	/// Converts radians to the packed ddd.mmss form, the inverse of DmsToRadian. Example: 0.53233
+	/// rad is 109800", which gives 30° and 30', returned as 30.3000.
 	/// </summary>
-	internal static double xd(double X)
+	internal static double RadianToDms(double X)
 	{
 		X *= 206264.80624709636;
 		int num2;
@@ -1395,7 +1395,7 @@ internal partial class Module1
 		adg(a);
 	}
 
-	internal unsafe static GeoCoordTransfer* adi(GeoCoordTransfer* a)
+	internal unsafe static GeoCoordTransfer* ConstructGeoCoordTransfer(GeoCoordTransfer* a)
 	{
 		*(double*)(void*)a = 52.35987755981667;
 		return a;
@@ -1407,10 +1407,10 @@ internal partial class Module1
 
 	/// <summary>
 	/// The offset transform between the coordinate systems named by the parameters. It works in
-	/// polar form around the origin using the factor stored at offset 0 by adi, then shifts by the
-	/// fixed offsets 0.0065 and 0.006.
+	/// polar form around the origin using the factor stored at offset 0 by
+	/// ConstructGeoCoordTransfer, then shifts by the fixed offsets 0.0065 and 0.006.
 	/// </summary>
-	internal unsafe static void adn(GeoCoordTransfer* a, double gcjLat, double gcjLng, double* bdLat, double* bdLng)
+	internal unsafe static void GcjToBaidu(GeoCoordTransfer* a, double gcjLat, double gcjLng, double* bdLat, double* bdLng)
 	{
 		double num3 = *(double*)(void*)a;
 		double num = Math.Sqrt(gcjLat * gcjLat + gcjLng * gcjLng) + Math.Sin(num3 * gcjLat) * 2E-05;
@@ -1424,7 +1424,7 @@ internal partial class Module1
 	/// corrections. The result is approximate, because the corrections are evaluated at the shifted
 	/// point rather than the original one.
 	/// </summary>
-	internal unsafe static void ado(GeoCoordTransfer* a, double bdLat, double bdLng, double* gcjLat, double* gcjLng)
+	internal unsafe static void BaiduToGcj(GeoCoordTransfer* a, double bdLat, double bdLng, double* gcjLat, double* gcjLng)
 	{
 		double num2 = bdLng - 0.0065;
 		double num3 = bdLat - 0.006;
@@ -1436,16 +1436,16 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Computes the offset at a point, working relative to 35°N and 105°E. adr and ads give the
-	/// offsets in metres, which are then converted to degrees using the meridian and prime-vertical
-	/// radii of an ellipsoid with semi-major axis 6378245.
+	/// Computes the offset at a point, working relative to 35°N and 105°E. LatOffsetSeries and
+	/// LngOffsetSeries give the offsets in metres, which are then converted to degrees using the
+	/// meridian and prime-vertical radii of an ellipsoid with semi-major axis 6378245.
 	/// </summary>
-	internal unsafe static void adp(GeoCoordTransfer* a, double lat, double lng, double* newLat, double* newLng)
+	internal unsafe static void GcjOffset(GeoCoordTransfer* a, double lat, double lng, double* newLat, double* newLng)
 	{
 		double num = lat - 35.0;
 		double num2 = lng - 105.0;
-		*(double*)newLat = adr(a, num2, num);
-		*(double*)newLng = ads(a, num2, num);
+		*(double*)newLat = LatOffsetSeries(a, num2, num);
+		*(double*)newLng = LngOffsetSeries(a, num2, num);
 		double num3 = lat / 180.0 * 3.141592653589;
 		double num4 = Math.Sin(num3);
 		num4 = 1.0 - num4 * 0.006693421622965943 * num4;
@@ -1459,7 +1459,7 @@ internal partial class Module1
 	/// 0.8293–55.8271 box. Callers can use this to skip the offset for such points.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool adq(GeoCoordTransfer* a, double lat, double lng)
+	internal unsafe static bool OutOfChina(GeoCoordTransfer* a, double lat, double lng)
 	{
 		if (!(lng < 72.004) && !(lng > 137.8347))
 		{
@@ -1472,14 +1472,14 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static double adr(GeoCoordTransfer* a, double x, double y)
+	internal unsafe static double LatOffsetSeries(GeoCoordTransfer* a, double x, double y)
 	{
 		double num = x * 2.0;
 		double num2 = y * 3.141592653589;
 		return Math.Sqrt(Math.Abs(x)) * 0.2 + (num - 100.0 + y * 3.0 + y * 0.2 * y + x * 0.1 * y) + (Math.Sin(x * 6.0 * 3.141592653589) * 20.0 + Math.Sin(num * 3.141592653589) * 20.0) * 2.0 / 3.0 + (Math.Sin(y / 3.0 * 3.141592653589) * 40.0 + Math.Sin(num2) * 20.0) * 2.0 / 3.0 + (Math.Sin(y / 12.0 * 3.141592653589) * 160.0 + Math.Sin(num2 / 30.0) * 320.0) * 2.0 / 3.0;
 	}
 
-	internal unsafe static double ads(GeoCoordTransfer* a, double x, double y)
+	internal unsafe static double LngOffsetSeries(GeoCoordTransfer* a, double x, double y)
 	{
 		double num = x * 0.1;
 		return Math.Sqrt(Math.Abs(x)) * 0.1 + (x + 300.0 + y * 2.0 + num * x + num * y) + (Math.Sin(x * 6.0 * 3.141592653589) * 20.0 + Math.Sin(x * 2.0 * 3.141592653589) * 20.0) * 2.0 / 3.0 + (Math.Sin(x / 3.0 * 3.141592653589) * 40.0 + Math.Sin(x * 3.141592653589) * 20.0) * 2.0 / 3.0 + (Math.Sin(x / 12.0 * 3.141592653589) * 150.0 + Math.Sin(x / 30.0 * 3.141592653589) * 300.0) * 2.0 / 3.0;
@@ -1685,7 +1685,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static string afc(DataTypeConverter* a, sbyte* pln)
+	internal unsafe static string ToManagedString(DataTypeConverter* a, sbyte* pln)
 	{
 		return Marshal.PtrToStringAnsi((IntPtr)pln);
 	}
@@ -1817,7 +1817,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static EllipsoidParam* afm(EllipsoidParam* a)
+	internal unsafe static EllipsoidParam* ConstructEllipsoidParam(EllipsoidParam* a)
 	{
 		*(double*)(void*)a = 0.0;
 		*(double*)((nint)a + 8) = 0.0;
@@ -1825,7 +1825,7 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static EllipsoidParam* afm(EllipsoidParam* a, double longAxis, double shortAxis, double alfa)
+	internal unsafe static EllipsoidParam* ConstructEllipsoidParam(EllipsoidParam* a, double longAxis, double shortAxis, double alfa)
 	{
 		*(double*)(void*)a = longAxis;
 		*(double*)((nint)a + 8) = shortAxis;
@@ -1836,7 +1836,7 @@ internal partial class Module1
 	/// <summary>
 	/// Unknown ellipsoid types fall back to the same parameters as the WGS84 case.
 	/// </summary>
-	internal unsafe static EllipsoidParam* afm(EllipsoidParam* a, EllipsoidType type)
+	internal unsafe static EllipsoidParam* ConstructEllipsoidParam(EllipsoidParam* a, EllipsoidType type)
 	{
 		*(double*)(void*)a = 0.0;
 		*(double*)((nint)a + 8) = 0.0;
@@ -1897,9 +1897,9 @@ internal partial class Module1
 	/// <summary>
 	/// Adds one to the count and sets the ratio at +16 to that count divided by the total at +40.
 	/// </summary>
-	internal unsafe static LevelParameterAccuracy* aft(FreeNetLevelAdjust* a)
+	internal unsafe static LevelParameterAccuracy* FreeNetLevelCalParaAcy(FreeNetLevelAdjust* a)
 	{
-		LevelParameterAccuracy* ptr = avr((ParamLevelAdjust*)(void*)a);
+		LevelParameterAccuracy* ptr = ParamLevelCalParaAcy((ParamLevelAdjust*)(void*)a);
 		*(int*)((nint)ptr + 8) = *(int*)((nint)ptr + 8) + 1;
 		int num = *(int*)((nint)ptr + 8);
 		*(double*)((nint)ptr + 16) = (double)num / (double)(*(int*)((nint)ptr + 40));
@@ -2062,7 +2062,7 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal unsafe static FreeStation* agu(FreeStation* a)
+	internal unsafe static FreeStation* ConstructFreeStation(FreeStation* a)
 	{
 		*(int*)(void*)a = 0;
 		*(int*)((nint)a + 4) = 0;
@@ -2426,9 +2426,9 @@ internal partial class Module1
 	/// corrections in y / N. Results come out in degrees, with the central meridian added back to
 	/// the longitude.
 	/// </summary>
-	internal unsafe static void ajm(GeoGaussProjection* a, double x, double y, double* lat, double* lng)
+	internal unsafe static void XYToBL(GeoGaussProjection* a, double x, double y, double* lat, double* lng)
 	{
-		double num = ajn(a, x);
+		double num = FootpointLatitude(a, x);
 		double num2 = Math.Cos(num);
 		double num3 = Math.Pow(num2, 2.0);
 		double num4 = *(double*)((nint)a + 24);
@@ -2445,8 +2445,8 @@ internal partial class Module1
 		double num15 = Math.Pow(num13, 2.0);
 		double num16 = y / num12;
 		double num17 = Math.Pow(num13, 6.0);
-		*(double*)lat = xa(num - (Math.Pow(num16, 2.0) - Math.Pow(num16, 4.0) * (num13 * 3.0 * num13 + 5.0 + num11 - num11 * 9.0 * num13 * num13) / 12.0 + Math.Pow(num16, 6.0) * (num13 * 90.0 * num13 + 61.0 + num14 * 45.0 + num11 * 46.0 - num11 * 252.0 * num15 - num11 * 90.0 * num14) / 360.0 + Math.Pow(num16, 8.0) * (num15 * 7266.0 + 1385.0 + num14 * 10920.0 + num17 * 5040.0) / 20160.0) * (num9 * num9 * num13) * 0.5);
-		*(double*)lng = xa((num16 - Math.Pow(num16, 3.0) * (num13 * 2.0 * num13 + 1.0 + num11) / 6.0 + Math.Pow(num16, 5.0) * (num13 * 28.0 * num13 + 5.0 + num14 * 24.0 + num11 * 6.0 + num11 * 8.0 * num13 * num13) / 120.0 - Math.Pow(num16, 7.0) * (num15 * 662.0 + 61.0 + num14 * 1320.0 + num17 * 720.0) / 5040.0) / num2) + *(double*)((nint)a + 16);
+		*(double*)lat = RadianToDegree(num - (Math.Pow(num16, 2.0) - Math.Pow(num16, 4.0) * (num13 * 3.0 * num13 + 5.0 + num11 - num11 * 9.0 * num13 * num13) / 12.0 + Math.Pow(num16, 6.0) * (num13 * 90.0 * num13 + 61.0 + num14 * 45.0 + num11 * 46.0 - num11 * 252.0 * num15 - num11 * 90.0 * num14) / 360.0 + Math.Pow(num16, 8.0) * (num15 * 7266.0 + 1385.0 + num14 * 10920.0 + num17 * 5040.0) / 20160.0) * (num9 * num9 * num13) * 0.5);
+		*(double*)lng = RadianToDegree((num16 - Math.Pow(num16, 3.0) * (num13 * 2.0 * num13 + 1.0 + num11) / 6.0 + Math.Pow(num16, 5.0) * (num13 * 28.0 * num13 + 5.0 + num14 * 24.0 + num11 * 6.0 + num11 * 8.0 * num13 * num13) / 120.0 - Math.Pow(num16, 7.0) * (num15 * 662.0 + 61.0 + num14 * 1320.0 + num17 * 720.0) / 5040.0) / num2) + *(double*)((nint)a + 16);
 	}
 
 	/// <summary>
@@ -2454,7 +2454,7 @@ internal partial class Module1
 	/// stops when successive estimates differ by less than 1E-15 rad, a level that double precision
 	/// can always reach.
 	/// </summary>
-	internal unsafe static double ajn(GeoGaussProjection* a, double x)
+	internal unsafe static double FootpointLatitude(GeoGaussProjection* a, double x)
 	{
 		double num = *(double*)((nint)a + 24);
 		double num2 = num * num;
@@ -5059,9 +5059,9 @@ internal partial class Module1
 	/// Third side of a triangle by the law of cosines. The horizontal angle is hz2 − hz1 in packed
 	/// DMS, wrapped into 0 to 2π.
 	/// </summary>
-	internal static double azr(double s1, double s2, double hz1, double hz2)
+	internal static double TriangleThirdSide(double s1, double s2, double hz1, double hz2)
 	{
-		double num = xb(hz2) - xb(hz1);
+		double num = DmsToRadian(hz2) - DmsToRadian(hz1);
 		double num2;
 		if (num < 0.0)
 		{

@@ -13,12 +13,12 @@ namespace Core_Algorithm_CLibrary
 
 		public GeoCoordTransferConverter()
 		{
-			m_pData = Module1.adi(new GeoCoordTransfer());
+			m_pData = Module1.ConstructGeoCoordTransfer(new GeoCoordTransfer());
 		}
 
 		public void WGSToGCJ(double wgsLat, double wgsLng, ref double gcjLat, ref double gcjLng)
 		{
-			Module1.adk(m_pData, wgsLat, wgsLng, ref gcjLat, ref gcjLng);
+			Module1.WgsToGcj(m_pData, wgsLat, wgsLng, ref gcjLat, ref gcjLng);
 		}
 
 		/// <summary>
@@ -26,7 +26,7 @@ namespace Core_Algorithm_CLibrary
 		/// </summary>
 		public void GCJToWGS(double gcjLat, double gcjLng, ref double wgsLat, ref double wgsLng)
 		{
-			Module1.adl(m_pData, gcjLat, gcjLng, ref wgsLat, ref wgsLng);
+			Module1.GcjToWgs(m_pData, gcjLat, gcjLng, ref wgsLat, ref wgsLng);
 		}
 
 		/// <summary>
@@ -34,17 +34,17 @@ namespace Core_Algorithm_CLibrary
 		/// </summary>
 		public void GCJToWGSExact(double gcjLat, double gcjLng, ref double wgsLat, ref double wgsLng)
 		{
-			Module1.adm(m_pData, gcjLat, gcjLng, ref wgsLat, ref wgsLng);
+			Module1.GcjToWgsExact(m_pData, gcjLat, gcjLng, ref wgsLat, ref wgsLng);
 		}
 
 		public void GCJToBaidu(double gcjLat, double gcjLng, ref double bdLat, ref double bdLng)
 		{
-			Module1.adn(m_pData, gcjLat, gcjLng, ref bdLat, ref bdLng);
+			Module1.GcjToBaidu(m_pData, gcjLat, gcjLng, ref bdLat, ref bdLng);
 		}
 
 		public void BaiduToGCJ(double bdLat, double bdLng, ref double gcjLat, ref double gcjLng)
 		{
-			Module1.ado(m_pData, bdLat, bdLng, ref gcjLat, ref gcjLng);
+			Module1.BaiduToGcj(m_pData, bdLat, bdLng, ref gcjLat, ref gcjLng);
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace Core_Algorithm_CLibrary
 
 		public MFreeStation(MSurveyStationDataInfo surveySatation)
 		{
-			m_pData = Module1.agu(new FreeStation(), surveySatation.GetData());
+			m_pData = Module1.ConstructFreeStation(new FreeStation(), surveySatation.GetData());
 		}
 
 		private void ReleaseNative()

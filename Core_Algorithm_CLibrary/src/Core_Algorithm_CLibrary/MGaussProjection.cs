@@ -14,7 +14,7 @@ namespace Core_Algorithm_CLibrary
 
 		public MGaussProjection(MEllipsoidType type, double centerMeridian)
 		{
-			m_pmData = Module1.ajj(new GeoGaussProjection(), (EllipsoidType)(int)type, centerMeridian);
+			m_pmData = Module1.ConstructGeoGaussProjection(new GeoGaussProjection(), (EllipsoidType)(int)type, centerMeridian);
 		}
 
 		private void ReleaseNative()
@@ -28,7 +28,7 @@ namespace Core_Algorithm_CLibrary
 		/// </summary>
 		public void XYToBL(double x, double y, ref double lat, ref double lng)
 		{
-			Module1.ajm(m_pmData, x, y, ref lat, ref lng);
+			Module1.XYToBL(m_pmData, x, y, ref lat, ref lng);
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

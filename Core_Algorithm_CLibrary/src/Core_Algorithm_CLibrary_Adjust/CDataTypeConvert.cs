@@ -254,7 +254,7 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
             // The adjuster is passed as HelmertPlaneVarianceEstimation to the same routine that
             // MHelmertPlaneVarianceEstimation.LSAdjust calls. The result is the success flag.
-            return Module1.akb((HelmertPlaneVarianceEstimation)m_pData, iterLim);
+            return Module1.LSAdjust((HelmertPlaneVarianceEstimation)m_pData, iterLim);
 		}
 
 		/// <summary>

@@ -107,7 +107,7 @@ namespace Core_Algorithm_CLibrary_Adjust
 		{
             // Returns the success flag. deltaDir, deltaDis and the iteration count are read from
             // this same adjuster after the call.
-            return Module1.akb(m_pData, iterLim);
+            return Module1.LSAdjust(m_pData, iterLim);
 		}
 
 		/// <summary>

@@ -33,20 +33,20 @@ namespace Core_Algorithm_CLibrary_Adjust
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool LeastSquareAdjust()
 		{
-			// The free-network object is passed as the parameter adjuster; ave dispatches to the
-			// free-network adjustment.
-			return Module1.ave((ParamLevelAdjust)m_freeNetLAdjust);
+			// The free-network object is passed as the parameter adjuster; LeastSquareAdjust
+			// dispatches to the free-network adjustment.
+			return Module1.LeastSquareAdjust((ParamLevelAdjust)m_freeNetLAdjust);
 		}
 
 		public unsafe MLevelParameterAccuracy CalParaAcy()
 		{
-			return new MLevelParameterAccuracy(Module1.aft(m_freeNetLAdjust));
+			return new MLevelParameterAccuracy(Module1.FreeNetLevelCalParaAcy(m_freeNetLAdjust));
 		}
 
 		public unsafe string GetErrorMsg()
 		{
 			// The adjuster's error code, turned into text.
-			return Module1.afc(m_freeNetLAdjust.errorCode);
+			return Module1.ToManagedString(m_freeNetLAdjust.errorCode);
 		}
 
 		/// <summary>

@@ -30,7 +30,7 @@ namespace Core_Algorithm_CLibrary_Adjust
 		public unsafe bool SaveAdjustResultInfo(MLevelAjustResult lAdiRlt, string fileName)
 		{
 			// Returns the native success flag; the result object stays owned by its wrapper.
-			return Module1.akj(m_fileIO, lAdiRlt.GetData(), fileName);
+			return Module1.LevelSaveAdjustResultInfo(m_fileIO, lAdiRlt.GetData(), fileName);
 		}
 
 		/// <summary>

@@ -37,23 +37,23 @@ namespace Core_Algorithm_CLibrary_Adjust
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool LeastSquareAdjust()
 		{
-			return Module1.ave(m_paramLAdjust);
+			return Module1.LeastSquareAdjust(m_paramLAdjust);
 		}
 
 		public unsafe MLevelParameterAccuracy CalParaAcy()
 		{
-			return new MLevelParameterAccuracy(Module1.avr(m_paramLAdjust));
+			return new MLevelParameterAccuracy(Module1.ParamLevelCalParaAcy(m_paramLAdjust));
 		}
 
 		public unsafe string GetErrorMsg()
 		{
 			// The adjuster's error code, mapped to text.
-			return Module1.afc(m_paramLAdjust.errorCode);
+			return Module1.ToManagedString(m_paramLAdjust.errorCode);
 		}
 
 		public unsafe void CalMd()
 		{
-			Module1.avo(m_paramLAdjust);
+			Module1.CalMd(m_paramLAdjust);
 		}
 
 		/// <summary>

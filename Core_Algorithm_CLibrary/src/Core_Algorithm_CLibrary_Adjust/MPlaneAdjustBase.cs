@@ -16,7 +16,7 @@ namespace Core_Algorithm_CLibrary_Adjust
 		/// </summary>
 		public string GetErrorMsg()
 		{
-			return Module1.afc(Adjuster.errorCode);
+			return Module1.ToManagedString(Adjuster.errorCode);
 		}
 
 		/// <summary>

@@ -20,18 +20,18 @@ namespace Core_Algorithm_CLibrary_Adjust
 		public bool SaveAdjustResultInfo( MPlaneAjustResult pAdiRlt, string fileName)
 		{
 			// The result is the native success flag, and pAdiRlt must not be disposed yet.
-			return Module1.azd(m_fileIO, pAdiRlt.GetData(), fileName);
+			return Module1.PlaneSaveAdjustResultInfo(m_fileIO, pAdiRlt.GetData(), fileName);
 		}
 
 		public bool SaveAdjustToMapFile(MPlaneAjustResult pAdiRlt, string fileName)
 		{
-			return Module1.azf(m_fileIO, pAdiRlt.GetData(), fileName);
+			return Module1.SaveAdjustToMapFile(m_fileIO, pAdiRlt.GetData(), fileName);
 		}
 
 		public bool SaveLimitOverRunInfo(MPlaneAjustResult pAdiRlt, string fileName, MPlaneAdjustLimitErrorInfo planeAdjLtErr)
 		{
 			// planeAdjLtErr must be non-null, since its record is passed straight to the writer.
-			return Module1.azg(m_fileIO, pAdiRlt.GetData(), fileName, planeAdjLtErr.GetData());
+			return Module1.SaveLimitOverRunInfo(m_fileIO, pAdiRlt.GetData(), fileName, planeAdjLtErr.GetData());
 		}
 
 		#region IDisposable Members

@@ -139,7 +139,7 @@ namespace Core_Algorithm_CLibrary_Adjust
 			{
 				// Release is done by a member of this partial class; any change to ownership must
 				// stay in step with it.
-				bib();
+				ReleaseData();
 			}
 		}
 

@@ -185,7 +185,7 @@ namespace Core_Algorithm_CLibrary_Adjust
         /// <summary>
         /// The record is the caller's; nothing is held here that needs releasing.
         /// </summary>
-        private void bib()
+        private void ReleaseData()
         {
         }
     }

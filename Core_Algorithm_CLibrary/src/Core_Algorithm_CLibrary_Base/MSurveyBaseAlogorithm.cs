@@ -10,7 +10,7 @@ namespace Core.Algorithm.CLibrary
 		/// </summary>
 		public double CosineTheoremCaclute(double s1, double s2, double hz1, double hz2)
 		{
-			return Module1.azr(s1, s2, hz1, hz2);
+			return Module1.TriangleThirdSide(s1, s2, hz1, hz2);
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace Core_Algorithm_CLibrary_Gauss
 		/// </summary>
 		public MMeasGaussPrjCorrect(MSurveyStationDataInfo[] obs, MKnHeight[] knH, MPoint2D[] approx, double yConst, double avgGeoH, double abNormally, double avgCurveRadius)
 		{
-			m_pImpData = Module1.ahv(new MeasGaussPrjCorrect(), (obs ?? new MSurveyStationDataInfo[0]).Select(o => o.GetData()).ToList(),
+			m_pImpData = Module1.ConstructMeasGaussPrjCorrect(new MeasGaussPrjCorrect(), (obs ?? new MSurveyStationDataInfo[0]).Select(o => o.GetData()).ToList(),
 				(knH ?? new MKnHeight[0]).Select(h => h.GetData()).ToList(), (approx ?? new MPoint2D[0]).Select(p => p.GetData()).ToList(),
 				yConst, avgGeoH, abNormally, avgCurveRadius);
 		}
@@ -62,56 +62,56 @@ namespace Core_Algorithm_CLibrary_Gauss
 		{
 			// Returns false when the check fails; the other steps do not call this check
 			// themselves.
-			return Module1.ahx(m_pImpData);
+			return Module1.CheckGaussPrjData(m_pImpData);
 		}
 
 		public unsafe void GetTotalPoint()
 		{
-			Module1.ahy(m_pImpData);
+			Module1.GetTotalPoint(m_pImpData);
 		}
 
 		public unsafe void GetTotalStationPoint()
 		{
-			Module1.ahz(m_pImpData);
+			Module1.GetTotalStationPoint(m_pImpData);
 		}
 
 		public unsafe void CalAveHeightPrj()
 		{
-			Module1.aic(m_pImpData);
+			Module1.CalAveHeightPrj(m_pImpData);
 		}
 
 		public unsafe void CalGaussHeighPrj()
 		{
-			Module1.aid(m_pImpData);
+			Module1.CalGaussHeighPrj(m_pImpData);
 		}
 
 		public unsafe void CalGaussLenghtPrj()
 		{
-			Module1.aie(m_pImpData);
+			Module1.CalGaussLenghtPrj(m_pImpData);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool CalApproHeight()
 		{
 			// False when a point gets no approximate height; GetErrorMsg names it.
-			return Module1.aia(m_pImpData);
+			return Module1.CalApproHeight(m_pImpData);
 		}
 
 		public unsafe void CalInstruGeoHeight()
 		{
-			Module1.aib(m_pImpData);
+			Module1.CalInstruGeoHeight(m_pImpData);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool CalAngularCorrection()
 		{
-			return Module1.aii(m_pImpData);
+			return Module1.CalAngularCorrection(m_pImpData);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool CalAngularPrecisionCorrection()
 		{
-			return Module1.aij(m_pImpData);
+			return Module1.CalAngularPrecisionCorrection(m_pImpData);
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

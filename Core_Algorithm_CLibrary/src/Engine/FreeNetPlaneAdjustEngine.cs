@@ -20,7 +20,7 @@ namespace Core_Algorithm_CLibrary_Native
 	}
 
 	/// <summary>
-	/// Helmert 方差分量估计平差 (Module1 akb): the plane adjustment repeated with the weights of
+	/// Helmert 方差分量估计平差 (Module1 LSAdjust): the plane adjustment repeated with the weights of
 	/// the distance group rescaled by the strict Helmert estimate of the variance components of
 	/// the direction group (θ1) and the distance group (θ2), until θ1/θ2 is within limit of 1 or
 	/// the iteration count runs out. The directions keep their weights.

@@ -185,16 +185,19 @@ namespace Core_Algorithm_CLibrary_Native
 }
 
 /// <summary>
-/// The geodesy members of Module1, ported from Module1.cs (ajm, ajn, afm, adi, adn-ads, xa, xb,
-/// xd, azr) onto managed references, and the ones it lacks (ajj, adk-adm, agu with a station,
-/// ahv-aij).
+/// The geodesy members of Module1, ported from Module1.cs (XYToBL, FootpointLatitude,
+/// ConstructEllipsoidParam, ConstructGeoCoordTransfer, GcjToBaidu, BaiduToGcj, GcjOffset,
+/// OutOfChina, LatOffsetSeries, LngOffsetSeries, RadianToDegree, DmsToRadian, RadianToDms,
+/// TriangleThirdSide) onto managed references, and the ones it lacks
+/// (ConstructGeoGaussProjection, WgsToGcj, GcjToWgs, GcjToWgsExact, ConstructFreeStation with a
+/// station, ConstructMeasGaussPrjCorrect to CalAngularPrecisionCorrection).
 /// </summary>
 internal partial class Module1
 {
 	/// <summary>
 	/// Radians to decimal degrees, with the same truncated pi as the original.
 	/// </summary>
-	internal static double xa(double rad)
+	internal static double RadianToDegree(double rad)
 	{
 		return rad * 180.0 / 3.141592653589;
 	}
@@ -202,7 +205,7 @@ internal partial class Module1
 	/// <summary>
 	/// Packed ddd.mmss to radians.
 	/// </summary>
-	internal static double xb(double dmsValue)
+	internal static double DmsToRadian(double dmsValue)
 	{
 		dmsValue = dmsValue * 10000.0 + 1E-07;
 		double num;
@@ -234,9 +237,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Radians to packed ddd.mmss, the inverse of xb.
+	/// Radians to packed ddd.mmss, the inverse of DmsToRadian.
 	/// </summary>
-	internal static double xd(double X)
+	internal static double RadianToDms(double X)
 	{
 		X *= 206264.80624709636;
 		int num2;
@@ -267,9 +270,9 @@ internal partial class Module1
 	/// Third side of a triangle by the law of cosines; the angle is hz2 − hz1 in packed DMS,
 	/// wrapped into 0 to 2π.
 	/// </summary>
-	internal static double azr(double s1, double s2, double hz1, double hz2)
+	internal static double TriangleThirdSide(double s1, double s2, double hz1, double hz2)
 	{
-		double num = xb(hz2) - xb(hz1);
+		double num = DmsToRadian(hz2) - DmsToRadian(hz1);
 		double num2;
 		if (num < 0.0)
 		{
@@ -285,7 +288,7 @@ internal partial class Module1
 	/// <summary>
 	/// Ellipsoid constants by type; unknown types take the WGS84 values.
 	/// </summary>
-	internal static EllipsoidParam afm(EllipsoidParam a, EllipsoidType type)
+	internal static EllipsoidParam ConstructEllipsoidParam(EllipsoidParam a, EllipsoidType type)
 	{
 		switch (type)
 		{
@@ -316,12 +319,12 @@ internal partial class Module1
 	/// <summary>
 	/// GeoGaussProjection(EllipsoidType, centralMeridian in degrees).
 	/// </summary>
-	internal static GeoGaussProjection ajj(GeoGaussProjection a, EllipsoidType type, double centerMeridian)
+	internal static GeoGaussProjection ConstructGeoGaussProjection(GeoGaussProjection a, EllipsoidType type, double centerMeridian)
 	{
 		a.rho = 206264.80624709636;
 		a.pi = 3.141592653589;
 		a.centralMeridian = centerMeridian;
-		afm(a.ell, type);
+		ConstructEllipsoidParam(a.ell, type);
 		return a;
 	}
 
@@ -329,9 +332,9 @@ internal partial class Module1
 	/// Inverse Gauss projection: x and y (from the central meridian) in metres to latitude and
 	/// longitude in degrees, from the footpoint latitude and series in y / N.
 	/// </summary>
-	internal static void ajm(GeoGaussProjection a, double x, double y, ref double lat, ref double lng)
+	internal static void XYToBL(GeoGaussProjection a, double x, double y, ref double lat, ref double lng)
 	{
-		double num = ajn(a, x);
+		double num = FootpointLatitude(a, x);
 		double num2 = Math.Cos(num);
 		double num3 = Math.Pow(num2, 2.0);
 		double num4 = a.ell.longAxis;
@@ -348,14 +351,14 @@ internal partial class Module1
 		double num15 = Math.Pow(num13, 2.0);
 		double num16 = y / num12;
 		double num17 = Math.Pow(num13, 6.0);
-		lat = xa(num - (Math.Pow(num16, 2.0) - Math.Pow(num16, 4.0) * (num13 * 3.0 * num13 + 5.0 + num11 - num11 * 9.0 * num13 * num13) / 12.0 + Math.Pow(num16, 6.0) * (num13 * 90.0 * num13 + 61.0 + num14 * 45.0 + num11 * 46.0 - num11 * 252.0 * num15 - num11 * 90.0 * num14) / 360.0 + Math.Pow(num16, 8.0) * (num15 * 7266.0 + 1385.0 + num14 * 10920.0 + num17 * 5040.0) / 20160.0) * (num9 * num9 * num13) * 0.5);
-		lng = xa((num16 - Math.Pow(num16, 3.0) * (num13 * 2.0 * num13 + 1.0 + num11) / 6.0 + Math.Pow(num16, 5.0) * (num13 * 28.0 * num13 + 5.0 + num14 * 24.0 + num11 * 6.0 + num11 * 8.0 * num13 * num13) / 120.0 - Math.Pow(num16, 7.0) * (num15 * 662.0 + 61.0 + num14 * 1320.0 + num17 * 720.0) / 5040.0) / num2) + a.centralMeridian;
+		lat = RadianToDegree(num - (Math.Pow(num16, 2.0) - Math.Pow(num16, 4.0) * (num13 * 3.0 * num13 + 5.0 + num11 - num11 * 9.0 * num13 * num13) / 12.0 + Math.Pow(num16, 6.0) * (num13 * 90.0 * num13 + 61.0 + num14 * 45.0 + num11 * 46.0 - num11 * 252.0 * num15 - num11 * 90.0 * num14) / 360.0 + Math.Pow(num16, 8.0) * (num15 * 7266.0 + 1385.0 + num14 * 10920.0 + num17 * 5040.0) / 20160.0) * (num9 * num9 * num13) * 0.5);
+		lng = RadianToDegree((num16 - Math.Pow(num16, 3.0) * (num13 * 2.0 * num13 + 1.0 + num11) / 6.0 + Math.Pow(num16, 5.0) * (num13 * 28.0 * num13 + 5.0 + num14 * 24.0 + num11 * 6.0 + num11 * 8.0 * num13 * num13) / 120.0 - Math.Pow(num16, 7.0) * (num15 * 662.0 + 61.0 + num14 * 1320.0 + num17 * 720.0) / 5040.0) / num2) + a.centralMeridian;
 	}
 
 	/// <summary>
 	/// Footpoint latitude (radians) of the meridian arc x, by fixed-point iteration.
 	/// </summary>
-	internal static double ajn(GeoGaussProjection a, double x)
+	internal static double FootpointLatitude(GeoGaussProjection a, double x)
 	{
 		double num = a.ell.longAxis;
 		double num2 = num * num;
@@ -386,7 +389,7 @@ internal partial class Module1
 		return num19;
 	}
 
-	internal static GeoCoordTransfer adi(GeoCoordTransfer a)
+	internal static GeoCoordTransfer ConstructGeoCoordTransfer(GeoCoordTransfer a)
 	{
 		a.xPi = 52.35987755981667;
 		return a;
@@ -395,16 +398,16 @@ internal partial class Module1
 	/// <summary>
 	/// WGS-84 to GCJ-02; points outside China are returned unchanged.
 	/// </summary>
-	internal static void adk(GeoCoordTransfer a, double wgsLat, double wgsLng, ref double gcjLat, ref double gcjLng)
+	internal static void WgsToGcj(GeoCoordTransfer a, double wgsLat, double wgsLng, ref double gcjLat, ref double gcjLng)
 	{
-		if (adq(a, wgsLat, wgsLng))
+		if (OutOfChina(a, wgsLat, wgsLng))
 		{
 			gcjLat = wgsLat;
 			gcjLng = wgsLng;
 			return;
 		}
 		double dLat = 0.0, dLng = 0.0;
-		adp(a, wgsLat, wgsLng, ref dLat, ref dLng);
+		GcjOffset(a, wgsLat, wgsLng, ref dLat, ref dLng);
 		gcjLat = wgsLat + dLat;
 		gcjLng = wgsLng + dLng;
 	}
@@ -412,16 +415,16 @@ internal partial class Module1
 	/// <summary>
 	/// GCJ-02 to WGS-84 in one step: the offset is taken at the GCJ point, good to a few metres.
 	/// </summary>
-	internal static void adl(GeoCoordTransfer a, double gcjLat, double gcjLng, ref double wgsLat, ref double wgsLng)
+	internal static void GcjToWgs(GeoCoordTransfer a, double gcjLat, double gcjLng, ref double wgsLat, ref double wgsLng)
 	{
-		if (adq(a, gcjLat, gcjLng))
+		if (OutOfChina(a, gcjLat, gcjLng))
 		{
 			wgsLat = gcjLat;
 			wgsLng = gcjLng;
 			return;
 		}
 		double dLat = 0.0, dLng = 0.0;
-		adp(a, gcjLat, gcjLng, ref dLat, ref dLng);
+		GcjOffset(a, gcjLat, gcjLng, ref dLat, ref dLng);
 		wgsLat = gcjLat - dLat;
 		wgsLng = gcjLng - dLng;
 	}
@@ -430,13 +433,13 @@ internal partial class Module1
 	/// GCJ-02 to WGS-84 by iterating the forward offset until it reproduces the GCJ point to
 	/// 1E-10 degrees (about 0.01 mm).
 	/// </summary>
-	internal static void adm(GeoCoordTransfer a, double gcjLat, double gcjLng, ref double wgsLat, ref double wgsLng)
+	internal static void GcjToWgsExact(GeoCoordTransfer a, double gcjLat, double gcjLng, ref double wgsLat, ref double wgsLng)
 	{
-		adl(a, gcjLat, gcjLng, ref wgsLat, ref wgsLng);
+		GcjToWgs(a, gcjLat, gcjLng, ref wgsLat, ref wgsLng);
 		for (int i = 0; i < 30; i++)
 		{
 			double lat = 0.0, lng = 0.0;
-			adk(a, wgsLat, wgsLng, ref lat, ref lng);
+			WgsToGcj(a, wgsLat, wgsLng, ref lat, ref lng);
 			double dLat = gcjLat - lat;
 			double dLng = gcjLng - lng;
 			wgsLat += dLat;
@@ -451,7 +454,7 @@ internal partial class Module1
 	/// <summary>
 	/// GCJ-02 to BD-09.
 	/// </summary>
-	internal static void adn(GeoCoordTransfer a, double gcjLat, double gcjLng, ref double bdLat, ref double bdLng)
+	internal static void GcjToBaidu(GeoCoordTransfer a, double gcjLat, double gcjLng, ref double bdLat, ref double bdLng)
 	{
 		double num3 = a.xPi;
 		double num = Math.Sqrt(gcjLat * gcjLat + gcjLng * gcjLng) + Math.Sin(num3 * gcjLat) * 2E-05;
@@ -463,7 +466,7 @@ internal partial class Module1
 	/// <summary>
 	/// BD-09 to GCJ-02.
 	/// </summary>
-	internal static void ado(GeoCoordTransfer a, double bdLat, double bdLng, ref double gcjLat, ref double gcjLng)
+	internal static void BaiduToGcj(GeoCoordTransfer a, double bdLat, double bdLng, ref double gcjLat, ref double gcjLng)
 	{
 		double num2 = bdLng - 0.0065;
 		double num3 = bdLat - 0.006;
@@ -475,15 +478,15 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// GCJ-02 offset in degrees at a point, from the series adr/ads in metres relative to 35°N
-	/// 105°E on the Krassovsky ellipsoid.
+	/// GCJ-02 offset in degrees at a point, from the series LatOffsetSeries/LngOffsetSeries in
+	/// metres relative to 35°N 105°E on the Krassovsky ellipsoid.
 	/// </summary>
-	internal static void adp(GeoCoordTransfer a, double lat, double lng, ref double newLat, ref double newLng)
+	internal static void GcjOffset(GeoCoordTransfer a, double lat, double lng, ref double newLat, ref double newLng)
 	{
 		double num = lat - 35.0;
 		double num2 = lng - 105.0;
-		newLat = adr(a, num2, num);
-		newLng = ads(a, num2, num);
+		newLat = LatOffsetSeries(a, num2, num);
+		newLng = LngOffsetSeries(a, num2, num);
 		double num3 = lat / 180.0 * 3.141592653589;
 		double num4 = Math.Sin(num3);
 		num4 = 1.0 - num4 * 0.006693421622965943 * num4;
@@ -495,7 +498,7 @@ internal partial class Module1
 	/// <summary>
 	/// True outside the longitude 72.004–137.8347 and latitude 0.8293–55.8271 box.
 	/// </summary>
-	internal static bool adq(GeoCoordTransfer a, double lat, double lng)
+	internal static bool OutOfChina(GeoCoordTransfer a, double lat, double lng)
 	{
 		if (!(lng < 72.004) && !(lng > 137.8347))
 		{
@@ -508,14 +511,14 @@ internal partial class Module1
 		return true;
 	}
 
-	internal static double adr(GeoCoordTransfer a, double x, double y)
+	internal static double LatOffsetSeries(GeoCoordTransfer a, double x, double y)
 	{
 		double num = x * 2.0;
 		double num2 = y * 3.141592653589;
 		return Math.Sqrt(Math.Abs(x)) * 0.2 + (num - 100.0 + y * 3.0 + y * 0.2 * y + x * 0.1 * y) + (Math.Sin(x * 6.0 * 3.141592653589) * 20.0 + Math.Sin(num * 3.141592653589) * 20.0) * 2.0 / 3.0 + (Math.Sin(y / 3.0 * 3.141592653589) * 40.0 + Math.Sin(num2) * 20.0) * 2.0 / 3.0 + (Math.Sin(y / 12.0 * 3.141592653589) * 160.0 + Math.Sin(num2 / 30.0) * 320.0) * 2.0 / 3.0;
 	}
 
-	internal static double ads(GeoCoordTransfer a, double x, double y)
+	internal static double LngOffsetSeries(GeoCoordTransfer a, double x, double y)
 	{
 		double num = x * 0.1;
 		return Math.Sqrt(Math.Abs(x)) * 0.1 + (x + 300.0 + y * 2.0 + num * x + num * y) + (Math.Sin(x * 6.0 * 3.141592653589) * 20.0 + Math.Sin(x * 2.0 * 3.141592653589) * 20.0) * 2.0 / 3.0 + (Math.Sin(x / 3.0 * 3.141592653589) * 40.0 + Math.Sin(x * 3.141592653589) * 20.0) * 2.0 / 3.0 + (Math.Sin(x / 12.0 * 3.141592653589) * 150.0 + Math.Sin(x / 30.0 * 3.141592653589) * 300.0) * 2.0 / 3.0;
@@ -526,7 +529,7 @@ internal partial class Module1
 	/// direction (x along direction zero, y clockwise from it). A target takes its first distance
 	/// and the first direction to the same name; one without both is left out.
 	/// </summary>
-	internal static FreeStation agu(FreeStation a, SurveyStationDataInfo station)
+	internal static FreeStation ConstructFreeStation(FreeStation a, SurveyStationDataInfo station)
 	{
 		a.points.Clear();
 		a.points.Add(new Point2D { name = station.stationName, x = 0.0, y = 0.0 });
@@ -541,7 +544,7 @@ internal partial class Module1
 			{
 				continue;
 			}
-			double hz = xb(dir.dirValue);
+			double hz = DmsToRadian(dir.dirValue);
 			a.points.Add(new Point2D { name = side.targetName, x = side.sideValue * Math.Cos(hz), y = side.sideValue * Math.Sin(hz) });
 		}
 		return a;
@@ -552,7 +555,7 @@ internal partial class Module1
 	/// abNormally, avgCurveRadius). The observations are copied, so the corrections leave the
 	/// caller's records as they were.
 	/// </summary>
-	internal static MeasGaussPrjCorrect ahv(MeasGaussPrjCorrect a, List<SurveyStationDataInfo> obs, List<KnownHeightPoint> knH, List<Point2D> approx, double yConst, double avgGeoH, double abNormally, double avgCurveRadius)
+	internal static MeasGaussPrjCorrect ConstructMeasGaussPrjCorrect(MeasGaussPrjCorrect a, List<SurveyStationDataInfo> obs, List<KnownHeightPoint> knH, List<Point2D> approx, double yConst, double avgGeoH, double abNormally, double avgCurveRadius)
 	{
 		foreach (SurveyStationDataInfo sta in obs)
 		{
@@ -581,7 +584,7 @@ internal partial class Module1
 	/// CheckGaussPrjData: observations, at least one known height and an approximate coordinate
 	/// for every point of the observations (run after GetTotalPoint).
 	/// </summary>
-	internal static bool ahx(MeasGaussPrjCorrect a)
+	internal static bool CheckGaussPrjData(MeasGaussPrjCorrect a)
 	{
 		if (a.surveyStaDataInfos.Count == 0)
 		{
@@ -595,7 +598,7 @@ internal partial class Module1
 		}
 		foreach (string name in a.totalPoints)
 		{
-			if (aht(a, name) == null)
+			if (FindApproxCoord(a, name) == null)
 			{
 				a.errorMsg = string.Format("点{0}没有近似坐标", name);
 				return false;
@@ -607,7 +610,7 @@ internal partial class Module1
 	/// <summary>
 	/// Approximate coordinate of a point by name, or null.
 	/// </summary>
-	internal static Point2D aht(MeasGaussPrjCorrect a, string name)
+	internal static Point2D FindApproxCoord(MeasGaussPrjCorrect a, string name)
 	{
 		return a.approxCoords.FirstOrDefault(p => p.name == name);
 	}
@@ -615,7 +618,7 @@ internal partial class Module1
 	/// <summary>
 	/// GetTotalPoint: every station and target name, in order of appearance.
 	/// </summary>
-	internal static void ahy(MeasGaussPrjCorrect a)
+	internal static void GetTotalPoint(MeasGaussPrjCorrect a)
 	{
 		a.totalPoints.Clear();
 		foreach (SurveyStationDataInfo sta in a.surveyStaDataInfos)
@@ -634,7 +637,7 @@ internal partial class Module1
 	/// <summary>
 	/// GetTotalStationPoint: every station name.
 	/// </summary>
-	internal static void ahz(MeasGaussPrjCorrect a)
+	internal static void GetTotalStationPoint(MeasGaussPrjCorrect a)
 	{
 		a.totalStationPoints.Clear();
 		foreach (SurveyStationDataInfo sta in a.surveyStaDataInfos)
@@ -651,7 +654,7 @@ internal partial class Module1
 	/// through the measured height differences (target = station + deltaHVal); a station takes the
 	/// mean over its targets of known height. False when a point stays without height.
 	/// </summary>
-	internal static bool aia(MeasGaussPrjCorrect a)
+	internal static bool CalApproHeight(MeasGaussPrjCorrect a)
 	{
 		a.approxHeights.Clear();
 		foreach (KnownHeightPoint kn in a.knHeights)
@@ -700,7 +703,7 @@ internal partial class Module1
 	/// CalInstruGeoHeight: geodetic heights (approximate height + height anomaly) of the
 	/// instrument stations and their targets.
 	/// </summary>
-	internal static void aib(MeasGaussPrjCorrect a)
+	internal static void CalInstruGeoHeight(MeasGaussPrjCorrect a)
 	{
 		a.geoHeights.Clear();
 		foreach (KeyValuePair<string, double> h in a.approxHeights)
@@ -713,7 +716,7 @@ internal partial class Module1
 	/// CalAveHeightPrj: each distance reduced from the mean geodetic height Hm of its ends to the
 	/// projection surface H0 = avgGeoH: D' = D · (1 + (H0 − Hm) / R).
 	/// </summary>
-	internal static void aic(MeasGaussPrjCorrect a)
+	internal static void CalAveHeightPrj(MeasGaussPrjCorrect a)
 	{
 		foreach (SurveySideData s in a.surveyStaDataInfos.SelectMany(sta => sta.sideValus))
 		{
@@ -726,7 +729,7 @@ internal partial class Module1
 	/// CalGaussHeighPrj: each distance taken from the projection surface H0 down to the reference
 	/// ellipsoid: D' = D · R / (R + H0).
 	/// </summary>
-	internal static void aid(MeasGaussPrjCorrect a)
+	internal static void CalGaussHeighPrj(MeasGaussPrjCorrect a)
 	{
 		foreach (SurveySideData s in a.surveyStaDataInfos.SelectMany(sta => sta.sideValus))
 		{
@@ -738,13 +741,13 @@ internal partial class Module1
 	/// CalGaussLenghtPrj: each distance onto the Gauss plane, D' = D · (1 + ym² / (2R²) + Δy² /
 	/// (24R²)), with ym the mean and Δy the difference of the ends' Y less yConst.
 	/// </summary>
-	internal static void aie(MeasGaussPrjCorrect a)
+	internal static void CalGaussLenghtPrj(MeasGaussPrjCorrect a)
 	{
 		double r2 = a.avgCurveRadius * a.avgCurveRadius;
 		foreach (SurveySideData s in a.surveyStaDataInfos.SelectMany(sta => sta.sideValus))
 		{
-			double y1 = aht(a, s.stationName).y - a.yConst;
-			double y2 = aht(a, s.targetName).y - a.yConst;
+			double y1 = FindApproxCoord(a, s.stationName).y - a.yConst;
+			double y2 = FindApproxCoord(a, s.targetName).y - a.yConst;
 			double ym = (y1 + y2) / 2.0;
 			double dy = y2 - y1;
 			s.sideValue *= 1.0 + ym * ym / (2.0 * r2) + dy * dy / (24.0 * r2);
@@ -754,27 +757,27 @@ internal partial class Module1
 	/// <summary>
 	/// CalAngularCorrection: arc-to-chord correction of each direction, δ = ρ(x1 − x2)ym / (2R²).
 	/// </summary>
-	internal static bool aii(MeasGaussPrjCorrect a)
+	internal static bool CalAngularCorrection(MeasGaussPrjCorrect a)
 	{
-		return aik(a, false);
+		return ArcToChordCorrection(a, false);
 	}
 
 	/// <summary>
 	/// CalAngularPrecisionCorrection: arc-to-chord correction of each direction,
 	/// δ = ρ(x1 − x2)(2y1 + y2) / (6R²).
 	/// </summary>
-	internal static bool aij(MeasGaussPrjCorrect a)
+	internal static bool CalAngularPrecisionCorrection(MeasGaussPrjCorrect a)
 	{
-		return aik(a, true);
+		return ArcToChordCorrection(a, true);
 	}
 
-	internal static bool aik(MeasGaussPrjCorrect a, bool precise)
+	internal static bool ArcToChordCorrection(MeasGaussPrjCorrect a, bool precise)
 	{
 		double r2 = a.avgCurveRadius * a.avgCurveRadius;
 		foreach (SurveyDirectData d in a.surveyStaDataInfos.SelectMany(sta => sta.dirValues))
 		{
-			Point2D p1 = aht(a, d.stationName);
-			Point2D p2 = aht(a, d.targetName);
+			Point2D p1 = FindApproxCoord(a, d.stationName);
+			Point2D p2 = FindApproxCoord(a, d.targetName);
 			if (p1 == null || p2 == null)
 			{
 				a.errorMsg = string.Format("点{0}没有近似坐标", p1 == null ? d.stationName : d.targetName);
@@ -783,12 +786,12 @@ internal partial class Module1
 			double y1 = p1.y - a.yConst;
 			double y2 = p2.y - a.yConst;
 			double delta = precise ? (p1.x - p2.x) * (2.0 * y1 + y2) / (6.0 * r2) : (p1.x - p2.x) * (y1 + y2) / 2.0 / (2.0 * r2);
-			double hz = xb(d.dirValue) + delta;
+			double hz = DmsToRadian(d.dirValue) + delta;
 			if (hz < 0.0)
 			{
 				hz += Math.PI * 2.0;
 			}
-			d.dirValue = xd(hz);
+			d.dirValue = RadianToDms(hz);
 		}
 		return true;
 	}

@@ -71,7 +71,8 @@ namespace Core_Algorithm_CLibrary_Native
 
 		/// <summary>
 		/// sigma, r = n - t, ri = r / n, pvv, known and unknown point counts, luNumber = n and the
-		/// total distance. Module1.aft adds the free net's datum defect on top of this.
+		/// total distance. Module1.FreeNetLevelCalParaAcy adds the free net's datum defect on top
+		/// of this.
 		/// </summary>
 		internal LevelParameterAccuracy CalParaAcy()
 		{

@@ -174,7 +174,7 @@ namespace Core_Algorithm_CLibrary_Native
 				{
 					continue;
 				}
-				double l = Module1.xb(dir.dirValue);
+				double l = Module1.DmsToRadian(dir.dirValue);
 				local.Add(new double[] { s * Math.Cos(l), s * Math.Sin(l) });
 				plane.Add(m_coords[dir.targetName]);
 			}
@@ -203,7 +203,7 @@ namespace Core_Algorithm_CLibrary_Native
 					continue;
 				}
 				double[] to = m_coords[dir.targetName];
-				double z = PlaneNetMath.Azimuth(at[0], at[1], to[0], to[1]) - Module1.xb(dir.dirValue);
+				double z = PlaneNetMath.Azimuth(at[0], at[1], to[0], to[1]) - Module1.DmsToRadian(dir.dirValue);
 				if (count == 0)
 				{
 					first = z;
@@ -235,7 +235,7 @@ namespace Core_Algorithm_CLibrary_Native
 				{
 					continue;
 				}
-				double a = z + Module1.xb(dir.dirValue);
+				double a = z + Module1.DmsToRadian(dir.dirValue);
 				Place(dir.targetName, at[0] + s * Math.Cos(a), at[1] + s * Math.Sin(a));
 				placed = true;
 			}
@@ -393,7 +393,7 @@ namespace Core_Algorithm_CLibrary_Native
 			{
 				foreach (SurveyDirectData dir in station.dirValues)
 				{
-					found &= AddObservation(0, station.stationName, dir.targetName, Module1.xb(dir.dirValue), false);
+					found &= AddObservation(0, station.stationName, dir.targetName, Module1.DmsToRadian(dir.dirValue), false);
 				}
 				foreach (SurveySideData side in station.sideValus)
 				{
@@ -405,7 +405,7 @@ namespace Core_Algorithm_CLibrary_Native
 			}
 			foreach (SurveyDirectData azi in initData.azimuths)
 			{
-				found &= AddObservation(2, azi.stationName, azi.targetName, Module1.xb(azi.dirValue), false);
+				found &= AddObservation(2, azi.stationName, azi.targetName, Module1.DmsToRadian(azi.dirValue), false);
 			}
 			foreach (SurveySideData bsl in initData.baseLines)
 			{
@@ -776,7 +776,7 @@ namespace Core_Algorithm_CLibrary_Native
 					PlaneNetMath.ErrorEllipse(m_postSigma, qxx, qyy, qxy, out e, out f, out t);
 					acy.e = e * 10.0;
 					acy.f = f * 10.0;
-					acy.t = Module1.xd(t);
+					acy.t = Module1.RadianToDms(t);
 				}
 				list.Add(acy);
 			}
@@ -797,9 +797,9 @@ namespace Core_Algorithm_CLibrary_Native
 					no = list.Count + 1,
 					sp = m_names[obs.from],
 					ep = m_names[obs.to],
-					L = Module1.xd(obs.value),
+					L = Module1.RadianToDms(obs.value),
 					v = obs.v,
-					rlt = Module1.xd(PlaneNetMath.Normalize(obs.value + obs.v / PlaneNetMath.Rho)),
+					rlt = Module1.RadianToDms(PlaneNetMath.Normalize(obs.value + obs.v / PlaneNetMath.Rho)),
 					M = m_postSigma * Math.Sqrt(Math.Max(0.0, obs.qll)),
 					ri = 1.0 - obs.p * obs.qll
 				});
@@ -891,7 +891,7 @@ namespace Core_Algorithm_CLibrary_Native
 				no = list.Count + 1,
 				sp = m_names[start],
 				ep = m_names[end],
-				a = Module1.xd(a),
+				a = Module1.RadianToDms(a),
 				ma = m_postSigma * Math.Sqrt(Math.Max(0.0, qt)) * PlaneNetMath.Rho / (100.0 * s),
 				s = s,
 				ms = m_postSigma * Math.Sqrt(Math.Max(0.0, qs)) * 10.0,
@@ -902,7 +902,7 @@ namespace Core_Algorithm_CLibrary_Native
 			PlaneNetMath.ErrorEllipse(m_postSigma, qxx, qyy, qxy, out e, out f, out t);
 			acy.e = e * 10.0;
 			acy.f = f * 10.0;
-			acy.t = Module1.xd(t);
+			acy.t = Module1.RadianToDms(t);
 			list.Add(acy);
 		}
 

@@ -7,9 +7,9 @@ using System.Text;
 namespace Core_Algorithm_CLibrary_Native
 {
 	/// <summary>
-	/// Writes the plane adjustment reports (Module1 azd, azf, azg). The .ou2 and map files are
-	/// written in the system code page, the .over file in UTF-16: the encodings the callers read
-	/// them with.
+	/// Writes the plane adjustment reports (Module1 PlaneSaveAdjustResultInfo, SaveAdjustToMapFile,
+	/// SaveLimitOverRunInfo). The .ou2 and map files are written in the system code page, the .over
+	/// file in UTF-16: the encodings the callers read them with.
 	/// </summary>
 	internal class PlaneAdjustFileIO
 	{

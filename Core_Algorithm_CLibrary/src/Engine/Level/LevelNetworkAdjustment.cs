@@ -443,8 +443,9 @@ namespace Core_Algorithm_CLibrary_Native
 		}
 
 		/// <summary>
-		/// Module1 avr: sigma, r = n - t, ri = r / n, pvv, known and unknown point counts,
-		/// luNumber = n and the total distance. The free net's datum defect is added by Module1 aft.
+		/// Module1 ParamLevelCalParaAcy: sigma, r = n - t, ri = r / n, pvv, known and unknown point
+		/// counts, luNumber = n and the total distance. The free net's datum defect is added by
+		/// Module1 FreeNetLevelCalParaAcy.
 		/// </summary>
 		internal LevelParameterAccuracy CalParaAcy()
 		{
