@@ -503,9 +503,8 @@ namespace GalviRio.DataProcess
             entity.LNKnownCount = (decimal)levelParamAcy.KnPNum;
             entity.LNProjectNo = projectCode;
             entity.LNPVV = (decimal)levelParamAcy.PVV;
-            // Redundant observations are taken as height differences plus known points minus
-            // unknown points, e.g. 40 differences, 2 known and 30 unknown points give 12.
-            entity.LNSpareObsCount = (decimal)(levelParamAcy.LuNumber + levelParamAcy.KnPNum - levelParamAcy.UknPNum);
+            // Redundant observations: the net's redundancy R, height differences minus unknown points.
+            entity.LNSpareObsCount = (decimal)levelParamAcy.R;
             entity.LNSumLength = (decimal)levelParamAcy.SumDist;
             entity.LNUnKnownCount = (decimal)levelParamAcy.UknPNum;
             entity.LNWeightM = (decimal)levelParamAcy.Sigma;

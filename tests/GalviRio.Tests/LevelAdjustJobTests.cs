@@ -203,8 +203,8 @@ namespace GalviRio.Tests
             Assert.Equal(7, diffs.Count);
             Assert.Equal(new[] { "L1ABM1-L1AP2|-2.078|1|0" }, diffs.Where(r => Convert.ToInt32(r[3]) == 1).Select(r => r[0] + "-" + r[1] + "|" + D(r[2]) + "|" + r[3] + "|" + r[4]).ToArray());
             Assert.Equal(7, Rows("select DHO_ID from consdifheightobsinfo where DHO_ConsID = ?", record[0]).Count);
-            object[] net = Rows("select LN_PVV, LN_WeightM, LN_SumLength, LN_KnownCount, LN_UnKnownCount, LN_DHCount from levelcontrolnetinfo where LN_ConsID = ?", record[0]).Single();
-            Assert.Equal("10.654|1.632|3.85|2|3|7", string.Join("|", net.Select(D)));
+            object[] net = Rows("select LN_PVV, LN_WeightM, LN_SumLength, LN_KnownCount, LN_UnKnownCount, LN_DHCount, LN_SpareObsCount from levelcontrolnetinfo where LN_ConsID = ?", record[0]).Single();
+            Assert.Equal("10.654|1.632|3.85|2|3|7|4", string.Join("|", net.Select(D)));
             Assert.Equal(new[] { 100.0, 102.5, 100.8012, 101.3027, 101.9007 },
                 Rows("select NearH_H from nearheightdjresultinfo where NearH_ConsID = ? order by NearH_ID", record[0]).Select(r => D(r[0])).ToArray());
         }
