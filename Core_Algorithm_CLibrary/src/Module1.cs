@@ -1768,12 +1768,12 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal unsafe static void afi(DataTypeConverter* a, sbyte* dest, sbyte* souce)
+	internal unsafe static void afi(DataTypeConverter* a, sbyte** dest, sbyte* souce)
 	{
-		if (dest != null)
+		if (*dest != null)
 		{
-			bdv(dest);
-			dest = null;
+			bdv(*dest);
+			*dest = null;
 		}
 		sbyte* ptr = souce;
 		if (*souce != 0)
@@ -1785,8 +1785,8 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)((nint)ptr - (nint)souce);
-		dest = (sbyte*)bds((uint)(num + 1));
-		strcpy_s(dest, (uint)(num + 1), souce);
+		*dest = (sbyte*)bds((uint)(num + 1));
+		strcpy_s(*dest, (uint)(num + 1), souce);
 	}
 
 	internal unsafe static void afj(msclr.interop.details.cp* a)
@@ -4790,11 +4790,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void axz(ParamPlaneAdjust* a, sbyte* dest, sbyte* source)
+	internal unsafe static void axz(ParamPlaneAdjust* a, sbyte** dest, sbyte* source)
 	{
-		if (dest != null)
+		if (*dest != null)
 		{
-			bdv(dest);
+			bdv(*dest);
 		}
 		sbyte* ptr = source;
 		if (*source != 0)
@@ -4806,7 +4806,8 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)((nint)ptr - (nint)source + 1);
-		strcpy_s((sbyte*)bds((uint)num), (uint)num, source);
+		*dest = (sbyte*)bds((uint)num);
+		strcpy_s(*dest, (uint)num, source);
 	}
 
 	internal unsafe static void ayb(std.hc* a)

@@ -610,12 +610,15 @@ namespace GalviRio.DataProcess
         /// <returns></returns>
         public IVo<object> SaveAdjustToOriResult(CLAdjResultInfo rltData,string jobCode)
         {
-            // The three helpers return nothing and ignore service failures, so this method reports
-            // success even when a save failed or was skipped.
-            ConvertToAndSaveAdjStat(rltData.ParamAcy,jobCode);
-            ConvertAndSaveOriLevelDiff(rltData.DiffAcys,jobCode);
-            ConvertAndSaveOriLevelElevation(rltData.PointAcys,jobCode);
-            var vo = m_levelSurveyResultService.CreateGenericVo(Code.Success);
+            // The first helper that fails stops the save, and its result is returned.
+            var vo = ConvertToAndSaveAdjStat(rltData.ParamAcy,jobCode);
+            if (vo.IsSuccess())
+                vo = ConvertAndSaveOriLevelDiff(rltData.DiffAcys,jobCode);
+            if (vo.IsSuccess())
+                vo = ConvertAndSaveOriLevelElevation(rltData.PointAcys,jobCode);
+            if (!vo.IsSuccess())
+                return vo;
+            vo = m_levelSurveyResultService.CreateGenericVo(Code.Success);
             vo.Msg = "存储数据成功！！！";
             return vo;
         }
@@ -624,13 +627,13 @@ namespace GalviRio.DataProcess
         /// </summary>
         /// <param name="paramAcy"></param>
         /// <param name="jobCode"></param>
-        private void ConvertToAndSaveAdjStat(MLevelParameterAccuracy paramAcy,string jobCode)
+        private IVo<object> ConvertToAndSaveAdjStat(MLevelParameterAccuracy paramAcy,string jobCode)
         {
             var entity = new Leveladjuststatistic();
             // A null statistics object skips the save entirely, and the old rows for the job are
             // kept.
             if (paramAcy is null)
-                return;
+                return m_levelAdjustStatService.CreateGenericVo(Code.Success);
             entity.LASAvgRi = (decimal)paramAcy.Ri;
             entity.LASJobCode = jobCode;
             entity.LASKnPointNum = paramAcy.KnPNum;
@@ -642,23 +645,24 @@ namespace GalviRio.DataProcess
             entity.LASTotalPointNum = paramAcy.UknPNum + paramAcy.KnPNum;
             entity.LASUnknPointNum = paramAcy.UknPNum;
 
-            // Delete and create results are not checked; a failed create leaves the job with no
-            // statistics row.
-            m_levelAdjustStatService.DeleteByJobCode(jobCode);
+            var vo = m_levelAdjustStatService.DeleteByJobCode(jobCode);
+            if (!vo.IsSuccess())
+                return vo;
             m_levelAdjustStatService.Create(entity);
+            return vo;
         }
         /// <summary>
         /// 将平差结果差值表转换成数据库可以存储实体并存储
         /// </summary>
         /// <param name="items"></param>
         /// <param name="jobCode"></param>
-        private void ConvertAndSaveOriLevelDiff(Core_Algorithm_CLibrary_Adjust.MLevelDiffAccuracy[] items,string jobCode)
+        private IVo<object> ConvertAndSaveOriLevelDiff(Core_Algorithm_CLibrary_Adjust.MLevelDiffAccuracy[] items,string jobCode)
         {
             var list = new List<Leveldifferencedata>();
             // Empty or null input returns before the delete, so earlier difference rows for the
             // job are kept rather than cleared.
             if (items == null || items.Length == 0)
-                return;
+                return m_levelDiffDataService.CreateGenericVo(Code.Success);
             for (var i = 0; i < items.Length; i++)
             {
                 var entity = new Leveldifferencedata();
@@ -679,27 +683,33 @@ namespace GalviRio.DataProcess
                 list.Add(entity);
             }
             // Old rows for the job are deleted just before the new rows are created.
-            m_levelDiffDataService.DeleteByJobCode(jobCode);
-            m_levelDiffDataService.Creates(list);
+            var vo = m_levelDiffDataService.DeleteByJobCode(jobCode);
+            if (!vo.IsSuccess())
+                return vo;
+            return m_levelDiffDataService.Creates(list);
         }
         /// <summary>
         /// 将平差结果高程转换成数据库可以存储的实体并存储
         /// </summary>
         /// <param name="items"></param>
         /// <param name="jobCode"></param>
-        private void ConvertAndSaveOriLevelElevation(Core_Algorithm_CLibrary_Adjust.MLevelPointAccuracy[] items,string jobCode)
+        private IVo<object> ConvertAndSaveOriLevelElevation(Core_Algorithm_CLibrary_Adjust.MLevelPointAccuracy[] items,string jobCode)
         {
             // The job record is read first because every result row takes its survey type and
-            // survey time from it; if it cannot be read, nothing is saved.
+            // survey time from it; if it cannot be read, nothing is saved and its result is returned.
             var jobBaseInfoVo = m_jobbaseinfoService.GetByJobCode(jobCode);
             if (!jobBaseInfoVo.IsSuccess())
-                return;
+            {
+                var errVo = m_levelSurveyResultService.CreateGenericVo(jobBaseInfoVo.Code);
+                errVo.Msg = jobBaseInfoVo.Msg;
+                return errVo;
+            }
             var jobBaseInfo = jobBaseInfoVo.Data;
             var list = new List<Levelsurveyresult>();
             // Unlike the other two savers, this one does not delete existing rows for the job, so
             // repeated calls add a new set of result records each time.
             if (items == null || items.Length == 0)
-                return;
+                return m_levelSurveyResultService.CreateGenericVo(Code.Success);
             for (var i = 0; i < items.Length; i++)
             {
                 var entity = new Levelsurveyresult();
@@ -720,7 +730,7 @@ namespace GalviRio.DataProcess
                 entity.LSRUploadTime = DateTime.Now;
                 list.Add(entity);
             }
-            m_levelSurveyResultService.Creates(list);
+            return m_levelSurveyResultService.Creates(list);
         }
 
         /// <summary>

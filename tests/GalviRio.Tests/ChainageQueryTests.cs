@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalviRio.DataProcess;
+using GalviRio.NDBHelper.Base.Vo;
 using GalviRio.NDBHelper.Model;
 using GalviRio.NDBHelper.Service;
 using Xunit;
@@ -54,6 +55,15 @@ namespace GalviRio.Tests
                 foreach (var h in createdHeights) heights.Delete(h.Id);
                 foreach (var c in created) stations.Delete(c.Id);
             }
+        }
+
+        [Fact]
+        public void FailedQuery_IsAnErrorNotAnEmptyResult()
+        {
+            ICpiiistabaseinfoService stations = FactoryDao.Instance().GetCpiiistabaseinfoService();
+
+            Assert.Equal(Code.NOT_FOUND, stations.FindAllBySql("select * from cpiiistabaseinfo where CP3SBI_LineCode = 'no line'").Code);
+            Assert.Equal(Code.SYSTEM_ERROR, stations.FindAllBySql("select * from cpiiistabaseinfo where CP3SBI_NoColumn = 1").Code);
         }
     }
 }

@@ -64,8 +64,12 @@ namespace GalviRio.Tests
             AddLine(Up);
             AddStrip(Up, 1, "105°00′00″");
             Add(dao.GetBreakchaininfoService(), new Breakchaininfo { BCOrder = 1, BCDK = 11000, BCChainXCtDK = 11050, BCRailWayNo = Up });
+            Add(dao.GetLineelementService(), new Lineelement { LineCode = Up, SpliteId = 1, Elements = "[]" });
 
             var points = (List<ChainageGeoCoord>)new CoordConverterController().CalLineCenterGeoCoords(Up, (int)GeoCoordTransferType.WGS).Data;
+
+            // The query leaves the stored element row in place.
+            Assert.Single(Find(dao.GetLineelementService(), new Lineelement { LineCode = Up }, "LineCode"));
 
             // Elements of 477.8, 100, 827.3, 100 and 595.8 m: 23+5+41+5+29 samples plus 5 end points.
             Assert.Equal(108, points.Count);
@@ -171,6 +175,7 @@ namespace GalviRio.Tests
             var elements = Newtonsoft.Json.JsonConvert.DeserializeObject<List<BaseAlignment>>(row.Elements);
             Assert.Equal(new[] { "00", "02", "01", "02", "00" }, elements.Select(e => e.type).ToArray());
             Assert.Equal(new[] { 477.816, 100, 827.295, 100, 595.850 }, elements.Select(e => Math.Round(e.length, 3)).ToArray());
+            Assert.Equal(new[] { 0, 2000, 2000, 0, 0.0 }, elements.Select(e => e.endRadius).ToArray());
         }
 
         [Fact]

@@ -67,14 +67,14 @@ namespace GalviRio.Tests
 
             Assert.Equal(Code.SUCCESS, vo.Code);
             Assert.Null(vo.Data);
-            // Saved with no job code.
-            Dictionary<string, object[]> heights = Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode is null and APH_Name like 'L3X%'")
+            // Saved under the first job code.
+            Dictionary<string, object[]> heights = Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode = ?", Job1)
                 .ToDictionary(r => (string)r[0]);
             Assert.Equal(9, heights.Count);
             Assert.Equal(0.100924, D(heights["L3XP5"][1]) - D(heights["L3XP1"][1]), 6);
             Assert.Equal(0.500220, D(heights["L3XS4"][1]) - D(heights["L3XP4"][1]), 6);
             Assert.Equal(new[] { 0.3252, 0.4767 }, new[] { "L3XP1", "L3XP5" }.Select(n => Math.Round(D(heights[n][2]), 4)).ToArray());
-            Assert.Equal(12, Rows("select ADH_ID from freedifheightadjustinfo where ADH_JobCode is null and ADH_FROM like 'L3X%'").Count);
+            Assert.Equal(12, Rows("select ADH_ID from freedifheightadjustinfo where ADH_JobCode = ?", Job1).Count);
         }
 
         [Fact]
@@ -85,7 +85,7 @@ namespace GalviRio.Tests
             ResponseVo vo = m_controller.FreeNetLSAdjust(new ParamAdjustRequestBody { JobCodes = new List<string> { Job1, "L3XJ3" }, KnownPointIds = KnownIds() });
 
             Assert.Equal(Code.SUCCESS, vo.Code);
-            Assert.Equal(7, Rows("select APH_Name from freeheightadjustinfo where APH_JobCode is null and APH_Name like 'L3X%'").Count);
+            Assert.Equal(7, Rows("select APH_Name from freeheightadjustinfo where APH_JobCode = ?", Job1).Count);
         }
 
         [Fact]

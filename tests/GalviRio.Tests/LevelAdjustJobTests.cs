@@ -48,19 +48,22 @@ namespace GalviRio.Tests
         }
 
         [Fact]
-        public void FreeNetLSAdjust_SavesBothJobsWithoutKey()
+        public void FreeNetLSAdjust_SavesBothJobsUnderTheFirstJob()
         {
             Seed();
 
             ResponseVo vo = Controller.FreeNetLSAdjust(new ParamAdjustRequestBody { JobCodes = new List<string> { Job1, Job2 }, KnownPointIds = KnownIds() });
 
             Assert.Equal(Code.SUCCESS, vo.Code);
-            IList<object[]> heights = Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode is null and APH_Name like 'L1A%' order by APH_Name");
+            IList<object[]> heights = Rows("select APH_Name, APH_Height, APH_Mh from freeheightadjustinfo where APH_JobCode = ? order by APH_Name", Job1);
             // The known heights seed the approximations; the free net keeps their mean correction at zero.
             Assert.Equal(new[] { "L1ABM1", "L1ABM2", "L1AP1", "L1AP2", "L1AP3" }, heights.Select(r => (string)r[0]).ToArray());
             Assert.Equal(new[] { 99.999407, 102.501181, 100.801576, 101.300556, 101.901881 }, heights.Select(r => Math.Round(D(r[1]), 6)).ToArray());
             Assert.Equal(new[] { 0.8328, 1.0380, 0.5547, 0.5602, 0.6162 }, heights.Select(r => Math.Round(D(r[2]), 4)).ToArray());
-            Assert.Equal(7, Rows("select ADH_ID from freedifheightadjustinfo where ADH_JobCode is null and ADH_FROM like 'L1A%'").Count);
+            Assert.Equal(7, Rows("select ADH_ID from freedifheightadjustinfo where ADH_JobCode = ?", Job1).Count);
+            // A second run replaces the rows instead of adding to them.
+            Controller.FreeNetLSAdjust(new ParamAdjustRequestBody { JobCodes = new List<string> { Job1, Job2 }, KnownPointIds = KnownIds() });
+            Assert.Equal(5, Rows("select APH_ID from freeheightadjustinfo where APH_JobCode = ?", Job1).Count);
         }
 
         [Fact]
@@ -71,7 +74,7 @@ namespace GalviRio.Tests
             ResponseVo vo = Controller.FreeNetLSAdjust(new ParamAdjustRequestBody { JobCodes = new List<string> { Job1, "L1AJ9" }, KnownPointIds = KnownIds() });
 
             Assert.Equal(Code.SUCCESS, vo.Code);
-            Assert.Equal(4, Rows("select APH_Name from freeheightadjustinfo where APH_JobCode is null and APH_Name like 'L1A%'").Count);
+            Assert.Equal(4, Rows("select APH_Name from freeheightadjustinfo where APH_JobCode = ?", Job1).Count);
         }
 
         [Fact]

@@ -141,6 +141,18 @@ namespace GalviRio.Tests
         }
 
         [Fact]
+        public void ConsAdjustFromOriginData_JobRecordMissing_HeightsNotSavedReported()
+        {
+            Seed();
+            Exec("delete from jobbaseinfo where JB_JobCode = ?", Job1);
+
+            ResponseVo vo = m_controller.ConsAdjustFromOriginData(new ParamAdjustRequestBody { JobCodes = new List<string> { Job1, Job2 }, KnownPointIds = KnownIds() });
+
+            Assert.Equal(Code.NOT_FOUND, vo.Code);
+            Assert.Empty(Rows("select LSR_ID from levelsurveyresult where LSR_JobCode = ?", Job1));
+        }
+
+        [Fact]
         public void FreeNetAdjustFromOriginData_ReportsMinimumNormHeights()
         {
             Seed();

@@ -314,9 +314,12 @@ namespace GalviRio.DataProcess.Adjustment
 
             CLAdjResultInfo info = this.m_levelAdj.GetAdjRlt(); //保存平差结果
 
-            // The save result is discarded and null is passed as the key, so success is reported
-            // even if saving fails.
-            this.m_adjDataAccessor.SaveFreeNetLAdjustRlt(info, null);
+            // The net is stored under the first job code; a failed save is returned instead of success.
+            IVo<Object> saveVo = this.m_adjDataAccessor.SaveFreeNetLAdjustRlt(info, jobCodes[0]);
+            if (!saveVo.IsSuccess())
+            {
+                return saveVo;
+            }
 
             return freeNetAdjsutSuccess;
         }

@@ -102,7 +102,11 @@ namespace GalviRio.DataProcess.Adjustment
             string errs = SaveConsRltToFile(m_levelAdj.GetAdjRlt() , m_levelAdj.GetKNPoint() , lineCode, (int)startDK, (int)endDK, 0);
            
             // 将平差结果保存到原始结果表中
-            m_adjDataAccessor.SaveAdjustToOriResult(m_levelAdj.GetAdjRlt(), jobCodes[0]);
+            NDBHelper.Base.Vo.IVo<object> saveVo = m_adjDataAccessor.SaveAdjustToOriResult(m_levelAdj.GetAdjRlt(), jobCodes[0]);
+            if (!saveVo.IsSuccess())
+            {
+                return saveVo;
+            }
             NDBHelper.Base.Vo.IVo<object> vo = m_adjDataAccessor.GetObjectVo();
             vo.Code = NDBHelper.Base.Vo.Code.Success;
             vo.Data = GetLAdjRltFileConent(lineCode, errs + AdjReportFileFormat);

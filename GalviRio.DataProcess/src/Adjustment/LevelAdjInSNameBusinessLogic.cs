@@ -253,8 +253,12 @@ namespace GalviRio.DataProcess.Adjustment
             vo1.Msg = "水准网自由网平差完成！ ";
             CLAdjResultInfo rlt = m_levelAdj.GetAdjRlt();
             // Nothing is written to a file and Data stays null. Only the database receives these
-            // results.
-            m_adjDataAccessor.SaveFreeNetLAdjustRlt(rlt, null);//保存平差成果到数据库
+            // results, under the first job code; a failed save is returned instead of success.
+            IVo<object> saveVo = m_adjDataAccessor.SaveFreeNetLAdjustRlt(rlt, jobCodes[0]);//保存平差成果到数据库
+            if (!saveVo.IsSuccess())
+            {
+                return saveVo;
+            }
 
             return vo1;
         }

@@ -647,7 +647,7 @@ namespace GalviRio.DataProcess.LineCalCulate
         /// Lineelement row is deleted and recreated with a bounding box and element JSON.
         /// Otherwise, sampled centre-line points are collected and returned without being stored. A
         /// failed split-strip lookup returns at once. Groups handled earlier keep their new state,
-        /// and the current group's row stays deleted.
+        /// and the current group's row is left as it was.
         /// </summary>
         private IVo<object> ConvertToAlignments(List<SingleSpilteCurveInfo> data, int returnType, GeoCoordTransferType tramsferType, List<Breakchaininfo> breakchaininfos)
         {
@@ -655,9 +655,6 @@ namespace GalviRio.DataProcess.LineCalCulate
             var returnData = new List<ChainageGeoCoord>();
             for (int i = 0; i < data.Count; i++)
             {
-                // The delete runs before the strip lookup and before either branch, including when
-                // returnType is not 0.
-                mLineElementService.DeleteByLineCode(data[i].SubLineCode, data[i].SpliteId);
                 var hSlainment = GetHAlignmentConverter(data[i].CurveInfos);
                 var elements = hSlainment.GetAlignmentElements();
 
@@ -682,6 +679,7 @@ namespace GalviRio.DataProcess.LineCalCulate
                     lineElement.SpliteId = data[i].SpliteId;
                     lineElement.UpdateTime = DateTime.Now;
                     lineElement.Elements = GetAlingmentElementsJsonString(elements);
+                    mLineElementService.DeleteByLineCode(data[i].SubLineCode, data[i].SpliteId);
                     mLineElementService.Create(lineElement);
                 }
                 else
@@ -1058,13 +1056,13 @@ namespace GalviRio.DataProcess.LineCalCulate
                 tmpAlignment.type= GetAlignmentStringType(item.StartPRadius == item.NextPRadius ? (item.StartPRadius == 0 ? 0 : 1) : 2);
                 tmpAlignment.startPoint = new Point { X = item.StartPX, Y = item.StartPY };
 
-                // For all but the last element, the end angle is the next element's start azimuth
-                // and the end radius is the next element's NextPRadius. End points are written as
+                // For all but the last element, the end angle is the next element's start azimuth;
+                // the end radius is the element's own NextPRadius. End points are written as
                 // zero coordinates in both branches.
                 if (i < elementDatas.Count - 1)
                 {
                     tmpAlignment.endAngle = elementDatas[i+1].StartPTangentAzimuth;
-                    tmpAlignment.endRadius = elementDatas[i+1].NextPRadius;
+                    tmpAlignment.endRadius = item.NextPRadius;
                     tmpAlignment.endPoint = new Point { X = 0, Y=0 };
                 }
                 else

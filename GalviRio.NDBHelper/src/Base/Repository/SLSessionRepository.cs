@@ -280,11 +280,9 @@ namespace GalviRio.NDBHelper.Base.Repository
                 // Runs without a transaction. The SQL must return every column mapped for T.
                 return m_session.CreateSQLQuery(sql).AddEntity(typeof(T)).List<T>();
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                // Unlike the other methods, this swallows the exception and returns null. Callers
-                // cannot tell a failure from a null result.
-                return null;
+                throw e;
             }
             finally
             {

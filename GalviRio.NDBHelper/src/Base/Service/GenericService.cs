@@ -270,9 +270,18 @@ namespace GalviRio.NDBHelper.Base.Service
         public IVo<Object> FindAllBySql(string sql) { 
             IVo<Object> vo = null;
             
-            IEnumerable<T> list = repository.FindAllBySql(sql);
-            // An empty result and a null list both give NOT_FOUND, so callers cannot tell them
-            // apart.
+            IEnumerable<T> list = null;
+            try
+            {
+                list = repository.FindAllBySql(sql);
+            }
+            catch (Exception e)
+            {
+                // A failed query gives SYSTEM_ERROR; only an empty result gives NOT_FOUND.
+                vo = CreateGenericVo(Code.SYSTEM_ERROR, null);
+                vo.Msg = e.InnerException != null ? e.InnerException.Message : e.Message;
+                return vo;
+            }
             if (list != null && list.Count() > 0)
             {
                 vo = CreateGenericVo(Code.SUCCESS, list);
